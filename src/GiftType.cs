@@ -1,0 +1,9 @@
+/// <summary>
+/// invalid is last, so an unset GiftType reads as gift.
+/// </summary>
+public enum GiftType
+{
+    gift,
+    request,
+    invalid
+}

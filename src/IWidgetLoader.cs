@@ -1,0 +1,5 @@
+public interface IWidgetLoader
+{
+    bool IsLoaded();
+    MetroWidget GetLoadedWidget();
+}

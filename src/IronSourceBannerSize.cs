@@ -1,0 +1,12 @@
+public enum IronSourceBannerSize
+{ 
+	BANNER = 1,
+	LARGE_BANNER = 2,
+	RECTANGLE_BANNER = 3,
+	/// <summary>
+	/// Referencing TABLET_BANNER gives an obsolete warning; value 4 stays taken.
+	/// </summary>
+	[System.Obsolete]
+	TABLET_BANNER = 4,
+	SMART_BANNER = 5
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Google Play Games implementation of ScoreProvider: submits scores to the matching leaderboards
+/// while the player is signed in. It never fetches or caches scores.
+/// </summary>
+public class ScoreProviderGooglePlay : ScoreProvider
+{
+    /// <summary>
+    /// Static, so every instance shares one map. It is null until Register runs on a supported
+    /// device and again after Unregister.
+    /// </summary>
+    private static Dictionary<LeaderboardType, string> _boardGPId;
+    public ScoreProviderGooglePlay()
+	{
+	}
+
+    public override void Register()
+    {
+        if(GooglePlayManager.IsSupported())
+        {
+            Dictionary<LeaderboardType, string> boardIds = new Dictionary<LeaderboardType, string>
+            {
+                { LeaderboardType.deepest,          "LEADERBOARD_ID_DEEPEST" },
+                { LeaderboardType.mostCash,         "LEADERBOARD_ID_MOST_CASH" },
+                { LeaderboardType.museumStars,      "LEADERBOARD_ID_MUSEUM_STARS" },
+                { LeaderboardType.mostCoal,         "LEADERBOARD_ID_MOST_COAL" },
+                { LeaderboardType.mostIron,         "LEADERBOARD_ID_MOST_IRON" },
+                { LeaderboardType.mostGold,         "LEADERBOARD_ID_MOST_GOLD" },
+                { LeaderboardType.mostDiamond,      "LEADERBOARD_ID_MOST_DIAMOND" },
+                { LeaderboardType.mostArtifact,     "LEADERBOARD_ID_MOST_ARTIFACT" },
+                { LeaderboardType.deepestAcidCave,  "LEADERBOARD_ID_DEEPEST_ACID_CAVE" }
+
+            };
+            _boardGPId = boardIds;
+        }
+        else
+        {
+            SilentDebug.LogError("Google play services not supported");
+        }
+    }
+
+    public override void Unregister()
+    {
+        _boardGPId = null;
+    }
+
+    protected override string PlayerId()
+    {
+        // Gives an empty string when signed out, so callers never see a stale id.
+        return AutoSingleton<GooglePlayManager>.Instance.IsLoggedIn() ? AutoSingleton<GooglePlayManager>.Instance.PlayerId : string.Empty;
+    }
+
+    private void SubmitScore(LeaderboardType type, int score)
+    {
+        if(AutoSingleton<GooglePlayManager>.Instance.IsLoggedIn())
+        {
+            // Types without a board id (e.g. a new LeaderboardType) are logged and skipped instead
+            // of throwing.
+            if(_boardGPId.ContainsKey(type))
+            {
+                AutoSingleton<GooglePlayManager>.Instance.SubmitScore(_boardGPId[type], score);
+            }
+            else
+            {
+                SilentDebug.LogWarning("Leaderboad doesnt exist");
+            }
+        }
+    }
+
+    public override void SubmitScores(Dictionary<LeaderboardType,int> scores)
+    {
+        // Each entry is sent on its own, and nothing is sent while signed out.
+        foreach(var pair in scores)
+            SubmitScore(pair.Key, pair.Value);
+    }
+
+    public override void CacheScores(List<LeaderboardType> leaderboardTypes)
+    {
+    }
+
+    protected override LeaderboardScore CreateLeaderboardScore(long score)
+    {
+        return null;
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class WidgetRewardOre : WidgetReward
+{
+	public static WidgetRewardOre Create(Inventory inventory, bool useReveal, bool roundNumber, float scale, Direction dir)
+	{
+		GameObject go = new GameObject(typeof(WidgetRewardOre).ToString());
+		return go.AddComponent<WidgetRewardOre>().Setup(inventory, useReveal, roundNumber, scale, dir);
+	}
+	WidgetRewardOre Setup(Inventory inventory, bool useReveal, bool roundNumber, float scale, Direction dir)
+	{
+		// The inventory view is four times the requested scale, e.g. scale 0.5 gives 2.
+		WidgetInventory _wi = WidgetInventory.Create(inventory, 4 * scale, dir); 
+		_wi.SetRoundNumber(roundNumber);
+		Add(_wi);
+		return this;
+	}
+	/// <summary>
+	/// Ore rewards show immediately and never wait for a tap.
+	/// </summary>
+	public override bool NeedTap() 
+	{
+		return false;
+	}
+}
