@@ -1,0 +1,3 @@
+// Analytics payload; the interfaces only name the type.
+public class AnalyticEvent {
+}

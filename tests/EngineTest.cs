@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of every test: a fresh engine stand-in (no objects, time at zero, a seeded Random) with
+/// PlayerPrefs in a temporary folder of its own.
+/// </summary>
+public abstract class EngineTest : IDisposable
+{
+	protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "minegame-tests", Guid.NewGuid().ToString("N"));
+
+	protected EngineTest()
+	{
+		Directory.CreateDirectory(DataPath);
+		EngineHost.Reset(DataPath);
+		UnityEngine.Random.InitState(1234);
+	}
+
+	public void Dispose()
+	{
+		EngineHost.Reset(DataPath);
+		Directory.Delete(DataPath, true);
+	}
+}
