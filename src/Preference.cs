@@ -1,16 +1,46 @@
+using System.Collections;
 using UnityEngine;
 
-// The player's saved key/value store: a thin layer over PlayerPrefs, written through on each Set.
+// The player's saved profile: key/value pairs kept together as one JSON text in PlayerPrefs,
+// written through on each Set, so the whole profile can also go to and come from the cloud.
 public static class Preference {
+	private const string ProfileKey = "profile";
+	private static Hashtable _data;
 	private static bool _dirty;
 
+	private static Hashtable Data {
+		get {
+			if (_data == null) {
+				Load();
+			}
+			return _data;
+		}
+	}
+
+	// Reads the profile again from PlayerPrefs, as at boot.
+	public static void Load() {
+		_data = PlayerPrefs.GetString(ProfileKey, "").hashtableFromJson() ?? new Hashtable();
+	}
+
 	public static void SetString(string key, string value) {
-		PlayerPrefs.SetString(key, value);
+		Data[key] = value;
+		PlayerPrefs.SetString(ProfileKey, Data.toJson());
 		_dirty = true;
 	}
 
 	public static string GetString(string key, string dflt) {
-		return PlayerPrefs.HasKey(key) ? PlayerPrefs.GetString(key) : dflt;
+		return Data.ContainsKey(key) ? (string)Data[key] : dflt;
+	}
+
+	public static string ToJson() {
+		return Data.toJson();
+	}
+
+	// Replaces the whole profile, as a cloud load does.
+	public static void FromJson(string json) {
+		PlayerPrefs.SetString(ProfileKey, json);
+		Load();
+		SaveToDisk();
 	}
 
 	// Commits what was set since the last save (everything when force is true).

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+
+/// <summary>
+/// The screen as text: the page on top of the menu stack as an indented tree of labels' text,
+/// icons' sprite names and numbered buttons; taps, the back key and waiting step the frames.
+/// </summary>
+public static class ScreenText
+{
+	public const float FrameStep = 1f / 30f;
+	private static readonly List<MetroButton> _buttons = new List<MetroButton>();
+	private static Dictionary<MetroSpriteData, string> _spriteNames;
+
+	/// <summary>
+	/// What the boot scene does: a GameObject with the LoadingManager, then a first frame.
+	/// </summary>
+	public static void Boot()
+	{
+		new GameObject("Boot").AddComponent<LoadingManager>();
+		EngineHost.Step(FrameStep);
+	}
+
+	public static string Show()
+	{
+		_buttons.Clear();
+		StringBuilder text = new StringBuilder();
+		MetroMenuPage page = AutoSingleton<MetroMenuStack>.Instance.Peek();
+		if (page != null)
+		{
+			text.AppendLine("== " + page.name);
+			Print(page, 0, text);
+		}
+		return text.ToString();
+	}
+
+	/// <summary>
+	/// Taps button N of the page as show prints it now.
+	/// </summary>
+	public static void Tap(int number)
+	{
+		Show();
+		_buttons[number - 1].Click();
+		EngineHost.Step(FrameStep);
+	}
+
+	/// <summary>
+	/// Taps the first button on the page whose labels or icons contain the given text.
+	/// </summary>
+	public static void Tap(string buttonText)
+	{
+		string page = Show();
+		foreach (MetroButton button in _buttons.ToArray())
+		{
+			StringBuilder inside = new StringBuilder();
+			Print(button, 0, inside);
+			if (inside.ToString().Contains(buttonText))
+			{
+				button.Click();
+				EngineHost.Step(FrameStep);
+				return;
+			}
+		}
+		throw new ArgumentException("no button with " + buttonText + " in\n" + page);
+	}
+
+	public static void Back()
+	{
+		AutoSingleton<MetroMenuStack>.Instance.OnBackKey();
+		EngineHost.Step(FrameStep);
+	}
+
+	public static void Wait(float seconds)
+	{
+		EngineHost.Run(seconds, FrameStep);
+	}
+
+	private static void Print(MetroWidget widget, int depth, StringBuilder text)
+	{
+		string line = Describe(widget);
+		if (line != null)
+		{
+			text.Append(' ', depth * 2).AppendLine(line);
+			depth++;
+		}
+		else if (widget.GetChilds().Count > 1)
+		{
+			depth++;
+		}
+		foreach (MetroWidget child in widget.GetChilds())
+		{
+			if (child.gameObject.activeSelf)
+			{
+				Print(child, depth, text);
+			}
+		}
+	}
+
+	private static string Describe(MetroWidget widget)
+	{
+		if (widget is MetroButton)
+		{
+			_buttons.Add((MetroButton)widget);
+			return "[" + _buttons.Count + "]";
+		}
+		if (widget is MetroLabel)
+		{
+			return "\"" + ((MetroLabel)widget).Text.Replace("\n", " ") + "\"";
+		}
+		MetroIcon icon = widget as MetroIcon;
+		if (icon != null)
+		{
+			return "<" + (icon.SpriteName ?? SpriteName(icon.SpriteData)) + ">";
+		}
+		return null;
+	}
+
+	private static string SpriteName(MetroSpriteData data)
+	{
+		if (_spriteNames == null)
+		{
+			_spriteNames = new Dictionary<MetroSpriteData, string>();
+			foreach (Type type in typeof(MetroSpriteData).Assembly.GetTypes())
+			{
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(MetroSpriteData)))
+				{
+					MetroSpriteData value = (MetroSpriteData)field.GetValue(null);
+					if (value != null && !_spriteNames.ContainsKey(value))
+					{
+						_spriteNames[value] = field.Name;
+					}
+				}
+			}
+		}
+		return data != null && _spriteNames.ContainsKey(data) ? _spriteNames[data] : "icon";
+	}
+}

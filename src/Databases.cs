@@ -1,0 +1,21 @@
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// The game's config tables, one IDatabase each, filled at boot from Resources/Configs/<name>.json.
+/// </summary>
+public static class Databases
+{
+	public static void Load()
+	{
+		foreach (FieldInfo field in typeof(Databases).GetFields(BindingFlags.Public | BindingFlags.Static))
+		{
+			IDatabase db = field.GetValue(null) as IDatabase;
+			if (db != null)
+			{
+				TextAsset asset = Resources.Load("Configs/" + db.GetConfigName()) as TextAsset;
+				db.ParseConfig(asset.text);
+			}
+		}
+	}
+}
