@@ -143,4 +143,7 @@ public enum BlockType
     ads, 
     prt,
     fog,
+    none,
+    empty,
+    WILD,
 }

@@ -6,6 +6,15 @@ using UnityEngine;
 /// </summary>
 public static class Databases
 {
+	public static LootDB LootDB = new LootDB();
+	public static RewardDB RewardDB = new RewardDB();
+	public static ShopDB ShopDB = new ShopDB();
+	public static ProductsDB ProductsDB = new ProductsDB();
+
+	public static BoosterCardDB BoosterCardDB = new BoosterCardDB();
+	public static BlockDistributionDB BlockDistributionDB = new BlockDistributionDB();
+	public static ChestDB ChestDB = new ChestDB();
+
 	public static void Load()
 	{
 		foreach (FieldInfo field in typeof(Databases).GetFields(BindingFlags.Public | BindingFlags.Static))

@@ -1,8 +1,46 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// The game's event hub: managers raise these and pages and managers listen.
 /// </summary>
 public static class GameEvents
 {
+	public static event Action<BoosterCard> CardAddedToProfileEvent;
+	public static event Action<BlockType> NewBlockUnlockedEvent;
+
+	public static void OnCardAddedToProfile(BoosterCard card)
+	{
+		if (CardAddedToProfileEvent != null)
+		{
+			CardAddedToProfileEvent(card);
+		}
+	}
+
+	public static void OnNewBlockUnlocked(BlockType blockType)
+	{
+		if (NewBlockUnlockedEvent != null)
+		{
+			NewBlockUnlockedEvent(blockType);
+		}
+	}
+
+	public static event Action<Inventory> InventoryChangedEvent;
+	public static event Action<string, string, List<Price>, List<Reward>> ShopPurchaseEvent;
+
+	public static void OnInventoryChanged(Inventory inventory)
+	{
+		if (InventoryChangedEvent != null)
+		{
+			InventoryChangedEvent(inventory);
+		}
+	}
+
+	public static void OnShopPurchase(string shopType, string productId, List<Price> prices, List<Reward> rewards)
+	{
+		if (ShopPurchaseEvent != null)
+		{
+			ShopPurchaseEvent(shopType, productId, prices, rewards);
+		}
+	}
 }

@@ -22,6 +22,11 @@ public class GameSoundManager : PrefabSingleton<GameSoundManager>
 		_source.volume = AutoSingleton<PersistenceManager>.Instance.SoundsVolume;
 	}
 
+	public void PlayCashRegister()
+	{
+		Play("CashRegister");
+	}
+
 	private void Play(string clipName)
 	{
 		_source.PlayOneShot(Resources.Load<AudioClip>("Sounds/" + clipName), _source.volume);

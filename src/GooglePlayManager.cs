@@ -3,7 +3,7 @@ using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 
 /// <summary>
-/// The game's side of Google Play Games: sign-in, the player's id and the cloud save slot.
+/// The game's side of Google Play Games: sign-in, the player's id, scores and the cloud save slot.
 /// </summary>
 public class GooglePlayManager : AutoSingleton<GooglePlayManager>
 {
@@ -26,6 +26,11 @@ public class GooglePlayManager : AutoSingleton<GooglePlayManager>
 	public string PlayerId
 	{
 		get { return PlayGamesPlatform.Instance.LocalUserId; }
+	}
+
+	public void SubmitScore(string boardId, int score)
+	{
+		PlayGamesPlatform.Instance.SubmitScore(boardId, score);
 	}
 
 	public void SaveToCloud(string data, Action<bool> done)

@@ -10,7 +10,10 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 	{
 		DontDestroyOnLoad(gameObject);
 		new GameObject("tk2dUIManager").AddComponent<tk2dUIManager>();
+		new GameObject("BlockManager").AddComponent<BlockManager>();
 		new GameObject("TapjoyUnityInit").AddComponent<TapjoyUnity.Internal.TapjoyUnityInit>();
+		new GameObject("ScoreProviderLocal").AddComponent<ScoreProviderLocal>();
+		LeaderboardsManager.OnProviderReady(new GameObject("ScoreProviderGooglePlay").AddComponent<ScoreProviderGooglePlay>());
 		Boot();
 		PrefabSingleton<MusicManager>.Instance.RefreshVolume();
 	}
@@ -19,6 +22,7 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 	{
 		Preference.Load();
 		Databases.Load();
+		AutoSingleton<BoosterCardManager>.Instance.Load();
 		StringLocalizationExtension.Load();
 		AutoSingleton<MetroMenuStack>.Instance.Push(MetroMenuPage.Create<MenuMain>().Setup());
 	}
@@ -30,5 +34,6 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 	{
 		AutoSingleton<MetroMenuStack>.Instance.Clear();
 		Boot();
+		AutoSingleton<LeaderboardsManager>.Instance.CacheScores();
 	}
 }

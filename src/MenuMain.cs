@@ -14,6 +14,14 @@ public class MenuMain : MetroMenuPage
 		Add(_buttons);
 		_buttons.Add(MetroLabel.Create("txt_menuTitle"));
 		AddButton("txt_otherSettings", () => MetroMenuPage.Create<PopupSettings>().Setup());
+		foreach (ShopConfig shop in Databases.ShopDB.GetConfigs())
+		{
+			string shopType = shop.ShopType;
+			AddButton(shop.Title, () => MetroMenuPage.Create<PopupShop>().Setup(shopType));
+		}
+		AddButton("txt_otherRubies", () => MetroMenuPage.Create<PopupIAP>().Setup(null, null));
+		AddButton("txt_otherLeaderboards", () => MetroMenuPage.Create<PopupLeaderboards>().Setup(LeaderboardType.deepest));
+		AddButton("txt_otherInvites", () => MetroMenuPage.Create<PopupSocial>().Setup());
 		return this;
 	}
 

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -22,6 +23,55 @@ public static class MetroSkin
 		for (int i = 0; i < go.transform.childCount; i++)
 		{
 			SetLayer(go.transform.GetChild(i).gameObject, layer);
+		}
+	}
+
+	// tk2d inline colours (^cRGBA) of the rarities, from common up.
+	private static readonly string[] RarityColors = { "FFFF", "0F0F", "08FF", "F80F", "C0FF" };
+
+	/// <summary>
+	/// Colours the name of each card rarity found in the text (txt_rarity_common ...).
+	/// </summary>
+	public static string ColorizeCardRarity(string text)
+	{
+		for (Rarity rarity = Rarity.common; rarity <= Rarity.mythical; rarity++)
+		{
+			string name = ("txt_rarity_" + rarity).Localize();
+			text = text.Replace(name, "^c" + RarityColors[rarity - Rarity.common] + name + "^cFFFF");
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// The icon of a random card of the rarity.
+	/// </summary>
+	public static MetroWidget GetCardRarityIcon(Rarity rarity, float scale)
+	{
+		return MetroIcon.Create(MenuSpriteID.Get(EnumUtil.Parse("ICONRANDOM" + rarity.ToString().ToUpperInvariant(), MenuSpriteID.MenuSprite.ICONRANDOMCOMMON)), scale);
+	}
+
+	/// <summary>
+	/// What a price that can't be paid leads to. Short of rubies, the ruby store opens for the
+	/// missing amount: a purchase there continues, closing it cancels. Short of anything else, an
+	/// alert says what is missing and the purchase is cancelled.
+	/// </summary>
+	public static void HandleCantAfford(Price missing, Action onContinue, Action onCancel)
+	{
+		if (missing.LootItem.ItemID == "ruby")
+		{
+			AutoSingleton<MetroMenuStack>.Instance.Push(MetroMenuPage.Create<PopupIAP>().Setup(onContinue, onCancel, missing), MetroAnimation.popup);
+			return;
+		}
+		string message = string.Format("txt_cantAffordMessage".Localize(), missing.Amount, missing.LootItem.Title.Localize());
+		MetroPopupAlert alert = MetroMenuPage.Create<MetroPopupAlert>().Setup("txt_cantAffordTitle", message, "txt_otherOk");
+		alert.OnActionButton1Clicked += delegate
+		{
+			AutoSingleton<MetroMenuStack>.Instance.Pop();
+		};
+		AutoSingleton<MetroMenuStack>.Instance.Push(alert, MetroAnimation.popup);
+		if (onCancel != null)
+		{
+			onCancel();
 		}
 	}
 }

@@ -21,15 +21,15 @@ public class ScoreProviderGooglePlay : ScoreProvider
         {
             Dictionary<LeaderboardType, string> boardIds = new Dictionary<LeaderboardType, string>
             {
-                { LeaderboardType.deepest,          "LEADERBOARD_ID_DEEPEST" },
-                { LeaderboardType.mostCash,         "LEADERBOARD_ID_MOST_CASH" },
-                { LeaderboardType.museumStars,      "LEADERBOARD_ID_MUSEUM_STARS" },
-                { LeaderboardType.mostCoal,         "LEADERBOARD_ID_MOST_COAL" },
-                { LeaderboardType.mostIron,         "LEADERBOARD_ID_MOST_IRON" },
-                { LeaderboardType.mostGold,         "LEADERBOARD_ID_MOST_GOLD" },
-                { LeaderboardType.mostDiamond,      "LEADERBOARD_ID_MOST_DIAMOND" },
-                { LeaderboardType.mostArtifact,     "LEADERBOARD_ID_MOST_ARTIFACT" },
-                { LeaderboardType.deepestAcidCave,  "LEADERBOARD_ID_DEEPEST_ACID_CAVE" }
+                { LeaderboardType.deepest,          GPGSIds.leaderboard_deepest_exploration },
+                { LeaderboardType.mostCash,         GPGSIds.leaderboard_most_cash_in_an_exploration },
+                { LeaderboardType.museumStars,      GPGSIds.leaderboard_museum_stars },
+                { LeaderboardType.mostCoal,         GPGSIds.leaderboard_most_coal },
+                { LeaderboardType.mostIron,         GPGSIds.leaderboard_most_iron },
+                { LeaderboardType.mostGold,         GPGSIds.leaderboard_most_gold },
+                { LeaderboardType.mostDiamond,      GPGSIds.leaderboard_most_diamond },
+                { LeaderboardType.mostArtifact,     GPGSIds.leaderboard_most_artifacts },
+                { LeaderboardType.deepestAcidCave,  GPGSIds.leaderboard_deepest_acid_cave }
 
             };
             _boardGPId = boardIds;

@@ -22,6 +22,11 @@ public abstract class EngineTest : IDisposable
 
 	public void Dispose()
 	{
+		// Popped pages run their Cleanup, which unsubscribes them from the static events.
+		if (AutoSingleton<MetroMenuStack>.IsCreated())
+		{
+			AutoSingleton<MetroMenuStack>.Instance.Clear();
+		}
 		EngineHost.Reset(DataPath);
 		Directory.Delete(DataPath, true);
 	}

@@ -1,5 +1,6 @@
-// Stand-in for Google Play Games: always signed in as a local player; the saved-game slots are files beside PlayerPrefs.
+// Stand-in for Google Play Games: signed in as a local player (a test may sign out); the saved-game slots and the submitted scores are files beside PlayerPrefs.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -14,9 +15,24 @@ namespace GooglePlayGames
 			get { return "local-player"; }
 		}
 
+		// Tests only: false signs the local player out.
+		public bool SignedIn = true;
+
 		public bool IsAuthenticated()
 		{
-			return true;
+			return SignedIn;
+		}
+
+		// Records the score, one "board score" line in scores.txt.
+		public void SubmitScore(string board, long score)
+		{
+			File.AppendAllText(ScoresPath, board + " " + score + "\n");
+		}
+
+		// What was submitted, oldest first, as "board score".
+		public List<string> SubmittedScores
+		{
+			get { return new List<string>(File.Exists(ScoresPath) ? File.ReadAllLines(ScoresPath) : new string[0]); }
 		}
 
 		public void WriteSavedGame(string slot, string data, Action<BasicApi.ResponseStatus> done)
@@ -36,6 +52,11 @@ namespace GooglePlayGames
 			{
 				done(BasicApi.ResponseStatus.InternalError, null);
 			}
+		}
+
+		private static string ScoresPath
+		{
+			get { return Path.Combine(EngineHost.DataPath, "scores.txt"); }
 		}
 
 		private static string SlotPath(string slot)

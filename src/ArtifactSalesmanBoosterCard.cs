@@ -1,0 +1,10 @@
+// SALESMAN_ARTIFACT: artifacts sell for Bonus more.
+public class ArtifactSalesmanBoosterCard : BoosterCard
+{
+	public readonly float Bonus;
+
+	public ArtifactSalesmanBoosterCard(string cardId, int level, float bonus) : base(cardId, level)
+	{
+		Bonus = bonus;
+	}
+}

@@ -1,0 +1,10 @@
+// A reward card: banks pay Bonus more.
+public class BanksBoosterCard : BoosterCard
+{
+	public readonly int Bonus;
+
+	public BanksBoosterCard(string cardId, int level, int bonus) : base(cardId, level)
+	{
+		Bonus = bonus;
+	}
+}

@@ -1,0 +1,10 @@
+// CHARACTER_BROCK: Brock heals HealBonus more.
+public class BrockBoosterCard : BoosterCard
+{
+	public readonly int HealBonus;
+
+	public BrockBoosterCard(string cardId, int level, int healBonus) : base(cardId, level)
+	{
+		HealBonus = healBonus;
+	}
+}

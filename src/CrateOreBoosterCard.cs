@@ -1,0 +1,10 @@
+// CRATE_ORE: crates give Factor more ore.
+public class CrateOreBoosterCard : BoosterCard
+{
+	public readonly float Factor;
+
+	public CrateOreBoosterCard(string cardId, int level, float factor) : base(cardId, level)
+	{
+		Factor = factor;
+	}
+}

@@ -1,0 +1,10 @@
+// CHARACTER_DROID: the droid's power lasts Duration seconds.
+public class DroidBoosterCard : BoosterCard
+{
+	public readonly float Duration;
+
+	public DroidBoosterCard(string cardId, int level, float duration) : base(cardId, level)
+	{
+		Duration = duration;
+	}
+}

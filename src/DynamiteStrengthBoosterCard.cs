@@ -1,0 +1,12 @@
+// Dynamite explodes with Strength on the base Bonus.
+public class DynamiteStrengthBoosterCard : BoosterCard
+{
+	public readonly int Strength;
+	public readonly int Bonus;
+
+	public DynamiteStrengthBoosterCard(string cardId, int level, int strength, int bonus) : base(cardId, level)
+	{
+		Strength = strength;
+		Bonus = bonus;
+	}
+}

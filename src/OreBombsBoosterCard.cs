@@ -1,0 +1,17 @@
+// A level 3 card: exploding ore blocks of Type appear, by Factor.
+public class OreBombsBoosterCard : BoosterCard
+{
+	public readonly BlockType Type;
+	public readonly float Factor;
+
+	public OreBombsBoosterCard(string cardId, int level, BlockType type, float factor) : base(cardId, level)
+	{
+		Type = type;
+		Factor = factor;
+	}
+
+	public override BlockType BlockTypeDistributionAffected()
+	{
+		return Type;
+	}
+}

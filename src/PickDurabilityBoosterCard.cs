@@ -1,0 +1,10 @@
+// PICK_DURABILITY: the pick lasts Factor more.
+public class PickDurabilityBoosterCard : BoosterCard
+{
+	public readonly float Factor;
+
+	public PickDurabilityBoosterCard(string cardId, int level, float factor) : base(cardId, level)
+	{
+		Factor = factor;
+	}
+}

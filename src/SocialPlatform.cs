@@ -1,0 +1,8 @@
+/// <summary>
+/// The social networks a friend comes from.
+/// </summary>
+public enum SocialPlatform
+{
+	facebook,
+	gameCenter
+}

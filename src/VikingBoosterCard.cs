@@ -1,0 +1,10 @@
+// CHARACTER_VIKING: the viking's power, by Modifier.
+public class VikingBoosterCard : BoosterCard
+{
+	public readonly float Modifier;
+
+	public VikingBoosterCard(string cardId, int level, float modifier) : base(cardId, level)
+	{
+		Modifier = modifier;
+	}
+}
