@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 /// <summary>
@@ -108,7 +109,8 @@ public static class ScreenText
 		}
 		if (widget is MetroLabel)
 		{
-			return "\"" + ((MetroLabel)widget).Text.Replace("\n", " ") + "\"";
+			// The colour codes (^cRGBA) colour the text; they are not shown.
+			return "\"" + Regex.Replace(((MetroLabel)widget).Text, "\\^c[0-9A-Fa-f]{4}", "").Replace("\n", " ") + "\"";
 		}
 		MetroIcon icon = widget as MetroIcon;
 		if (icon != null)

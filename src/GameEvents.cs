@@ -25,6 +25,16 @@ public static class GameEvents
 		}
 	}
 
+	public static event Action<Price, string, Reward> ChestOpenEvent;
+
+	public static void OnChestOpen(Price price, string chestId, Reward reward)
+	{
+		if (ChestOpenEvent != null)
+		{
+			ChestOpenEvent(price, chestId, reward);
+		}
+	}
+
 	public static event Action<Inventory> InventoryChangedEvent;
 	public static event Action<string, string, List<Price>, List<Reward>> ShopPurchaseEvent;
 

@@ -27,6 +27,11 @@ public class GameSoundManager : PrefabSingleton<GameSoundManager>
 		Play("CashRegister");
 	}
 
+	public void PlayOpenChestSound()
+	{
+		Play("OpenChest");
+	}
+
 	private void Play(string clipName)
 	{
 		_source.PlayOneShot(Resources.Load<AudioClip>("Sounds/" + clipName), _source.volume);

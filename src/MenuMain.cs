@@ -19,6 +19,8 @@ public class MenuMain : MetroMenuPage
 			string shopType = shop.ShopType;
 			AddButton(shop.Title, () => MetroMenuPage.Create<PopupShop>().Setup(shopType));
 		}
+		AddButton("txt_otherBuyCards", () => MetroMenuPage.Create<PopupBuyCards>().Setup());
+		AddButton("txt_otherChests", () => MetroMenuPage.Create<PopupChests>().Setup());
 		AddButton("txt_otherRubies", () => MetroMenuPage.Create<PopupIAP>().Setup(null, null));
 		AddButton("txt_otherLeaderboards", () => MetroMenuPage.Create<PopupLeaderboards>().Setup(LeaderboardType.deepest));
 		AddButton("txt_otherInvites", () => MetroMenuPage.Create<PopupSocial>().Setup());

@@ -26,18 +26,18 @@ public static class MetroSkin
 		}
 	}
 
-	// tk2d inline colours (^cRGBA) of the rarities, from common up.
-	private static readonly string[] RarityColors = { "FFFF", "0F0F", "08FF", "F80F", "C0FF" };
+	// tk2d inline colours (^cRGBA) of the rarities above common, which stays white.
+	private static readonly string[] RarityColors = { "0F0F", "08FF", "F80F", "C0FF" };
 
 	/// <summary>
-	/// Colours the name of each card rarity found in the text (txt_rarity_common ...).
+	/// Colours the name of each card rarity above common found in the text (txt_rarity_uncommon ...).
 	/// </summary>
 	public static string ColorizeCardRarity(string text)
 	{
-		for (Rarity rarity = Rarity.common; rarity <= Rarity.mythical; rarity++)
+		for (Rarity rarity = Rarity.uncommon; rarity <= Rarity.mythical; rarity++)
 		{
 			string name = ("txt_rarity_" + rarity).Localize();
-			text = text.Replace(name, "^c" + RarityColors[rarity - Rarity.common] + name + "^cFFFF");
+			text = text.Replace(name, "^c" + RarityColors[rarity - Rarity.uncommon] + name + "^cFFFF");
 		}
 		return text;
 	}

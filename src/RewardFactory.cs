@@ -6,7 +6,8 @@ public static class RewardFactory
 {
 	/// <summary>
 	/// New rewards of the entries listed under the id in the rewards table; null for an unknown id.
-	/// Each entry's "type" picks its kind ("ore": {"LootItem": id, "Amount": n}); "Weight" defaults
+	/// Each entry's "type" picks its kind ("ore": {"LootItem": id, "Amount": n}; "card": {"CardID": id, "Level": n};
+	/// "randomCard": {"Rarity": rarity}); "Weight" defaults
 	/// to 1.
 	/// </summary>
 	public static List<Reward> Create(string rewardId)
@@ -36,6 +37,10 @@ public static class RewardFactory
 		{
 		case "ore":
 			return new OreReward(new Inventory(LootItemFactory.Create(JsonUtil.ExtractString(entry, "LootItem")), JsonUtil.ExtractInt(entry, "Amount")));
+		case "card":
+			return new BoosterCardReward(BoosterCardFactory.Create(JsonUtil.ExtractString(entry, "CardID"), JsonUtil.ExtractInt(entry, "Level", 1, true)));
+		case "randomCard":
+			return new RandomBoosterCardReward(EnumUtil.Parse(JsonUtil.ExtractString(entry, "Rarity"), Rarity.invalid));
 		}
 		Debug.LogWarning("RewardFactory: unknown reward type in " + entry.toJson());
 		return null;

@@ -12,6 +12,17 @@ public class WidgetReward : MetroWidget
 			return WidgetRewardOre.Create(ore.Inventory, useReveal, true, 0.5f, Direction.vertical);
 		}
 		WidgetReward widget = New<WidgetReward>(null);
+		RandomBoosterCardReward random = reward as RandomBoosterCardReward;
+		BoosterCardReward card = random != null ? random.Drawn : reward as BoosterCardReward;
+		if (card != null)
+		{
+			BoosterCardVisual visual = BoosterCardVisual.Create(card.BoosterCard, 0.5f);
+			visual.SetFacing(true);
+			widget.Add(MetroIcon.Create(visual.gameObject));
+			string text = string.Format("txt_cardReward".Localize(), ("txt_rarity_" + card.BoosterCard.Rarity).Localize(), card.BoosterCard.ID, card.BoosterCard.Level);
+			widget.Add(MetroLabel.Create(MetroSkin.ColorizeCardRarity(text)));
+			return widget;
+		}
 		widget.Add(MetroLabel.Create(reward.GetTitle()));
 		return widget;
 	}

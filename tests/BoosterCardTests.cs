@@ -2,10 +2,76 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Booster cards, card packs and chests. A new profile has 50 rubies and 1 key.
+/// </summary>
 public class BoosterCardTests : EngineTest
 {
+	private static Inventory Stock(string id)
+	{
+		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id));
+	}
+
+	[Fact]
+	public void BuyingACardPackPaysAndItsCardsJoinTheCollection()
+	{
+		ScreenText.Boot();
+		ScreenText.Tap("Buy cards");
+		ScreenText.Tap("?");
+		Assert.Contains("Rare: 17% of the cards", ScreenText.Show());
+		ScreenText.Back();
+		ScreenText.Tap("cardPackSmall");
+		ScreenText.Tap("Buy");
+		Assert.Equal(30, Stock("ruby").Amount);
+		for (int i = 0; i < 4; i++)
+		{
+			Assert.Contains("\"New card!\"", ScreenText.Show());
+			ScreenText.Tap("Continue");
+		}
+		List<BoosterCard> cards = AutoSingleton<BoosterCardManager>.Instance.GetInventory();
+		Assert.Equal(new[] { Rarity.common, Rarity.common, Rarity.common, Rarity.uncommon }, cards.Select(c => c.Rarity));
+
+		ScreenText.Tap("Buy cards");
+		ScreenText.Tap("cardPackLarge");
+		ScreenText.Tap("Buy");
+		Assert.Contains("== PopupIAP", ScreenText.Show());
+		Assert.Equal(4, cards.Count);
+	}
+
+	[Fact]
+	public void AChestOpensWithKeysOnOneDrawnReward()
+	{
+		ScreenText.Boot();
+		List<Reward> opened = new List<Reward>();
+		Action<Price, string, Reward> listen = (price, chest, reward) => opened.Add(reward);
+		GameEvents.ChestOpenEvent += listen;
+		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("rainbowChest"), 1));
+		ScreenText.Tap("Chests");
+		ScreenText.Tap(3);
+		Assert.Matches("MetroPopupAlert[^=]*Wooden chest", ScreenText.Show());
+		ScreenText.Tap("OK");
+		ScreenText.Tap(7);
+		Assert.Matches("MetroPopupAlert[^=]*Keys", ScreenText.Show());
+		ScreenText.Tap("OK");
+		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("key"), 7));
+		ScreenText.Tap(7);
+		GameEvents.ChestOpenEvent -= listen;
+		Assert.Equal(0, Stock("key").Amount);
+		Assert.Equal(0, Stock("rainbowChest").Amount);
+		BoosterCard card = ((BoosterCardReward)Assert.Single(opened)).BoosterCard;
+		ScreenText.Tap("RAINBOWCHEST");
+		ScreenText.Wait(1f);
+		Assert.Single(PrefabSingleton<SpecialFXManager>.Instance.Played);
+		Assert.Contains("card " + card.ID, ScreenText.Show());
+		Assert.Same(card, Assert.Single(AutoSingleton<BoosterCardManager>.Instance.GetInventory()));
+		ScreenText.Tap("Continue");
+		ScreenText.Tap("ICONADD");
+		Assert.Contains("\"5 keys\"", ScreenText.Show());
+	}
+
 	[Fact]
 	public void EveryKindReadsItsLevelsEntryTheLevelIsClampedAndAnUnknownKindIsInvalid()
 	{
