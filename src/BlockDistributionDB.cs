@@ -23,6 +23,7 @@ public class BlockDistributionDB : ConfigDatabase<MineBlockDistributionConfig>
 			rule.DepthMin = JsonUtil.ExtractString(h, "DepthMin");
 			rule.DepthMax = JsonUtil.ExtractString(h, "DepthMax");
 			rule.Distribution = EnumUtil.Parse(JsonUtil.ExtractString(h, "Distribution"), Distribution.invalid);
+			rule.RuleType = EnumUtil.Parse(JsonUtil.ExtractString(h, "RuleType", null, true), DistributionRuleType.origin);
 			if (!config.ContainsKey(type))
 			{
 				config[type] = new List<BlockDistributionRule>();
@@ -33,10 +34,30 @@ public class BlockDistributionDB : ConfigDatabase<MineBlockDistributionConfig>
 	}
 
 	/// <summary>
-	/// The rules of the mine, or the "origin" rules for a mine that has none of its own.
+	/// The "origin" rules, with the mine's own rules put over them type by type: a type's merge
+	/// rules are added to its origin rules, its other rules replace them.
 	/// </summary>
 	public MineBlockDistributionConfig GetMineBlockDistributionConfig(string mineId)
 	{
-		return GetConfig(mineId) ?? GetConfig("origin");
+		MineBlockDistributionConfig origin = GetConfig("origin");
+		MineBlockDistributionConfig own = mineId == "origin" ? null : GetConfig(mineId);
+		if (own == null)
+		{
+			return origin;
+		}
+		MineBlockDistributionConfig config = new MineBlockDistributionConfig();
+		foreach (KeyValuePair<BlockType, List<BlockDistributionRule>> rules in origin)
+		{
+			config[rules.Key] = new List<BlockDistributionRule>(rules.Value);
+		}
+		foreach (KeyValuePair<BlockType, List<BlockDistributionRule>> rules in own)
+		{
+			if (!config.ContainsKey(rules.Key) || !rules.Value.TrueForAll(r => r.RuleType == DistributionRuleType.merge))
+			{
+				config[rules.Key] = new List<BlockDistributionRule>();
+			}
+			config[rules.Key].AddRange(rules.Value);
+		}
+		return config;
 	}
 }

@@ -14,6 +14,14 @@ public static class Databases
 	public static BoosterCardDB BoosterCardDB = new BoosterCardDB();
 	public static BlockDistributionDB BlockDistributionDB = new BlockDistributionDB();
 	public static ChestDB ChestDB = new ChestDB();
+	public static RecipeDB RecipeDB = new RecipeDB();
+	public static CollectionDB CollectionDB = new CollectionDB();
+
+	public static BlockDB BlockDB = new BlockDB();
+	public static SetPieceDB SetPieceDB = new SetPieceDB();
+	public static KeyValueDB KeyValueDB = new KeyValueDB();
+	public static PickDB PickDB = new PickDB();
+	public static MineDB MineDB = new MineDB();
 
 	public static void Load()
 	{

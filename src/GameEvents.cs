@@ -35,6 +35,53 @@ public static class GameEvents
 		}
 	}
 
+	public static event Action<string> TimerExpiredEvent;
+	public static event Action TimerManagerValidatedEvent;
+	public static event Action TimerManagerInvalidatedEvent;
+
+	public static void OnTimerExpired(string timerId)
+	{
+		if (TimerExpiredEvent != null)
+		{
+			TimerExpiredEvent(timerId);
+		}
+	}
+
+	public static void OnTimerManagerValidated()
+	{
+		if (TimerManagerValidatedEvent != null)
+		{
+			TimerManagerValidatedEvent();
+		}
+	}
+
+	public static void OnTimerManagerInvalidated()
+	{
+		if (TimerManagerInvalidatedEvent != null)
+		{
+			TimerManagerInvalidatedEvent();
+		}
+	}
+
+	public static event Action<List<Reward>> GiftClaimSucceededEvent;
+	public static event Action GiftClaimFailedEvent;
+
+	public static void OnGiftClaimSucceeded(List<Reward> rewards)
+	{
+		if (GiftClaimSucceededEvent != null)
+		{
+			GiftClaimSucceededEvent(rewards);
+		}
+	}
+
+	public static void OnGiftClaimFailed()
+	{
+		if (GiftClaimFailedEvent != null)
+		{
+			GiftClaimFailedEvent();
+		}
+	}
+
 	public static event Action<Inventory> InventoryChangedEvent;
 	public static event Action<string, string, List<Price>, List<Reward>> ShopPurchaseEvent;
 

@@ -14,6 +14,7 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 		new GameObject("TapjoyUnityInit").AddComponent<TapjoyUnity.Internal.TapjoyUnityInit>();
 		new GameObject("ScoreProviderLocal").AddComponent<ScoreProviderLocal>();
 		LeaderboardsManager.OnProviderReady(new GameObject("ScoreProviderGooglePlay").AddComponent<ScoreProviderGooglePlay>());
+		AutoSingleton<FacebookGiftsManager>.Instance.CheckForGiftRequest();
 		Boot();
 		PrefabSingleton<MusicManager>.Instance.RefreshVolume();
 	}
@@ -23,6 +24,8 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 		Preference.Load();
 		Databases.Load();
 		AutoSingleton<BoosterCardManager>.Instance.Load();
+		AutoSingleton<TimerManager>.Instance.TryValidate();
+		AutoSingleton<LoadoutsManager>.Instance.Load();
 		StringLocalizationExtension.Load();
 		AutoSingleton<MetroMenuStack>.Instance.Push(MetroMenuPage.Create<MenuMain>().Setup());
 	}

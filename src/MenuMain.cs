@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 /// <summary>
 /// The root page: one button for each screen the game offers.
@@ -22,7 +23,17 @@ public class MenuMain : MetroMenuPage
 		AddButton("txt_otherBuyCards", () => MetroMenuPage.Create<PopupBuyCards>().Setup());
 		AddButton("txt_otherChests", () => MetroMenuPage.Create<PopupChests>().Setup());
 		AddButton("txt_otherRubies", () => MetroMenuPage.Create<PopupIAP>().Setup(null, null));
+		AddButton("txt_otherLoadouts", () => MetroMenuPage.Create<PopupLoadouts>().SetupSelectCards());
+		// Until the modes open it before a run: the chosen deck is used as a run start would.
+		AddButton("txt_otherChooseDeck", () => MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot =>
+		{
+			AutoSingleton<LoadoutsManager>.Instance.UseSlot(slot);
+			Debug.Log("Deck chosen: slot " + slot.Index);
+		}));
+		AddButton("txt_otherMuseum", () => MetroMenuPage.Create<PopupMuseum>().Setup());
+		AddButton("txt_otherFactory", () => MetroMenuPage.Create<PopupFactory>().Setup());
 		AddButton("txt_otherLeaderboards", () => MetroMenuPage.Create<PopupLeaderboards>().Setup(LeaderboardType.deepest));
+		AddButton("txt_otherGiftInbox", () => MetroMenuPage.Create<PopupTradeCenter>().Setup(null));
 		AddButton("txt_otherInvites", () => MetroMenuPage.Create<PopupSocial>().Setup());
 		return this;
 	}

@@ -75,7 +75,7 @@ public class WidgetCollection : MetroWidget
 			if (AutoSingleton<LootManager>.Instance.IsNewItem(copy.LootItem))
 			{
 				Vector3 offset = new Vector3(1, 1, -1);
-				slotButton.Add(MetroIcon.Create(LocalizationManager.Language == Language.engUs ? MenuSpriteID.TAGNEWARTIFACTENG : MenuSpriteID.TAGNEWARTIFACTFR, 1.0f).SetOffset(offset));
+				slotButton.Add(MetroIcon.Create(AutoSingleton<PersistenceManager>.Instance.Language == Language.english ? MenuSpriteID.TAGNEWARTIFACTENG : MenuSpriteID.TAGNEWARTIFACTFR, 1.0f).SetOffset(offset));
 			}
 			
 			MetroBadgeSprite artifactBadge = null;

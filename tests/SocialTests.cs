@@ -19,6 +19,27 @@ public class SocialTests : EngineTest
 	}
 
 	[Fact]
+	public void GiftInboxClaimsGiftsFillsAndDeclinesRequests()
+	{
+		ScreenText.Boot();
+		ScreenText.Tap("Gift inbox");
+		string inbox = ScreenText.Show();
+		Assert.True(inbox.IndexOf("sent you 2 Keys") < inbox.IndexOf("needs 1 Lives") && inbox.IndexOf("needs 1 Lives") < inbox.IndexOf("needs 1 Gold chest"), inbox);
+		ScreenText.Tap("Claim");
+		Assert.IsType<PopupReward>(AutoSingleton<MetroMenuStack>.Instance.Peek());
+		Assert.Equal(3, AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("key")).Amount);
+		ScreenText.Tap("Continue");
+		ScreenText.Tap("Send");
+		Assert.Equal(4, AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("life")).Amount);
+		Assert.Equal(new ArrayList { "fb-ben" }, LastSent()["to"]);
+		Assert.DoesNotContain("\"Send\"", ScreenText.Show());
+		ScreenText.Tap(2); // the cross of the request left; 1 closes the page
+		Assert.Contains("\"Your inbox is empty.\"", ScreenText.Show());
+		Assert.Empty(FB.Requests());
+		Assert.False(EngineHost.ActivityIndicatorShown);
+	}
+
+	[Fact]
 	public void InvitedFriendsAreCountedSavedAndRemindedOnceADay()
 	{
 		ScreenText.Boot();
@@ -95,6 +116,7 @@ public class SocialTests : EngineTest
 		Assert.Equal("Ben", Assert.Single(blocks)._username);
 		Assert.Equal("fb-ben", AutoSingleton<FriendsManager>.Instance.GetChallengeableFriend()._id);
 		Assert.True(AutoSingleton<FriendsManager>.Instance.CanShowFriendsInviteBlock());
+		Assert.Equal(1, AutoSingleton<FacebookGiftsManager>.Instance.GiftCount());
 		Assert.False(AutoSingleton<FriendsInviteManager>.Instance.HasRewardToRedeem());
 		AutoSingleton<FriendsInviteManager>.Instance.Invite(new List<string> { "fb-cleo", "fb-dan", "fb-eve" });
 		Assert.False(AutoSingleton<FriendsManager>.Instance.CanShowFriendsInviteBlock());

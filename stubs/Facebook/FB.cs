@@ -8,8 +8,8 @@ using UnityEngine;
 
 namespace Facebook {
 	public static class FB {
-		// Written when the file is missing: friends who play (with their best scores by board) and
-		// friends who could be invited.
+		// Written when the file is missing: friends who play (with their best scores by board),
+		// friends who could be invited, a gift and two asks for loot.
 		private const string Default = """
 		{
 			"me": { "id": "fb-me", "name": "Me" },
@@ -20,7 +20,11 @@ namespace Facebook {
 				{ "id": "fb-dan", "name": "Dan", "installed": false },
 				{ "id": "fb-eve", "name": "Eve", "installed": false }
 			],
-			"requests": [],
+			"requests": [
+				{ "id": "gift-ana", "type": "gift", "from": "fb-ana", "loot": "key", "amount": 2, "created": "2024-05-02T09:30:00" },
+				{ "id": "ask-ben", "type": "request", "from": "fb-ben", "loot": "life", "amount": 1, "created": "2024-05-01T18:00:00" },
+				{ "id": "ask-ana", "type": "request", "from": "fb-ana", "loot": "goldChest", "amount": 1, "created": "2024-05-03T12:00:00" }
+			],
 			"sent": [],
 			"deleted": []
 		}
