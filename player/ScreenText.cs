@@ -115,7 +115,9 @@ public static class ScreenText
 		MetroIcon icon = widget as MetroIcon;
 		if (icon != null)
 		{
-			return "<" + (icon.SpriteName ?? SpriteName(icon.SpriteData)) + ">";
+			// A sprite drawn all black is a silhouette (a character still locked).
+			tk2dSprite sprite = icon.GetComponentInChildren<tk2dSprite>();
+			return "<" + (icon.SpriteName ?? SpriteName(icon.SpriteData)) + (sprite != null && sprite.color.Equals(Color.black) ? " silhouette" : "") + ">";
 		}
 		return null;
 	}

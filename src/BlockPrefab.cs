@@ -147,3 +147,16 @@ public class BlockPrefabAnimator : MonoBehaviour {
         prefAnim.PlayAnimation("Anim");
     }
 }
+
+
+/// <summary>
+/// Has no invalid member; an unset value reads as tutorialDig.
+/// </summary>
+public enum BlockPrefab
+{
+    tutorialDig,
+    tutorialRock,
+    tutorialChest,
+    tutorialOre,
+    torch
+}

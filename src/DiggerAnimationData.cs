@@ -628,7 +628,7 @@ public class DiggerAnimationData
 	    minerBunnyHunter.AddSprite("mining02",minerBunnyHunterID.MINING02);
 	    minerBunnyHunter.AddSprite("mining03",minerBunnyHunterID.MINING03);
 	    minerBunnyHunter.AddSprite("mining04",minerBunnyHunterID.MINING04);
-	    minerBunnyHunter.AddSprite("running01",minerBrockID.RUNNING01);
+	    minerBunnyHunter.AddSprite("running01",minerBunnyHunterID.RUNNING01);
 	    minerBunnyHunter.AddSprite("running02",minerBunnyHunterID.RUNNING02);
 	    minerBunnyHunter.AddSprite("running03",minerBunnyHunterID.RUNNING03);
 	    minerBunnyHunter.AddSprite("standby01",minerBunnyHunterID.STANDBY01);

@@ -32,6 +32,25 @@ public class GameSoundManager : PrefabSingleton<GameSoundManager>
 		Play("OpenChest");
 	}
 
+	/// <summary>
+	/// The ice cracking around a released character: it plays until stopped.
+	/// </summary>
+	public void PlayReleaseCharacterCrackingSound()
+	{
+		_source.clip = Resources.Load<AudioClip>("Sounds/ReleaseCharacterCracking");
+		_source.Play();
+	}
+
+	public void StopReleaseCharacterCrackingSound()
+	{
+		_source.Stop();
+	}
+
+	public void PlayReleaseCharacterExplosionSound()
+	{
+		Play("ReleaseCharacterExplosion");
+	}
+
 	private void Play(string clipName)
 	{
 		_source.PlayOneShot(Resources.Load<AudioClip>("Sounds/" + clipName), _source.volume);

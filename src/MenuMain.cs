@@ -30,6 +30,7 @@ public class MenuMain : MetroMenuPage
 			AutoSingleton<LoadoutsManager>.Instance.UseSlot(slot);
 			Debug.Log("Deck chosen: slot " + slot.Index);
 		}));
+		AddButton("txt_otherCharacters", () => MetroMenuPage.Create<PopupSelectCharacter>().Setup());
 		AddButton("txt_otherMuseum", () => MetroMenuPage.Create<PopupMuseum>().Setup());
 		AddButton("txt_otherFactory", () => MetroMenuPage.Create<PopupFactory>().Setup());
 		AddButton("txt_otherLeaderboards", () => MetroMenuPage.Create<PopupLeaderboards>().Setup(LeaderboardType.deepest));

@@ -23,4 +23,14 @@ public class MetroSprite : MonoBehaviour
 		metroSprite._spriteData = spriteData;
 		return metroSprite;
 	}
+
+	public Color GetColor()
+	{
+		return GetComponent<tk2dSprite>().color;
+	}
+
+	public void SetColor(Color color)
+	{
+		GetComponent<tk2dSprite>().color = color;
+	}
 }

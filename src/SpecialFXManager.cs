@@ -13,4 +13,9 @@ public class SpecialFXManager : PrefabSingleton<SpecialFXManager>
 	{
 		Played.Add("ChestRevealFX " + position);
 	}
+
+	public void PlayCharacterReleaseFX(Vector3 position)
+	{
+		Played.Add("CharacterReleaseFX " + position);
+	}
 }
