@@ -22,6 +22,7 @@ public static class Databases
 	public static KeyValueDB KeyValueDB = new KeyValueDB();
 	public static PickDB PickDB = new PickDB();
 	public static MineDB MineDB = new MineDB();
+	public static MissionDB MissionDB = new MissionDB();
 	public static CharacterDB CharacterDB = new CharacterDB();
 
 	public static void Load()

@@ -17,6 +17,7 @@ public abstract class EngineTest : IDisposable
 	{
 		Directory.CreateDirectory(DataPath);
 		EngineHost.Reset(DataPath);
+		Preference.Load();
 		UnityEngine.Random.InitState(1234);
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -11,6 +12,7 @@ public class MineTests : EngineTest
 {
 	public MineTests()
 	{
+		Preference.Load();
 		Databases.Load();
 	}
 
@@ -186,5 +188,55 @@ public class MineTests : EngineTest
 			}
 			Assert.InRange(under / (float)count, share - 0.1f, share + 0.1f);
 		}
+	}
+
+	private static string Rows(int from, int to)
+	{
+		return string.Join("\n", Enumerable.Range(from, to - from).Select(y => string.Join(" ", Enumerable.Range(0, Mine.Width).Select(x => Mine.GetBlock(x, y).type))));
+	}
+
+	// A fresh engine, then the first 60 rows (4 of sky) of the mine generated from the seed.
+	private string Generate(int seed, string mine, Dictionary<BlockType, float> modifiers, bool firstRow = false)
+	{
+		EngineHost.Reset(DataPath);
+		UnityEngine.Random.InitState(seed);
+		GameConfigurator config = GameConfigurator.Parse(new Hashtable { { "Mine", mine }, { "DoFirstLineGiftsPass", firstRow }, { "SetPieces", new ArrayList { "goldCave", "bombPit", "treasure" } }, { "MinInterval", 5L }, { "MaxInterval", 10L } });
+		new NormalMineGenerator(config, new Dictionary<BlockType, float>(), modifiers).GenerateStart(60, 4);
+		return Rows(0, 60);
+	}
+
+	[Fact]
+	public void SameSeedGivesTheSameMineAndRulesFollowCardsAndTheMine()
+	{
+		string first = Generate(7, "origin", new Dictionary<BlockType, float>());
+		Assert.Equal(first, Generate(7, "origin", new Dictionary<BlockType, float>()));
+		Assert.NotEqual(first, Generate(8, "origin", new Dictionary<BlockType, float>()));
+		Assert.Equal(Enumerable.Repeat("air", 32), Rows(0, 4).Split('\n', ' '));
+		Assert.Equal(Enumerable.Repeat("dirt", 8), Rows(4, 5).Split(' '));
+
+		Func<string, int> banks = rows => rows.Split('\n', ' ').Count(t => t == "bank");
+		Assert.Equal(0, banks(Generate(3, "origin", new Dictionary<BlockType, float>())));
+		Assert.True(banks(Generate(3, "origin", new Dictionary<BlockType, float> { { BlockType.bank, 100f } })) > 0);
+		string moon = Generate(3, "moon", new Dictionary<BlockType, float>());
+		Assert.Contains("moonDirt", moon);
+		Assert.DoesNotContain(" dirt", moon);
+		Assert.DoesNotContain(" rock", moon);
+	}
+
+	[Fact]
+	public void MissionIsPickedOnceUnlockedAndScaledByThePick()
+	{
+		MineConfig moon = Databases.MineDB.GetConfig("moon");
+		Dictionary<string, MissionConfig> table = Databases.MissionDB.GetMissionConfigs();
+		Assert.Null(AutoSingleton<MissionManager>.Instance.CreateMission(moon, table));
+		AutoSingleton<PlayerLevelManager>.Instance.AddXp(250);
+		for (int i = 0; i < 5; i++)
+		{
+			Mission m = AutoSingleton<MissionManager>.Instance.CreateMission(moon, table);
+			MissionRule rule = table.Values.SelectMany(r => r).First(r => MineGenerator.FilterBlockType(r.TargetBlocks.Last(), moon) == m.Targets.Single());
+			Assert.Equal(Mathf.RoundToInt(Mathf.Lerp(rule.ObjectiveMin, rule.ObjectiveMax, 0.25f)), m.Goal);
+			Assert.Equal(Mathf.RoundToInt(Mathf.Lerp(rule.RewardMin, rule.RewardMax, 0.25f)), ((OreReward)m.Reward).Inventory.Amount);
+		}
+		Assert.Equal(5, table["Gather"].Count + table["Destroy"].Count + table["Use"].Count);
 	}
 }
