@@ -33,6 +33,10 @@ public static class ScreenText
 		if (page != null)
 		{
 			text.AppendLine("== " + page.name);
+			if (page is MenuRun && MineRun.Current != null)
+			{
+				Mine(MineRun.Current, text);
+			}
 			Print(page, 0, text);
 		}
 		return text.ToString();
@@ -77,6 +81,33 @@ public static class ScreenText
 	public static void Wait(float seconds)
 	{
 		EngineHost.Run(seconds, FrameStep);
+	}
+
+	/// <summary>
+	/// The mine rows around the digger (its row marked with >), columns numbered, one mark per
+	/// block type, then the legend of the marks used.
+	/// </summary>
+	private static void Mine(MineRun run, StringBuilder text)
+	{
+		MineManager mine = MineManager.Instance;
+		Dictionary<BlockType, char> marks = new Dictionary<BlockType, char>();
+		text.Append("      ").AppendLine(string.Concat(Enumerable.Range(0, mine.Width).Select(x => x % 10)));
+		for (int y = Math.Max(0, run.Depth - 3); y <= run.Depth + 8; y++)
+		{
+			text.Append(y == run.Depth ? '>' : ' ').Append(y.ToString().PadLeft(4)).Append(' ');
+			for (int x = 0; x < mine.Width; x++)
+			{
+				BlockType type = mine.GetBlock(x, y).CurrentType;
+				if (!marks.ContainsKey(type))
+				{
+					string name = type.ToString();
+					marks[type] = ((type == BlockType.air ? "." : type == BlockType.dug ? "_" : "") + name + name.ToUpperInvariant() + "0123456789#*+=%&@$").First(c => !marks.ContainsValue(c));
+				}
+				text.Append(marks[type]);
+			}
+			text.AppendLine();
+		}
+		text.AppendLine("legend: " + string.Join("  ", marks.Select(m => m.Value + " " + m.Key)));
 	}
 
 	private static void Print(MetroWidget widget, int depth, StringBuilder text)

@@ -85,8 +85,8 @@ public class Block {
 
 	/// <summary>
 	/// Takes count hit points off; an unbreakable block only when overridden, a user-breakable-only
-	/// block not from an explosion. At 0 the block breaks: its loot goes to the player and the cell
-	/// is dug.
+	/// block not from an explosion. At 0 the block breaks: its loot goes to the player, the cell
+	/// is dug and GameEvents.OnBlockBroken tells what it was.
 	/// </summary>
 	public virtual void Hit(int count, bool overrideUnbreakable, bool fromExplosion) {
 		if (IsEmpty() || (IsUnbreakable() && !overrideUnbreakable) || (fromExplosion && IsUserBreakableOnly())) {
@@ -99,11 +99,15 @@ public class Block {
 	}
 
 	private void Break() {
+		BlockType broken = CurrentType;
 		LootItem convert = _convertLootId != null ? LootItemFactory.Create(_convertLootId) : null;
+		List<Inventory> given = new List<Inventory>();
 		for (Inventory loot = GetInventory(); loot != null; loot = GetInventory()) {
-			AutoSingleton<LootManager>.Instance.Add(convert != null ? new Inventory(convert, loot.Amount) : loot);
+			given.Add(convert != null ? new Inventory(convert, loot.Amount) : loot);
+			AutoSingleton<LootManager>.Instance.Add(given[given.Count - 1]);
 		}
 		ChangeType(BlockType.dug);
+		GameEvents.OnBlockBroken(this, broken, given);
 	}
 
 	/// <summary>

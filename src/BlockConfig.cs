@@ -1,7 +1,7 @@
 /// <summary>
 /// A block type's row in Configs/Blocks.json: its hit points, whether it stands in for the mine's
 /// soft, hard or barrier filler, whether it resists picks and explosions, and the loot it drops
-/// (LootCount items of LootAmount of the loot item Loot).
+/// (LootCount items of LootAmount of the loot item Loot); an explosive one's explosion strength.
 /// </summary>
 public class BlockConfig {
 	public FillerType FillerType;
@@ -11,4 +11,5 @@ public class BlockConfig {
 	public string Loot;
 	public int LootAmount;
 	public int LootCount;
+	public float ExplosionStrength;
 }

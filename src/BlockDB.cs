@@ -20,6 +20,7 @@ public class BlockDB : ConfigDatabase<BlockConfig> {
 		config.Loot = JsonUtil.ExtractString(h, "Loot", null, true);
 		config.LootAmount = JsonUtil.ExtractInt(h, "LootAmount", 1, true);
 		config.LootCount = config.Loot == null ? 0 : JsonUtil.ExtractInt(h, "LootCount", 1, true);
+		config.ExplosionStrength = JsonUtil.ExtractFloat(h, "ExplosionStrength", 0f, true);
 		return config;
 	}
 

@@ -23,6 +23,7 @@ public static class Databases
 	public static PickDB PickDB = new PickDB();
 	public static MineDB MineDB = new MineDB();
 	public static MissionDB MissionDB = new MissionDB();
+	public static ModeDB ModeDB = new ModeDB();
 	public static CharacterDB CharacterDB = new CharacterDB();
 
 	public static void Load()

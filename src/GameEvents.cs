@@ -25,6 +25,19 @@ public static class GameEvents
 		}
 	}
 
+	/// <summary>
+	/// A block broke (now dug): the type it acted as and the loot it gave.
+	/// </summary>
+	public static event Action<Block, BlockType, List<Inventory>> BlockBrokenEvent;
+
+	public static void OnBlockBroken(Block block, BlockType type, List<Inventory> loot)
+	{
+		if (BlockBrokenEvent != null)
+		{
+			BlockBrokenEvent(block, type, loot);
+		}
+	}
+
 	public static event Action<Price, string, Reward> ChestOpenEvent;
 
 	public static void OnChestOpen(Price price, string chestId, Reward reward)
@@ -98,6 +111,19 @@ public static class GameEvents
 		if (ShopPurchaseEvent != null)
 		{
 			ShopPurchaseEvent(shopType, productId, prices, rewards);
+		}
+	}
+
+	/// <summary>
+	/// A run is ending (MineRun.End), before its mine is taken away.
+	/// </summary>
+	public static event Action<MineRun> RunEndedEvent;
+
+	public static void OnRunEnded(MineRun run)
+	{
+		if (RunEndedEvent != null)
+		{
+			RunEndedEvent(run);
 		}
 	}
 }

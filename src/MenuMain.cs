@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// The root page: one button for each screen the game offers.
@@ -24,12 +23,7 @@ public class MenuMain : MetroMenuPage
 		AddButton("txt_otherChests", () => MetroMenuPage.Create<PopupChests>().Setup());
 		AddButton("txt_otherRubies", () => MetroMenuPage.Create<PopupIAP>().Setup(null, null));
 		AddButton("txt_otherLoadouts", () => MetroMenuPage.Create<PopupLoadouts>().SetupSelectCards());
-		// Until the modes open it before a run: the chosen deck is used as a run start would.
-		AddButton("txt_otherChooseDeck", () => MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot =>
-		{
-			AutoSingleton<LoadoutsManager>.Instance.UseSlot(slot);
-			Debug.Log("Deck chosen: slot " + slot.Index);
-		}));
+		AddButton("txt_otherPlay", () => MetroMenuPage.Create<PopupMode>().Setup(AutoSingleton<ModeManager>.Instance.GetModeStatuses()));
 		AddButton("txt_otherCharacters", () => MetroMenuPage.Create<PopupSelectCharacter>().Setup());
 		AddButton("txt_otherMuseum", () => MetroMenuPage.Create<PopupMuseum>().Setup());
 		AddButton("txt_otherFactory", () => MetroMenuPage.Create<PopupFactory>().Setup());

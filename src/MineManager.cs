@@ -18,6 +18,13 @@ public class MineManager : Singleton<MineManager> {
 		Width = Databases.KeyValueDB.Get("MINE_WIDTH", 8);
 	}
 
+	/// <summary>
+	/// Empties the mine for a new run.
+	/// </summary>
+	public void Clear() {
+		_rows.Clear();
+	}
+
 	public Block GetBlock(int x, int depth) {
 		if (x < 0 || x >= Width || depth < 0) {
 			return new Block(x, depth, BlockType.barrier);

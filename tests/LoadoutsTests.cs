@@ -143,16 +143,19 @@ public class LoadoutsTests : EngineTest
 		ScreenText.Boot();
 		GiveCards("DISTRIBUTION_COAL:1", "DISTRIBUTION_IRON:1", "DISTRIBUTION_GOLD:1");
 		FillFirstSlot("DISTRIBUTION_COAL", "DISTRIBUTION_IRON", "DISTRIBUTION_GOLD");
-		ScreenText.Tap("Choose a deck");
+		ScreenText.Tap("Play");
+		ScreenText.Tap("CLASSICMODE");
 		ScreenText.Tap("Use this deck");
-		Assert.Contains("== MenuMain", ScreenText.Show());
+		Assert.Contains("== MenuRun", ScreenText.Show());
+		ScreenText.Back();
 
 		try
 		{
 			TimeServer.UnreachableForTests(true);
 			EngineHost.Reset(DataPath);
 			ScreenText.Boot();
-			ScreenText.Tap("Choose a deck");
+			ScreenText.Tap("Play");
+			ScreenText.Tap("CLASSICMODE");
 			ScreenText.Tap("ICONTIMERERROR");
 			TimeServer.UnreachableForTests(false);
 			ScreenText.Tap("Retry");
@@ -168,7 +171,7 @@ public class LoadoutsTests : EngineTest
 		ScreenText.Tap("Buy");
 		Assert.Equal(40, Rubies());
 		ScreenText.Tap("Use this deck");
-		Assert.Contains("== MenuMain", ScreenText.Show());
+		Assert.Contains("== MenuRun", ScreenText.Show());
 	}
 
 	[Fact]

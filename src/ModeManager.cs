@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// The modes offered, and playing one: its price is paid, a deck is chosen, then the run starts.
+/// </summary>
+public class ModeManager : AutoSingleton<ModeManager> {
+	/// <summary>
+	/// Every mode of the table, the "normal" one first.
+	/// </summary>
+	public List<ModeStatus> GetModeStatuses() {
+		return Databases.ModeDB.GetConfigs().OrderBy(c => c.ModeID != "normal").Select(c => new ModeStatus(c)).ToList();
+	}
+
+	public void Play(ModeStatus ms) {
+		AutoSingleton<LootManager>.Instance.Expense(ms.ModeConfig.Price, delegate {
+			PopupLoadouts popup = MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot => MineRun.Start(ms.ModeConfig.GameConfigurator, slot));
+			AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
+		}, MetroSkin.HandleCantAfford);
+	}
+}
