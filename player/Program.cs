@@ -49,7 +49,11 @@ public static class Program
 		case "wait":
 			ScreenText.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
 			return "";
+		case "dig":
+			AutoSingleton<DigManager>.Instance.Dig(int.Parse(words[1]), int.Parse(words[2]));
+			ScreenText.Wait(ScreenText.FrameStep);
+			return "";
 		}
-		return "commands: show, tap N, back, wait S, quit\n";
+		return "commands: show, tap N, back, wait S, dig X Y, quit\n";
 	}
 }

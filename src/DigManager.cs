@@ -105,7 +105,8 @@ public class DigManager : AutoSingleton<DigManager> {
 	}
 
 	/// <summary>
-	/// The run's scores: its depth, and its gains by the boards that name them (all ore is cash).
+	/// The run's scores: its depth below the surface, and its gains by the boards that name them
+	/// (all ore counts as cash).
 	/// </summary>
 	private void OnRunEnded(MineRun run) {
 		Dictionary<LeaderboardType, int> scores = new Dictionary<LeaderboardType, int>();

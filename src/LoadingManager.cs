@@ -11,6 +11,7 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 		DontDestroyOnLoad(gameObject);
 		new GameObject("tk2dUIManager").AddComponent<tk2dUIManager>();
 		new GameObject("BlockManager").AddComponent<BlockManager>();
+		new GameObject("DigManager").AddComponent<DigManager>();
 		new GameObject("TapjoyUnityInit").AddComponent<TapjoyUnity.Internal.TapjoyUnityInit>();
 		new GameObject("ScoreProviderLocal").AddComponent<ScoreProviderLocal>();
 		LeaderboardsManager.OnProviderReady(new GameObject("ScoreProviderGooglePlay").AddComponent<ScoreProviderGooglePlay>());
