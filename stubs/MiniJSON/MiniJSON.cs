@@ -32,10 +32,50 @@ namespace MiniJSON {
 			}
 		}
 
+		// A Hashtable that lists its keys in the order the text gives them, so that what walks a parsed
+		// object sees the same order in every process (string hashes differ from one to the next).
+		private class OrderedHashtable : Hashtable {
+			private readonly ArrayList _keys = new ArrayList();
+
+			public override object this[object key] {
+				get { return base[key]; }
+				set { if (!ContainsKey(key)) _keys.Add(key); base[key] = value; }
+			}
+
+			public override void Add(object key, object value) {
+				base.Add(key, value);
+				_keys.Add(key);
+			}
+
+			public override void Remove(object key) {
+				base.Remove(key);
+				_keys.Remove(key);
+			}
+
+			public override void Clear() {
+				base.Clear();
+				_keys.Clear();
+			}
+
+			public override ICollection Keys {
+				get { return (ArrayList)_keys.Clone(); }
+			}
+
+			public override ICollection Values {
+				get { ArrayList values = new ArrayList(); foreach (object k in _keys) values.Add(base[k]); return values; }
+			}
+
+			public override IDictionaryEnumerator GetEnumerator() {
+				System.Collections.Specialized.ListDictionary entries = new System.Collections.Specialized.ListDictionary();
+				foreach (object k in _keys) entries.Add(k, base[k]);
+				return entries.GetEnumerator();
+			}
+		}
+
 		private static object Read(JsonElement e) {
 			switch (e.ValueKind) {
 			case JsonValueKind.Object:
-				Hashtable ht = new Hashtable();
+				Hashtable ht = new OrderedHashtable();
 				foreach (JsonProperty p in e.EnumerateObject()) {
 					ht[p.Name] = Read(p.Value);
 				}
