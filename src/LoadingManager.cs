@@ -24,6 +24,7 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 	{
 		Preference.Load();
 		Databases.Load();
+		AutoSingleton<LootManager>.Instance.Load();
 		AutoSingleton<BoosterCardManager>.Instance.Load();
 		AutoSingleton<TimerManager>.Instance.TryValidate();
 		AutoSingleton<LoadoutsManager>.Instance.Load();

@@ -4,36 +4,37 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The player's loot: one live Inventory per item, saved in the profile at every change and read
-/// back from it (when the manager wakes, and when the profile has been replaced, as a cloud load
-/// does). A new profile starts with the "newPlayer" rewards.
+/// back from it when the manager wakes and at each boot. A new profile starts with the "newPlayer"
+/// rewards.
 /// </summary>
 public class LootManager : AutoSingleton<LootManager>
 {
 	private const string SaveKey = "loot";
 	private readonly Dictionary<LootItem, Inventory> _inventory = new Dictionary<LootItem, Inventory>();
 	private readonly List<LootItem> _newItems = new List<LootItem>();
-	private string _saved;
 
 	protected override void OnAwake()
 	{
-		Load();
-		if (_saved == null)
+		if (!Load())
 		{
 			RewardFactory.Create("newPlayer").ForEach(r => r.Redeem());
 		}
 	}
 
-	private void Load()
+	/// <summary>
+	/// Reads the stock again from the profile (a cloud load replaces it); false when it holds none.
+	/// </summary>
+	public bool Load()
 	{
-		_saved = Preference.GetString(SaveKey, null);
+		string saved = Preference.GetString(SaveKey, null);
 		foreach (Inventory inventory in _inventory.Values)
 		{
 			inventory.Amount = 0;
 		}
-		Hashtable saved = _saved != null ? _saved.hashtableFromJson() : null;
-		if (saved != null)
+		Hashtable data = saved != null ? saved.hashtableFromJson() : null;
+		if (data != null)
 		{
-			foreach (DictionaryEntry entry in saved)
+			foreach (DictionaryEntry entry in data)
 			{
 				LootItem item = LootItemFactory.Create((string)entry.Key);
 				if (item != null)
@@ -42,6 +43,7 @@ public class LootManager : AutoSingleton<LootManager>
 				}
 			}
 		}
+		return saved != null;
 	}
 
 	private void Save()
@@ -54,8 +56,7 @@ public class LootManager : AutoSingleton<LootManager>
 				data[inventory.LootItem.ItemID] = inventory.Amount;
 			}
 		}
-		_saved = data.toJson();
-		Preference.SetString(SaveKey, _saved);
+		Preference.SetString(SaveKey, data.toJson());
 	}
 
 	private Inventory Find(LootItem item)
@@ -75,16 +76,7 @@ public class LootManager : AutoSingleton<LootManager>
 	/// </summary>
 	public Inventory Get(LootItem item)
 	{
-		Sync();
 		return Find(item);
-	}
-
-	private void Sync()
-	{
-		if (Preference.GetString(SaveKey, null) != _saved)
-		{
-			Load();
-		}
 	}
 
 	/// <summary>
@@ -92,7 +84,6 @@ public class LootManager : AutoSingleton<LootManager>
 	/// </summary>
 	public Dictionary<LootItem, Inventory> GetInventory()
 	{
-		Sync();
 		Dictionary<LootItem, Inventory> owned = new Dictionary<LootItem, Inventory>();
 		foreach (Inventory inventory in _inventory.Values)
 		{
