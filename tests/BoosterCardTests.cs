@@ -10,11 +10,6 @@ using Xunit;
 /// </summary>
 public class BoosterCardTests : EngineTest
 {
-	private static Inventory Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id));
-	}
-
 	[Fact]
 	public void BuyingACardPackPaysAndItsCardsJoinTheCollection()
 	{
@@ -25,7 +20,7 @@ public class BoosterCardTests : EngineTest
 		ScreenText.Back();
 		ScreenText.Tap("cardPackSmall");
 		ScreenText.Tap("Buy");
-		Assert.Equal(30, Stock("ruby").Amount);
+		Assert.Equal(30, Stock("ruby"));
 		for (int i = 0; i < 4; i++)
 		{
 			Assert.Contains("\"New card!\"", ScreenText.Show());
@@ -59,8 +54,8 @@ public class BoosterCardTests : EngineTest
 		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("key"), 7));
 		ScreenText.Tap(7);
 		GameEvents.ChestOpenEvent -= listen;
-		Assert.Equal(0, Stock("key").Amount);
-		Assert.Equal(0, Stock("rainbowChest").Amount);
+		Assert.Equal(0, Stock("key"));
+		Assert.Equal(0, Stock("rainbowChest"));
 		BoosterCard card = ((BoosterCardReward)Assert.Single(opened)).BoosterCard;
 		ScreenText.Tap("RAINBOWCHEST");
 		ScreenText.Wait(1f);

@@ -15,11 +15,6 @@ public class DigTests : EngineTest
 		get { return MineManager.Instance; }
 	}
 
-	private static int Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id)).Amount;
-	}
-
 	// Boots (unless booted), starts a normal run with the cards, and fills rows 10..14 with the type.
 	private void Start(BlockType fill, params string[] cards)
 	{

@@ -21,6 +21,14 @@ public abstract class EngineTest : IDisposable
 		UnityEngine.Random.InitState(1234);
 	}
 
+	/// <summary>
+	/// The player's stock of a loot item.
+	/// </summary>
+	protected static int Stock(string id)
+	{
+		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id)).Amount;
+	}
+
 	public void Dispose()
 	{
 		// Popped pages run their Cleanup, which unsubscribes them from the static events.

@@ -14,11 +14,6 @@ public class FactoryMuseumTests : EngineTest
 		return LootItemFactory.Create(id);
 	}
 
-	private static int Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(Item(id)).Amount;
-	}
-
 	private static void Give(string id, int amount)
 	{
 		AutoSingleton<LootManager>.Instance.Add(new Inventory(Item(id), amount));

@@ -21,11 +21,6 @@ public class MineTests : EngineTest
 		get { return MineManager.Instance; }
 	}
 
-	private static int Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id)).Amount;
-	}
-
 	// Rows 0..rows-1 of the given type, each cell its own block.
 	private static void Fill(int rows, BlockType type)
 	{

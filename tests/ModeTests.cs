@@ -10,11 +10,6 @@ using Xunit;
 /// </summary>
 public class ModeTests : EngineTest
 {
-	private static int Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create(id)).Amount;
-	}
-
 	private static LoadoutsSlot FullDeck()
 	{
 		LoadoutsSlot slot = AutoSingleton<LoadoutsManager>.Instance.GetSlots()[0];

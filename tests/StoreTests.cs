@@ -14,11 +14,6 @@ public class StoreTests : EngineTest
 		return LootItemFactory.Create(id);
 	}
 
-	private static int Stock(string id)
-	{
-		return AutoSingleton<LootManager>.Instance.Get(Item(id)).Amount;
-	}
-
 	[Fact]
 	public void ShopProductIsPaidFromTheInventoryAndItsRewardsArrive()
 	{
