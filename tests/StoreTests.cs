@@ -118,6 +118,21 @@ public class StoreTests : EngineTest
 	}
 
 	[Fact]
+	public void ServerCreditsArriveOnceWhileTheRubyStoreIsOpen()
+	{
+		ScreenText.Boot();
+		ScreenText.Tap("Rubies");
+		System.IO.File.WriteAllText(System.IO.Path.Combine(DataPath, "server-messages.json"), "[{\"LootItem\": \"ruby\", \"Amount\": 25}]");
+		ScreenText.Wait(5.5f);
+		Assert.Equal(75, Stock("ruby"));
+		ScreenText.Tap("Continue");
+		ScreenText.Wait(5.5f);
+		Assert.Equal(75, Stock("ruby"));
+		Assert.Contains("== PopupIAP", ScreenText.Show());
+		ScreenText.Back();
+	}
+
+	[Fact]
 	public void ExpenseTakesAllOrNothingPricesReadFromJsonUnknownRewardsAreNull()
 	{
 		ScreenText.Boot();
