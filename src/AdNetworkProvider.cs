@@ -12,8 +12,12 @@ public class AdNetworkProvider : IAdProvider
 	public Action<PlacementId> NoContentAvailableEvent { get; set; }
 	public Action<PlacementId> TriggerVideoRewardEvent { get; set; }
 
+	/// <summary>
+	/// Says whether the free crate's video is there to be watched.
+	/// </summary>
 	public void OnStart()
 	{
+		Raise(IsAdAvailable() ? AdAvailableEvent : AdNotAvailableEvent, PlacementId.FreeCratePlacement);
 	}
 
 	public void OnPause()
