@@ -17,8 +17,4 @@ public class PlayerLevelManager : AutoSingleton<PlayerLevelManager> {
 			return new PlayerLevel(xp, level);
 		}
 	}
-
-	public void AddXp(int xp) {
-		Preference.SetString(SaveKey, (Current.Xp + xp).ToString());
-	}
 }

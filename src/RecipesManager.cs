@@ -62,10 +62,14 @@ public class RecipesManager : AutoSingleton<RecipesManager>
 	}
 
 	/// <summary>
-	/// Grants the rewards and shows them one popup after the other.
+	/// Grants the rewards and shows them one popup after the other; false when there are none.
 	/// </summary>
 	public bool ProvideReward(List<Reward> rewards)
 	{
+		if (rewards == null || rewards.Count == 0)
+		{
+			return false;
+		}
 		PopupReward.DoRewardsPopupChain(rewards, null);
 		return true;
 	}

@@ -59,7 +59,7 @@ public class BoosterCardTests : EngineTest
 		BoosterCard card = ((BoosterCardReward)Assert.Single(opened)).BoosterCard;
 		ScreenText.Tap("RAINBOWCHEST");
 		ScreenText.Wait(1f);
-		Assert.Single(PrefabSingleton<SpecialFXManager>.Instance.Played);
+		Assert.Single(EngineHost.RootObjects, g => g.name == "ChestRevealFX");
 		Assert.Contains("card " + card.ID, ScreenText.Show());
 		Assert.Same(card, Assert.Single(AutoSingleton<BoosterCardManager>.Instance.GetInventory()));
 		ScreenText.Tap("Continue");

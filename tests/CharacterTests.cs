@@ -88,7 +88,7 @@ public class CharacterTests : EngineTest
 		ScreenText.Wait(1.5f);
 		Assert.Equal(new[] { "CashRegister", "ReleaseCharacterCracking", "ReleaseCharacterExplosion" }, EngineHost.PlayedSounds.Skip(EngineHost.PlayedSounds.Count - 3));
 		Assert.False(PrefabSingleton<GameSoundManager>.Instance.GetComponent<AudioSource>().isPlaying);
-		Assert.Single(PrefabSingleton<SpecialFXManager>.Instance.Played, p => p.StartsWith("CharacterReleaseFX"));
+		Assert.Single(EngineHost.RootObjects, g => g.name == "CharacterReleaseFX");
 		MetroSprite[] sprites = AutoSingleton<MetroMenuStack>.Instance.Peek().GetComponentsInChildren<MetroSprite>();
 		Assert.Equal(0f, sprites.Single(s => s.SpriteData == MenuSpriteID.CRYSTALGIRL).GetColor().a);
 		Assert.Equal(1f, sprites.Single(s => s.SpriteData == MenuSpriteCharacterID.MENUMINERGIRL).GetColor().a);

@@ -120,7 +120,7 @@ public class DigTests : EngineTest
 	{
 		// At level 2 with the wooden pick, gathering coal asks for 5.
 		ScreenText.Boot();
-		AutoSingleton<PlayerLevelManager>.Instance.AddXp(100);
+		Preference.SetString("xp", "100");
 		Databases.MissionDB.GetMissionConfigs().Remove("Destroy");
 		Databases.MissionDB.GetMissionConfigs().Remove("Use");
 		Databases.MissionDB.GetMissionConfigs()["Gather"].RemoveAt(1);

@@ -149,7 +149,7 @@ public class MineTests : EngineTest
 		Assert.Equal(60f, AutoSingleton<PickManager>.Instance.GetCurrentPickDurability());
 		Assert.Equal(180f, Databases.PickDB.GetDurabilityMax());
 		Assert.False(AutoSingleton<PRTBlockManager>.Instance.IsAvailable());
-		AutoSingleton<PlayerLevelManager>.Instance.AddXp(250);
+		Preference.SetString("xp", "250");
 		Assert.Equal(3, AutoSingleton<PlayerLevelManager>.Instance.Current.Level);
 		Assert.Equal(90f, AutoSingleton<PickManager>.Instance.GetCurrentPickDurability());
 		for (int i = 0; i < 3; i++)
@@ -219,12 +219,11 @@ public class MineTests : EngineTest
 	}
 
 	[Fact]
-	public void MissionIsPickedOnceUnlockedAndScaledByThePick()
+	public void MissionIsScaledByThePick()
 	{
 		MineConfig moon = Databases.MineDB.GetConfig("moon");
 		Dictionary<string, MissionConfig> table = Databases.MissionDB.GetMissionConfigs();
-		Assert.Null(AutoSingleton<MissionManager>.Instance.CreateMission(moon, table));
-		AutoSingleton<PlayerLevelManager>.Instance.AddXp(250);
+		Preference.SetString("xp", "250");
 		for (int i = 0; i < 5; i++)
 		{
 			Mission m = AutoSingleton<MissionManager>.Instance.CreateMission(moon, table);

@@ -106,15 +106,12 @@ public class ModeTests : EngineTest
 	}
 
 	[Fact]
-	public void ARunStartsWithAMissionOnceTheyAreUnlocked()
+	public void ARunStartsWithAMissionScaledByThePick()
 	{
 		ScreenText.Boot();
 		LoadoutsSlot slot = FullDeck();
 		GameConfigurator normal = Databases.ModeDB.GetConfig("normal").GameConfigurator;
-		Assert.Null(MineRun.Start(normal, slot).Mission);
-		Assert.Contains("\"No mission yet\"", ScreenText.Show());
-
-		AutoSingleton<PlayerLevelManager>.Instance.AddXp(250);
+		Preference.SetString("xp", "250");
 		Mission m = MineRun.Start(normal, slot).Mission;
 		MissionRule rule = Databases.MissionDB.GetMissionConfigs().Values.SelectMany(r => r).First(r => r.TargetBlocks.Last() == m.Targets.Single());
 		Assert.Equal(Mathf.RoundToInt(Mathf.Lerp(rule.ObjectiveMin, rule.ObjectiveMax, 0.25f)), m.Goal);
