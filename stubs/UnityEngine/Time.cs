@@ -5,18 +5,13 @@ namespace UnityEngine {
 		internal static float realTime;
 
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get; internal set; }
 		public static float time { get { return (float)exactTime; } }
-		public static float unscaledTime { get { return realTime; } }
 		public static float realtimeSinceStartup { get { return realTime; } }
 		public static float timeScale { get; set; } = 1f;
 		public static float maximumDeltaTime { get; set; } = 1f / 3f;
-		public static int frameCount { get; internal set; }
 
 		internal static void Advance(float realStep) {
-			frameCount++;
 			realTime += realStep;
-			unscaledDeltaTime = realStep;
 			deltaTime = System.Math.Min(realStep, maximumDeltaTime) * timeScale;
 			exactTime += deltaTime;
 		}
@@ -24,10 +19,9 @@ namespace UnityEngine {
 		internal static void Reset() {
 			exactTime = 0;
 			realTime = 0f;
-			deltaTime = unscaledDeltaTime = 0f;
+			deltaTime = 0f;
 			timeScale = 1f;
 			maximumDeltaTime = 1f / 3f;
-			frameCount = 0;
 		}
 	}
 }

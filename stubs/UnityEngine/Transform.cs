@@ -30,10 +30,6 @@ namespace UnityEngine {
 			return new Vector3(by.x != 0f ? v.x / by.x : keep.x, by.y != 0f ? v.y / by.y : keep.y, by.z != 0f ? v.z / by.z : keep.z);
 		}
 
-		public void SetParent(Transform p) {
-			SetParent(p, true);
-		}
-
 		// Like Unity, keeps the world position and scale unless told otherwise.
 		public void SetParent(Transform p, bool worldPositionStays) {
 			if ((object)p == _parent) return;
