@@ -30,6 +30,14 @@ public static class MetroSkin
 	private static readonly string[] RarityColors = { "0F0F", "08FF", "F80F", "C0FF" };
 
 	/// <summary>
+	/// A card's rarity, id and level, the rarity coloured.
+	/// </summary>
+	public static string CardTitle(BoosterCard card)
+	{
+		return ColorizeCardRarity(string.Format("txt_cardReward".Localize(), ("txt_rarity_" + card.Rarity).Localize(), card.ID, card.Level));
+	}
+
+	/// <summary>
 	/// Colours the name of each card rarity above common found in the text (txt_rarity_uncommon ...).
 	/// </summary>
 	public static string ColorizeCardRarity(string text)

@@ -12,7 +12,7 @@ public class PopupZoomedCard : MetroPopupPage
 		BoosterCardVisual visual = BoosterCardVisual.Create(card, 1f);
 		visual.SetFacing(true);
 		layout.Add(MetroIcon.Create(visual.gameObject).SetMass(4f));
-		layout.Add(MetroLabel.Create(MetroSkin.ColorizeCardRarity(string.Format("txt_cardReward".Localize(), ("txt_rarity_" + card.Rarity).Localize(), card.ID, card.Level))));
+		layout.Add(MetroLabel.Create(MetroSkin.CardTitle(card)));
 		return this;
 	}
 }

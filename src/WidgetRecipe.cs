@@ -58,6 +58,6 @@ public abstract class WidgetRecipe : MetroWidget
 
 	protected static MetroLabel CardLabel(BoosterCard card)
 	{
-		return MetroLabel.Create(MetroSkin.ColorizeCardRarity(string.Format("txt_cardReward".Localize(), ("txt_rarity_" + card.Rarity).Localize(), card.ID, card.Level)));
+		return MetroLabel.Create(MetroSkin.CardTitle(card));
 	}
 }

@@ -19,8 +19,7 @@ public class WidgetReward : MetroWidget
 			BoosterCardVisual visual = BoosterCardVisual.Create(card.BoosterCard, 0.5f);
 			visual.SetFacing(true);
 			widget.Add(MetroIcon.Create(visual.gameObject));
-			string text = string.Format("txt_cardReward".Localize(), ("txt_rarity_" + card.BoosterCard.Rarity).Localize(), card.BoosterCard.ID, card.BoosterCard.Level);
-			widget.Add(MetroLabel.Create(MetroSkin.ColorizeCardRarity(text)));
+			widget.Add(MetroLabel.Create(MetroSkin.CardTitle(card.BoosterCard)));
 			return widget;
 		}
 		widget.Add(MetroLabel.Create(reward.GetTitle()));
