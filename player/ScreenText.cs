@@ -122,6 +122,14 @@ public static class ScreenText
 		{
 			depth++;
 		}
+		// Pictures parented to the widget without a widget of their own (cards, sprites).
+		foreach (Transform child in widget.transform)
+		{
+			if (!(widget is MetroIcon) && child.GetComponentInChildren<MetroWidget>() == null && child.gameObject.activeSelf && child.GetComponentInChildren<tk2dSprite>() != null)
+			{
+				text.Append(' ', depth * 2).AppendLine("<" + DrawnName(child.gameObject) + ">");
+			}
+		}
 		foreach (MetroWidget child in widget.GetChilds())
 		{
 			if (child.gameObject.activeSelf)
@@ -148,9 +156,19 @@ public static class ScreenText
 		{
 			// A sprite drawn all black is a silhouette (a character still locked).
 			tk2dSprite sprite = icon.GetComponentInChildren<tk2dSprite>();
-			return "<" + (icon.SpriteName ?? SpriteName(icon.SpriteData)) + (sprite != null && sprite.color.Equals(Color.black) ? " silhouette" : "") + ">";
+			return "<" + (icon.SpriteName ?? (icon.SpriteData != null ? SpriteName(icon.SpriteData) : DrawnName(icon.gameObject))) + (sprite != null && sprite.color.Equals(Color.black) ? " silhouette" : "") + ">";
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// The name of what a GameObject draws: its sprite table entry, else its sprite's name.
+	/// </summary>
+	private static string DrawnName(GameObject drawn)
+	{
+		MetroSprite metroSprite = drawn.GetComponentInChildren<MetroSprite>();
+		tk2dSprite sprite = drawn.GetComponentInChildren<tk2dSprite>();
+		return metroSprite != null ? SpriteName(metroSprite.SpriteData) : sprite != null && sprite.spriteName != null ? sprite.spriteName : "icon";
 	}
 
 	private static string SpriteName(MetroSpriteData data)

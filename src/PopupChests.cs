@@ -175,9 +175,8 @@ public class PopupChests : MetroPopupPage
 					}
 					else
 					{
-						// With no chest, the can't-afford handler gets a price of the current
-						// amount, which is zero here.
-						MetroSkin.HandleCantAfford(new Price(chestItem, chestInv.Amount), () => {}, () => {});
+						// With no chest, the can't-afford handler gets the one chest that is missing.
+						MetroSkin.HandleCantAfford(new Price(chestItem, 1), () => {}, () => {});
 					}
 				};
 			}

@@ -46,7 +46,7 @@ public class BoosterCardTests : EngineTest
 		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("rainbowChest"), 1));
 		ScreenText.Tap("Chests");
 		ScreenText.Tap(3);
-		Assert.Matches("MetroPopupAlert[^=]*Wooden chest", ScreenText.Show());
+		Assert.Matches("MetroPopupAlert[^=]*1 more: Wooden chest", ScreenText.Show());
 		ScreenText.Tap("OK");
 		ScreenText.Tap(7);
 		Assert.Matches("MetroPopupAlert[^=]*Keys", ScreenText.Show());
