@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// One cell of the mine: its place, its type with the type's BlockConfig, its hit points and the
-/// loot it drops when it breaks (filled at creation, taken item by item through GetInventory).
+/// loot it drops when it breaks (filled for its type, taken item by item through GetInventory).
 /// </summary>
 public class Block {
 	protected List<Inventory> _breakInventory = new List<Inventory>();
@@ -20,12 +20,6 @@ public class Block {
 		this.x = x;
 		this.depth = depth;
 		ChangeType(type);
-		for (int i = 0; i < _config.LootCount; i++) {
-			LootItem item = LootItemFactory.Create(_config.Loot);
-			if (item != null) {
-				_breakInventory.Add(new Inventory(item, _config.LootAmount));
-			}
-		}
 	}
 
 	/// <summary>
@@ -40,12 +34,19 @@ public class Block {
 	}
 
 	/// <summary>
-	/// Turns the block into another type in place, with that type's full hit points; its loot stays.
+	/// Turns the block into another type in place, with that type's full hit points and loot.
 	/// </summary>
 	public void ChangeType(BlockType newType) {
 		type = newType;
 		_config = Databases.BlockDB.GetConfig(newType);
 		hp = _config.Hp;
+		_breakInventory.Clear();
+		for (int i = 0; i < _config.LootCount; i++) {
+			LootItem item = LootItemFactory.Create(_config.Loot);
+			if (item != null) {
+				_breakInventory.Add(new Inventory(item, _config.LootAmount));
+			}
+		}
 	}
 
 	/// <summary>

@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The player's taps on the mine during a run, and what a broken block does: its loot counts in
 /// the run's gains and mission; an explosive one explodes, a frozen character asks to be released,
-/// a strength block gives the super strength power, the first row's ads and gift blocks are taken.
+/// a strength block gives the super strength power, the first row's ads and gift blocks are taken
+/// (the Christmas gift gives its reward).
 /// A bank pays each tap. When the run ends its depth and gains go to the leaderboards.
 /// </summary>
 public class DigManager : AutoSingleton<DigManager> {
@@ -85,6 +86,8 @@ public class DigManager : AutoSingleton<DigManager> {
 			AutoSingleton<AdsBlockManager>.Instance.OnVideoWatched();
 		} else if (type == BlockType.xmasGift) {
 			AutoSingleton<XMasGiftManager>.Instance.OnGiftTaken();
+			AutoSingleton<PauseManager>.Instance.Pause();
+			PopupReward.DoRewardsPopupChain(RewardFactory.Create("xmasGift"), AutoSingleton<PauseManager>.Instance.Resume);
 		}
 	}
 

@@ -79,11 +79,13 @@ public class FriendsInviteManager : AutoSingleton<FriendsInviteManager> {
 		return Redeemed() < LadderSteps.Length && GetRewardState(Redeemed()) == LadderRewardState.ready;
 	}
 
-	// Redeems the lowest ready rung.
+	// Redeems the lowest ready rung and grants its "inviteLadder<rung>" rewards.
 	public void RedeemReward() {
 		if (HasRewardToRedeem()) {
-			Preference.SetString(RedeemedKey, (Redeemed() + 1).ToString());
+			int rung = Redeemed() + 1;
+			Preference.SetString(RedeemedKey, rung.ToString());
 			Changed();
+			PopupReward.DoRewardsPopupChain(RewardFactory.Create("inviteLadder" + rung), null);
 		}
 	}
 

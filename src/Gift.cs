@@ -76,7 +76,7 @@ public class Gift
 	/// </summary>
 	public string GetName()
 	{
-		return GetPrice().Amount + " " + GetPrice().LootItem.Title.Localize();
+		return GetPrice().Amount + " x " + GetPrice().LootItem.Title.Localize();
 	}
 
 	public string GetCreationTimeFormatted()

@@ -4,14 +4,15 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The player's loot: one live Inventory per item, saved in the profile at every change and read
-/// back from it when the manager wakes and at each boot. A new profile starts with the "newPlayer"
-/// rewards.
+/// back from it when the manager wakes and at each boot; an item once owned stays in it at 0. A new
+/// profile starts with the "newPlayer" rewards.
 /// </summary>
 public class LootManager : AutoSingleton<LootManager>
 {
 	private const string SaveKey = "loot";
 	private readonly Dictionary<LootItem, Inventory> _inventory = new Dictionary<LootItem, Inventory>();
 	private readonly List<LootItem> _newItems = new List<LootItem>();
+	private readonly HashSet<LootItem> _owned = new HashSet<LootItem>();
 
 	protected override void OnAwake()
 	{
@@ -31,6 +32,7 @@ public class LootManager : AutoSingleton<LootManager>
 		{
 			inventory.Amount = 0;
 		}
+		_owned.Clear();
 		Hashtable data = saved != null ? saved.hashtableFromJson() : null;
 		if (data != null)
 		{
@@ -40,6 +42,7 @@ public class LootManager : AutoSingleton<LootManager>
 				if (item != null)
 				{
 					Find(item).Amount = JsonUtil.ToInt(entry.Value);
+					_owned.Add(item);
 				}
 			}
 		}
@@ -49,12 +52,9 @@ public class LootManager : AutoSingleton<LootManager>
 	private void Save()
 	{
 		Hashtable data = new Hashtable();
-		foreach (Inventory inventory in _inventory.Values)
+		foreach (LootItem item in _owned)
 		{
-			if (inventory.Amount != 0)
-			{
-				data[inventory.LootItem.ItemID] = inventory.Amount;
-			}
+			data[item.ItemID] = _inventory[item].Amount;
 		}
 		Preference.SetString(SaveKey, data.toJson());
 	}
@@ -80,17 +80,14 @@ public class LootManager : AutoSingleton<LootManager>
 	}
 
 	/// <summary>
-	/// The items the player has, with their stock.
+	/// The items the player has or once had, with their stock.
 	/// </summary>
 	public Dictionary<LootItem, Inventory> GetInventory()
 	{
 		Dictionary<LootItem, Inventory> owned = new Dictionary<LootItem, Inventory>();
-		foreach (Inventory inventory in _inventory.Values)
+		foreach (LootItem item in _owned)
 		{
-			if (inventory.Amount > 0)
-			{
-				owned[inventory.LootItem] = inventory;
-			}
+			owned[item] = _inventory[item];
 		}
 		return owned;
 	}
@@ -121,6 +118,10 @@ public class LootManager : AutoSingleton<LootManager>
 			_newItems.Add(item);
 		}
 		inventory.Amount += amount;
+		if (inventory.Amount > 0)
+		{
+			_owned.Add(item);
+		}
 		Save();
 		GameEvents.OnInventoryChanged(inventory);
 	}

@@ -51,10 +51,11 @@ public class MineRun {
 		run.Cards = new List<BoosterCard>(slot.GetBoosterCards());
 		AutoSingleton<LoadoutsManager>.Instance.UseSlot(slot);
 		Dictionary<BlockType, float> modifiers = new Dictionary<BlockType, float>();
-		foreach (DistributionBoosterCard card in run.Cards.OfType<DistributionBoosterCard>()) {
+		foreach (BoosterCard card in run.Cards.Where(c => c.BlockTypeDistributionAffected() != BlockType.none)) {
+			BlockType type = card.BlockTypeDistributionAffected();
 			float modifier;
-			modifiers.TryGetValue(card.Type, out modifier);
-			modifiers[card.Type] = modifier + card.Modifier;
+			modifiers.TryGetValue(type, out modifier);
+			modifiers[type] = modifier + card switch { DistributionBoosterCard d => d.Modifier, OreBombsBoosterCard b => b.Factor, OreHealBoosterCard h => h.Factor, RiggedBlockBoosterCard r => r.Factor, _ => 0f };
 		}
 		MineManager.Instance.Clear();
 		run._root = new GameObject("Mine");

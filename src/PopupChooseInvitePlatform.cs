@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Asks where to invite friends from (Facebook on this build) and puts that platform's friend
-/// selector in its place; onSuccess gets the ids invited.
+/// selector in its place; onSuccess gets the ids invited, and the selector closed with none sent
+/// only goes away.
 /// </summary>
 public class PopupChooseInvitePlatform : MetroPopupPage
 {
@@ -24,7 +25,17 @@ public class PopupChooseInvitePlatform : MetroPopupPage
 			WidgetInvitationProgress progress = WidgetInvitationProgress.Create(SocialPlatform.facebook, true, AutoSingleton<FriendsInviteManager>.Instance.GetInvitesToNextReward());
 			PopupFriendsSelectorInvite selector = MetroMenuPage.Create<PopupFriendsSelectorInvite>();
 			selector.FriendSelectedEvent += progress.OnFriendSelected;
-			AutoSingleton<MetroMenuStack>.Instance.Replace(selector.Setup("txt_socialInviteFacebook", "txt_inviteMessage", progress, SocialPlatform.facebook, onSuccess), MetroAnimation.slideLeft);
+			AutoSingleton<MetroMenuStack>.Instance.Replace(selector.Setup("txt_socialInviteFacebook", "txt_inviteMessage", progress, SocialPlatform.facebook, delegate(List<string> invited)
+			{
+				if (invited.Count > 0)
+				{
+					onSuccess(invited);
+				}
+				else
+				{
+					AutoSingleton<MetroMenuStack>.Instance.Pop();
+				}
+			}), MetroAnimation.slideLeft);
 		};
 		layout.Add(facebook);
 		return this;

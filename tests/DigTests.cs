@@ -116,6 +116,15 @@ public class DigTests : EngineTest
 	}
 
 	[Fact]
+	public void AnOreBombsCardBringsItsBombsIntoTheMine()
+	{
+		Start(BlockType.coal);
+		_run.Slot.SetCards(new List<BoosterCard> { new OreBombsBoosterCard("ORE_BOMBS_GOLD", 1, BlockType.goldBomb, 100f) });
+		MineRun.Start(_run.Config, _run.Slot);
+		Assert.Contains(BlockType.goldBomb, Enumerable.Range(0, 60).SelectMany(y => Enumerable.Range(0, Mine.Width).Select(x => Type(x, y))));
+	}
+
+	[Fact]
 	public void BreakingTheMissionsTargetsGivesItsRewardOnceAtTheGoal()
 	{
 		// At level 2 with the wooden pick, gathering coal asks for 5.
@@ -161,6 +170,19 @@ public class DigTests : EngineTest
 		Assert.True(AutoSingleton<CharacterManager>.Instance.IsUnlocked(MinerId.girl));
 		Dig(4, 12);
 		Assert.Equal(BlockType.dug, Type(4, 12));
+	}
+
+	[Fact]
+	public void DiggingTheChristmasGiftPausesTheRunOverItsReward()
+	{
+		Start(BlockType.dirt);
+		Set(4, 11, BlockType.xmasGift);
+		int rubies = Stock("ruby");
+		Dig(4, 11);
+		Assert.Equal(rubies + 50, Stock("ruby"));
+		Assert.True(AutoSingleton<PauseManager>.Instance.IsPaused);
+		ScreenText.Tap("Continue");
+		Assert.False(AutoSingleton<PauseManager>.Instance.IsPaused);
 	}
 
 	[Fact]

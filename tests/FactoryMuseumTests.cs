@@ -135,6 +135,7 @@ public class FactoryMuseumTests : EngineTest
 		Give("fossilAmmonite", 1);
 		ScreenText.Tap("Museum");
 		Assert.Contains("STARSBRONZE", ScreenText.Show());
+		Assert.Contains("<fossilTrilobite>", ScreenText.Show());
 		ScreenText.Tap("fossilAmmonite");
 		Assert.Contains("== MenuArtifact", ScreenText.Show());
 	}

@@ -110,7 +110,7 @@ public class MineTests : EngineTest
 		timed.Hit(1, false, false);
 		Assert.Equal(5, timed.GetNextInventory(0).Amount);
 		Assert.Equal(BlockType.bankEmpty, timed.type);
-		Assert.True(timed.HasInventory());
+		Assert.False(timed.HasInventory());
 	}
 
 	[Fact]

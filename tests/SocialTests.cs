@@ -24,7 +24,7 @@ public class SocialTests : EngineTest
 		ScreenText.Boot();
 		ScreenText.Tap("Gift inbox");
 		string inbox = ScreenText.Show();
-		Assert.True(inbox.IndexOf("sent you 2 Keys") < inbox.IndexOf("needs 1 Lives") && inbox.IndexOf("needs 1 Lives") < inbox.IndexOf("needs 1 Gold chest"), inbox);
+		Assert.True(inbox.IndexOf("sent you 2 x Keys") < inbox.IndexOf("needs 1 x Lives") && inbox.IndexOf("needs 1 x Lives") < inbox.IndexOf("needs 1 x Gold chest"), inbox);
 		ScreenText.Tap("Claim");
 		Assert.IsType<PopupReward>(AutoSingleton<MetroMenuStack>.Instance.Peek());
 		Assert.Equal(3, AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("key")).Amount);
@@ -46,9 +46,13 @@ public class SocialTests : EngineTest
 		ScreenText.Tap("Invite friends");
 		ScreenText.Tap("Invite now");
 		ScreenText.Tap("Facebook");
+		ScreenText.Back();
+		Assert.DoesNotContain("invited!", ScreenText.Show());
+		ScreenText.Tap("Invite now");
+		ScreenText.Tap("Facebook");
 		ScreenText.Tap("Cleo");
 		ScreenText.Tap("Dan");
-		Assert.Contains("\"2 of 1 friends selected\"", ScreenText.Show());
+		Assert.Contains("\"Friends selected: 2 (needed: 1)\"", ScreenText.Show());
 		ScreenText.Tap("Send");
 		Assert.Contains("\"2 friends invited!\"", ScreenText.Show());
 		Assert.Equal(new ArrayList { "fb-cleo", "fb-dan" }, LastSent()["to"]);
@@ -121,6 +125,7 @@ public class SocialTests : EngineTest
 		AutoSingleton<FriendsInviteManager>.Instance.Invite(new List<string> { "fb-cleo", "fb-dan", "fb-eve" });
 		Assert.False(AutoSingleton<FriendsManager>.Instance.CanShowFriendsInviteBlock());
 		AutoSingleton<FriendsInviteManager>.Instance.RedeemReward();
+		Assert.Equal(Rarity.common, Assert.Single(AutoSingleton<BoosterCardManager>.Instance.GetInventory()).Rarity);
 		Assert.Equal(LadderRewardState.redeemed, AutoSingleton<FriendsInviteManager>.Instance.GetRewardState(0));
 		Assert.Equal(LadderRewardState.ready, AutoSingleton<FriendsInviteManager>.Instance.GetRewardState(1));
 	}
