@@ -61,7 +61,7 @@ public static class ScreenText
 		foreach (MetroButton button in _buttons.ToArray())
 		{
 			StringBuilder inside = new StringBuilder();
-			Print(button, 0, inside);
+			PrintContent(button, 0, inside);
 			if (inside.ToString().Contains(buttonText))
 			{
 				button.Click();
@@ -113,6 +113,14 @@ public static class ScreenText
 	private static void Print(MetroWidget widget, int depth, StringBuilder text)
 	{
 		string line = Describe(widget);
+		if (widget is MetroButton && widget.GetComponentsInChildren<MetroButton>().Length == 1)
+		{
+			// A button with no button inside is one line: its number, then what it shows.
+			StringBuilder inside = new StringBuilder();
+			PrintContent(widget, 0, inside);
+			text.Append(' ', depth * 2).AppendLine(string.Join(" ", new[] { line }.Concat(inside.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()))));
+			return;
+		}
 		if (line != null)
 		{
 			text.Append(' ', depth * 2).AppendLine(line);
@@ -122,6 +130,11 @@ public static class ScreenText
 		{
 			depth++;
 		}
+		PrintContent(widget, depth, text);
+	}
+
+	private static void PrintContent(MetroWidget widget, int depth, StringBuilder text)
+	{
 		// Pictures parented to the widget without a widget of their own (cards, sprites).
 		foreach (Transform child in widget.transform)
 		{
