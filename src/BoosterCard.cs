@@ -21,6 +21,22 @@ public class BoosterCard
 	}
 
 	/// <summary>
+	/// The card as the profile keeps it: its id and level.
+	/// </summary>
+	public System.Collections.Hashtable ToJsonData()
+	{
+		return new System.Collections.Hashtable { { "ID", ID }, { "Level", Level } };
+	}
+
+	/// <summary>
+	/// The card a saved id and level give, rebuilt through BoosterCardFactory.
+	/// </summary>
+	public static BoosterCard FromJsonData(System.Collections.Hashtable data)
+	{
+		return BoosterCardFactory.Create(JsonUtil.ExtractString(data, "ID"), JsonUtil.ExtractInt(data, "Level"));
+	}
+
+	/// <summary>
 	/// The block type whose spawn rules the card changes; none for a card that changes no block.
 	/// </summary>
 	public virtual BlockType BlockTypeDistributionAffected()

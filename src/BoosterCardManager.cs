@@ -26,7 +26,7 @@ public class BoosterCardManager : AutoSingleton<BoosterCardManager>
 		ArrayList saved = Json.Deserialize(Preference.GetString(SaveKey, "[]")) as ArrayList;
 		foreach (Hashtable h in saved)
 		{
-			BoosterCard card = BoosterCardFactory.Create(JsonUtil.ExtractString(h, "ID"), JsonUtil.ExtractInt(h, "Level"));
+			BoosterCard card = BoosterCard.FromJsonData(h);
 			if (card != null && card != BoosterCard.Invalid)
 			{
 				_inventory.Add(card);
@@ -39,7 +39,7 @@ public class BoosterCardManager : AutoSingleton<BoosterCardManager>
 		ArrayList saved = new ArrayList();
 		foreach (BoosterCard card in _inventory)
 		{
-			saved.Add(new Hashtable { { "ID", card.ID }, { "Level", card.Level } });
+			saved.Add(card.ToJsonData());
 		}
 		Preference.SetString(SaveKey, Json.Serialize(saved));
 	}

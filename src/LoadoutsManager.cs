@@ -25,7 +25,7 @@ public class LoadoutsManager : AutoSingleton<LoadoutsManager>
 			LoadoutsSlot slot = new LoadoutsSlot(_slots.Count);
 			foreach (Hashtable card in JsonUtil.ExtractArrayList(h, "Cards"))
 			{
-				slot.AddCard(BoosterCardFactory.Create(JsonUtil.ExtractString(card, "ID"), JsonUtil.ExtractInt(card, "Level")));
+				slot.AddCard(BoosterCard.FromJsonData(card));
 			}
 			string end = JsonUtil.ExtractString(h, "TimerEnd", null, true);
 			if (end != null)
@@ -45,7 +45,7 @@ public class LoadoutsManager : AutoSingleton<LoadoutsManager>
 		ArrayList saved = new ArrayList();
 		foreach (LoadoutsSlot slot in _slots)
 		{
-			Hashtable h = new Hashtable { { "Cards", new ArrayList(slot.GetBoosterCards().ConvertAll(c => new Hashtable { { "ID", c.ID }, { "Level", c.Level } })) } };
+			Hashtable h = new Hashtable { { "Cards", new ArrayList(slot.GetBoosterCards().ConvertAll(c => c.ToJsonData())) } };
 			if (slot.Timer != null)
 			{
 				h["TimerEnd"] = slot.Timer.End.ToString("o", CultureInfo.InvariantCulture);
