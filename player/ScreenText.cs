@@ -108,6 +108,7 @@ public static class ScreenText
 			text.AppendLine();
 		}
 		text.AppendLine("legend: " + string.Join("  ", marks.Select(m => m.Value + " " + m.Key)));
+		text.AppendLine("Miner: " + run.Digger.name + " " + run.Digger.Animation);
 	}
 
 	private static void Print(MetroWidget widget, int depth, StringBuilder text)
@@ -157,7 +158,9 @@ public static class ScreenText
 		if (widget is MetroButton)
 		{
 			_buttons.Add((MetroButton)widget);
-			return "[" + _buttons.Count + "]";
+			// A button on the gray background is a locked mode.
+			MetroBackgroundSlice9 background = widget.Background as MetroBackgroundSlice9;
+			return "[" + _buttons.Count + "]" + (background != null && background.Texture == MetroSkin.Slice9ModeButtonGray ? " gray" : "");
 		}
 		if (widget is MetroLabel)
 		{

@@ -70,7 +70,8 @@ public class CollectionManager : AutoSingleton<CollectionManager>
 	}
 
 	/// <summary>
-	/// Takes the artifacts of the next redeem, adds a star and grants its rewards, which it returns.
+	/// Takes the artifacts of the next redeem, adds a star (the player's stars in all go to the museum
+	/// stars board) and grants its rewards, which it returns.
 	/// </summary>
 	public List<Reward> RedeemCollection(string collectionId)
 	{
@@ -80,6 +81,9 @@ public class CollectionManager : AutoSingleton<CollectionManager>
 		Hashtable saved = Saved();
 		saved[collectionId] = GetRedeemCount(collectionId) + 1;
 		Preference.SetString(SaveKey, saved.toJson());
+		int stars = 0;
+		Databases.CollectionDB.GetConfigs().ForEach(c => stars += GetRedeemCount(c.CollectionID));
+		AutoSingleton<LeaderboardsManager>.Instance.SubmitScores(new Dictionary<LeaderboardType, int> { { LeaderboardType.museumStars, stars } });
 		rewards.ForEach(r => r.Redeem());
 		return rewards;
 	}

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -27,8 +28,9 @@ public class DigManager : AutoSingleton<DigManager> {
 	}
 
 	/// <summary>
-	/// A tap on the cell: one hit (the pick's, or a power's); the digger follows a cell opened at or
-	/// below it. Nothing happens while the game is paused or with no run.
+	/// A tap on the cell: one hit (the pick's, or a power's) that the digger mines; it follows a cell
+	/// opened at or below it, falling to one below. Nothing happens while the game is paused or with
+	/// no run.
 	/// </summary>
 	public void Dig(int x, int depth) {
 		MineRun run = MineRun.Current;
@@ -39,6 +41,7 @@ public class DigManager : AutoSingleton<DigManager> {
 		bool solid = !block.IsEmpty();
 		bool bank = block is BlockBank && block.type == BlockType.bank;
 		int damage = _superStrength != null && !_superStrength.IsDone() ? block.GetSuperStrengthDamage() : Card<DarkPactBoosterCard>(run) != null ? block.GetDarkPactDamage() : PickDamage;
+		run.Digger.PlayAnimation("Mining");
 		block.Hit(damage, false, false);
 		if (bank) {
 			BanksBoosterCard card = Card<BanksBoosterCard>(run);
@@ -49,8 +52,22 @@ public class DigManager : AutoSingleton<DigManager> {
 			}
 		}
 		if (solid && block.IsEmpty() && depth >= run.Depth) {
+			if (depth > run.Depth) {
+				run.Digger.StartCoroutine(Fall(run.Digger));
+			}
 			run.Depth = depth;
 			run.GenerateAhead();
+		}
+	}
+
+	// The fall plays out, then the digger stands idle, unless it is mining again.
+	private static IEnumerator Fall(MetroSpriteAnimated digger) {
+		digger.PlayAnimation("Fall");
+		while (digger.IsPlaying) {
+			yield return null;
+		}
+		if (digger.Animation == "Fall") {
+			digger.PlayAnimation("Idle");
 		}
 	}
 

@@ -1,8 +1,9 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
 /// The boot: reads the profile, the config tables and the texts, creates what the game's scenes
-/// hold, and opens the main menu.
+/// hold, and opens the main menu. It announces each new block type the player unlocks.
 /// </summary>
 public class LoadingManager : AutoSingleton<LoadingManager>
 {
@@ -16,8 +17,43 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 		new GameObject("ScoreProviderLocal").AddComponent<ScoreProviderLocal>();
 		LeaderboardsManager.OnProviderReady(new GameObject("ScoreProviderGooglePlay").AddComponent<ScoreProviderGooglePlay>());
 		AutoSingleton<FacebookGiftsManager>.Instance.CheckForGiftRequest();
+		GameEvents.NewBlockUnlockedEvent += OnNewBlockUnlocked;
 		Boot();
 		PrefabSingleton<MusicManager>.Instance.RefreshVolume();
+	}
+
+	private void OnDestroy()
+	{
+		GameEvents.NewBlockUnlockedEvent -= OnNewBlockUnlocked;
+	}
+
+	private void OnNewBlockUnlocked(BlockType blockType)
+	{
+		StartCoroutine(AnnounceNewBlock(blockType));
+	}
+
+	/// <summary>
+	/// The card arrives with its reward popup: the new block is announced once that popup (and
+	/// the ones chained after it) has been shown and closed.
+	/// </summary>
+	private IEnumerator AnnounceNewBlock(BlockType blockType)
+	{
+		MetroMenuStack stack = AutoSingleton<MetroMenuStack>.Instance;
+		while (!(stack.Peek() is PopupReward))
+		{
+			yield return null;
+		}
+		while (stack.Peek() is PopupReward)
+		{
+			yield return null;
+		}
+		bool isEnglish = AutoSingleton<PersistenceManager>.Instance.Language == Language.english;
+		MetroPopupAlert alert = MetroMenuPage.Create<MetroPopupAlert>().Setup(isEnglish ? MenuLabelSpriteID.TITLENEWBLOCK : MenuLabelSpriteID.TITLENOUVEAUBLOC, blockType.ToString(), "txt_otherContinue");
+		alert.OnActionButton1Clicked += delegate
+		{
+			stack.Pop();
+		};
+		stack.Push(alert, MetroAnimation.popup);
 	}
 
 	private void Boot()
@@ -33,12 +69,15 @@ public class LoadingManager : AutoSingleton<LoadingManager>
 	}
 
 	/// <summary>
-	/// Empties the menu stack and boots again, so that every text is rebuilt.
+	/// Empties the menu stack and boots again, so that every text is rebuilt and the profile's
+	/// volumes are applied.
 	/// </summary>
 	public void Reload()
 	{
 		AutoSingleton<MetroMenuStack>.Instance.Clear();
 		Boot();
 		AutoSingleton<LeaderboardsManager>.Instance.CacheScores();
+		PrefabSingleton<MusicManager>.Instance.RefreshVolume();
+		PrefabSingleton<GameSoundManager>.Instance.RefreshVolume();
 	}
 }

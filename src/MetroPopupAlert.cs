@@ -13,7 +13,7 @@ public class MetroPopupAlert : MetroPopupPage
 	/// </summary>
 	public MetroPopupAlert Setup(string title, string message, string button, bool closeButton = true, bool backKey = true)
 	{
-		Setup(title, message, MetroButton.Create(button), closeButton);
+		Setup(MetroLabel.Create(title), message, MetroButton.Create(button), closeButton);
 		if (!backKey)
 		{
 			_onBackKey = null;
@@ -23,10 +23,18 @@ public class MetroPopupAlert : MetroPopupPage
 
 	public MetroPopupAlert Setup(string title, string message, MetroButton button)
 	{
-		return Setup(title, message, button, true);
+		return Setup(MetroLabel.Create(title), message, button, true);
 	}
 
-	private MetroPopupAlert Setup(string title, string message, MetroButton button, bool closeButton)
+	/// <summary>
+	/// The title is a picture, such as a menu label.
+	/// </summary>
+	public MetroPopupAlert Setup(MetroSpriteData title, string message, string button)
+	{
+		return Setup(MetroIcon.Create(title), message, MetroButton.Create(button), true);
+	}
+
+	private MetroPopupAlert Setup(MetroWidget title, string message, MetroButton button, bool closeButton)
 	{
 		SetStyle(MetroStyle.DefaultWithBackground);
 		if (closeButton)
@@ -35,7 +43,7 @@ public class MetroPopupAlert : MetroPopupPage
 		}
 		MetroLayout layout = MetroLayout.Create(MetroStyle.DefaultFramed, Direction.vertical);
 		Add(layout);
-		layout.Add(MetroLabel.Create(title));
+		layout.Add(title);
 		layout.Add(MetroLabel.Create(MetroStyle.Paragraph, message.Localize().Wrap(30)).SetMass(2f));
 		layout.Add(button);
 		button.OnButtonClicked += delegate

@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// One sprite on its own GameObject showing, in turn, the atlas frames registered under names: an
 /// animation played by name steps through its frames on the engine's frames, once (then holds the
-/// last) or looping. SpriteName and SpriteData say what is shown now.
+/// last) or looping. SpriteName and SpriteData say what is shown now, Animation what was played
+/// last and IsPlaying whether it still steps.
 /// </summary>
 public class MetroSpriteAnimated : MonoBehaviour
 {
@@ -17,6 +18,12 @@ public class MetroSpriteAnimated : MonoBehaviour
 	private float _frameTime;
 
 	public string SpriteName { get; private set; }
+	public string Animation { get; private set; }
+
+	public bool IsPlaying
+	{
+		get { return _playing != null; }
+	}
 
 	public MetroSpriteData SpriteData
 	{
@@ -45,6 +52,7 @@ public class MetroSpriteAnimated : MonoBehaviour
 	public void PlayAnimation(string name)
 	{
 		_playing = _animations[name];
+		Animation = name;
 		_frame = 0;
 		_frameTime = 0f;
 		Show();

@@ -34,6 +34,11 @@ public class MetroWidget : MetroElement
 		get { return _parent; }
 	}
 
+	public MetroBackground Background
+	{
+		get { return _background; }
+	}
+
 	public List<MetroWidget> GetChilds()
 	{
 		return _childs;

@@ -64,6 +64,7 @@ public class MineRun {
 		run.AddViews(RowsAhead);
 		run.Digger = DiggerAnimationData.CreateMiner(AutoSingleton<CharacterManager>.Instance.CurrentMiner());
 		run.Digger.transform.parent = run._root.transform;
+		run.Digger.PlayAnimation("Idle");
 		run.Depth = SkyHeight - 1;
 		run.GenerateAhead();
 		run.Mission = AutoSingleton<MissionManager>.Instance.CreateMission(config.MineConfig, Databases.MissionDB.GetMissionConfigs());

@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// The modes offered, and playing one: its price is paid, a deck is chosen, then the run starts.
+/// The modes offered, and playing one: a deck is chosen, the mode's price is paid, then the run
+/// starts.
 /// </summary>
 public class ModeManager : AutoSingleton<ModeManager> {
 	/// <summary>
@@ -13,9 +14,9 @@ public class ModeManager : AutoSingleton<ModeManager> {
 	}
 
 	public void Play(ModeStatus ms) {
-		AutoSingleton<LootManager>.Instance.Expense(ms.ModeConfig.Price, delegate {
-			PopupLoadouts popup = MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot => MineRun.Start(ms.ModeConfig.GameConfigurator, slot));
-			AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
-		}, MetroSkin.HandleCantAfford);
+		PopupLoadouts popup = MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot => AutoSingleton<LootManager>.Instance.Expense(ms.ModeConfig.Price, delegate {
+			MineRun.Start(ms.ModeConfig.GameConfigurator, slot);
+		}, MetroSkin.HandleCantAfford));
+		AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
 	}
 }

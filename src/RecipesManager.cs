@@ -70,7 +70,8 @@ public class RecipesManager : AutoSingleton<RecipesManager>
 		{
 			return false;
 		}
-		PopupReward.DoRewardsPopupChain(rewards, null);
+		// A random card becomes a concrete card for this craft, so the recipe keeps its own reward.
+		PopupReward.DoRewardsPopupChain(rewards.ConvertAll(r => r is RandomBoosterCardReward ? new BoosterCardReward((RandomBoosterCardReward)r) : r), null);
 		return true;
 	}
 }

@@ -37,6 +37,29 @@ public class BoosterCardTests : EngineTest
 	}
 
 	[Fact]
+	public void ANewBlocksFirstCardIsAnnouncedAfterItsRewardPopupAndItsSecondIsNot()
+	{
+		ScreenText.Boot();
+		ScreenText.Tap("Buy cards");
+		ScreenText.Tap("cardPackLarge");
+		ScreenText.Tap("Buy");
+		while (ScreenText.Show().Contains("New card!"))
+		{
+			ScreenText.Tap("Continue");
+		}
+		string announcement = ScreenText.Show();
+		Assert.Contains("<TITLENEWBLOCK>", announcement);
+		Assert.Contains("\"convertIron\"", announcement);
+		ScreenText.Tap("Continue");
+		Assert.Contains("== MenuMain", ScreenText.Show());
+
+		PopupReward.DoRewardsPopupChain(new List<Reward> { new BoosterCardReward(BoosterCardFactory.Create("DISTRIBUTION_CONVERT_IRON", 2)) }, null);
+		ScreenText.Tap("Continue");
+		ScreenText.Wait(1f);
+		Assert.Contains("== MenuMain", ScreenText.Show());
+	}
+
+	[Fact]
 	public void AChestOpensWithKeysOnOneDrawnReward()
 	{
 		ScreenText.Boot();
@@ -62,6 +85,9 @@ public class BoosterCardTests : EngineTest
 		Assert.Single(EngineHost.RootObjects, g => g.name == "ChestRevealFX");
 		Assert.Contains("card " + card.ID, ScreenText.Show());
 		Assert.Same(card, Assert.Single(AutoSingleton<BoosterCardManager>.Instance.GetInventory()));
+		ScreenText.Tap("Continue");
+		// The card's block is new: its announcement follows.
+		Assert.Contains("<TITLENEWBLOCK>", ScreenText.Show());
 		ScreenText.Tap("Continue");
 		ScreenText.Tap("ICONADD");
 		Assert.Contains("\"5 keys\"", ScreenText.Show());

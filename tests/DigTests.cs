@@ -53,6 +53,19 @@ public class DigTests : EngineTest
 	}
 
 	[Fact]
+	public void TheMinerIdlesMinesEachHitAndFallsToACellOpenedBelowIt()
+	{
+		Start(BlockType.rock);
+		Assert.Contains("Miner: MinerBoy Idle", ScreenText.Show());
+		Dig(2, 12);
+		Assert.Equal("Mining", _run.Digger.Animation);
+		Dig(2, 12, 2);
+		Assert.Equal("Fall", _run.Digger.Animation);
+		EngineHost.Run(1.1f);
+		Assert.Equal("Idle", _run.Digger.Animation);
+	}
+
+	[Fact]
 	public void DiggingBreaksABlockAfterItsHitsForItsLootAndLeavesAnUnbreakableOne()
 	{
 		Start(BlockType.rock);

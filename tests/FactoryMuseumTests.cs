@@ -1,3 +1,4 @@
+using GooglePlayGames;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -52,6 +53,8 @@ public class FactoryMuseumTests : EngineTest
 		}
 		Assert.Contains("\"New card!\"", ScreenText.Show());
 		ScreenText.Tap("Continue");
+		// The card's block is new: its announcement follows.
+		ScreenText.Tap("Continue");
 		Assert.Equal(90, Stock("ruby"));
 		Assert.Equal(Rarity.rare, Assert.Single(Cards()).Rarity);
 
@@ -95,6 +98,8 @@ public class FactoryMuseumTests : EngineTest
 		ScreenText.Tap("OK");
 		Assert.Contains("\"New card!\"", ScreenText.Show());
 		ScreenText.Tap("Continue");
+		// The card's block is new: its announcement follows.
+		ScreenText.Tap("Continue");
 		Assert.Contains("== PopupFactory", ScreenText.Show());
 		Assert.Equal(1, Stock("relicIdol"));
 		Assert.Equal(1, Stock("fossilAmmonite"));
@@ -129,9 +134,11 @@ public class FactoryMuseumTests : EngineTest
 		Assert.Contains("ICONRANDOMRARE", museum);
 		Assert.Equal(70, Stock("ruby"));
 		Assert.Equal(0, Stock("fossilAmmonite"));
+		Assert.Equal(GPGSIds.leaderboard_museum_stars + " 1", PlayGamesPlatform.Instance.SubmittedScores.Last());
 
 		EngineHost.Reset(DataPath);
 		ScreenText.Boot();
+		Assert.Equal(1, AutoSingleton<LeaderboardsManager>.Instance.GetLocalScores()[LeaderboardType.museumStars]);
 		Give("fossilAmmonite", 1);
 		ScreenText.Tap("Museum");
 		Assert.Contains("STARSBRONZE", ScreenText.Show());

@@ -44,10 +44,16 @@ public class ModeTests : EngineTest
 		Assert.Equal(new[] { 30, 4, 10 }, new[] { Stock("ruby"), Stock("key"), Stock("life") });
 		Assert.DoesNotContain("Starter pack", ScreenText.Show());
 
+		// The price is paid when a deck is chosen: closing the list costs nothing.
+		ScreenText.Tap("Moon");
+		ScreenText.Back();
+		Assert.Equal(30, Stock("ruby"));
 		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("ruby"), -15));
 		ScreenText.Tap("Moon");
+		ScreenText.Tap("Use this deck");
 		Assert.Contains("== PopupIAP", ScreenText.Show());
 		ScreenText.Back();
+		Assert.True(AutoSingleton<LoadoutsManager>.Instance.GetSlots()[0].IsTimerDone());
 		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create("ruby"), 5));
 		ScreenText.Tap("Moon");
 		ScreenText.Tap("Use this deck");

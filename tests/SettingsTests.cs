@@ -34,6 +34,7 @@ public class SettingsTests : EngineTest
 		Assert.Equal(0f, PrefabSingleton<MusicManager>.Instance.GetComponent<AudioSource>().volume);
 
 		ScreenText.Tap("Music");
+		ScreenText.Tap("Sound effects");
 		ScreenText.Tap("Language");
 		Assert.Contains("\"Menu principal\"", ScreenText.Show());
 		ScreenText.Tap("Paramètres");
@@ -41,5 +42,7 @@ public class SettingsTests : EngineTest
 		ScreenText.Tap("Charger depuis le nuage");
 		Assert.Contains("\"Main menu\"", ScreenText.Show());
 		Assert.Equal(0f, AutoSingleton<PersistenceManager>.Instance.MusicVolume);
+		Assert.Equal(0f, PrefabSingleton<MusicManager>.Instance.GetComponent<AudioSource>().volume);
+		Assert.Equal(0f, PrefabSingleton<GameSoundManager>.Instance.GetComponent<AudioSource>().volume);
 	}
 }

@@ -21,7 +21,8 @@ namespace UnityEngine {
 	}
 
 	public static class Random {
-		private static System.Random _rng = new System.Random(0);
+		// Seeded from the clock at start, as the engine does; InitState gives a fixed draw.
+		private static System.Random _rng = new System.Random((int)DateTime.Now.Ticks);
 
 		public static void InitState(int seed) {
 			_rng = new System.Random(seed);
