@@ -9,6 +9,10 @@ public class BlockManager : AutoSingleton<BlockManager> {
         GameEvents.CardAddedToProfileEvent += OnCardAddedToProfile;
     }
 
+    void OnDestroy() {
+        GameEvents.CardAddedToProfileEvent -= OnCardAddedToProfile;
+    }
+
     void OnCardAddedToProfile(BoosterCard card) {
 	    BlockType newBlockType = card.BlockTypeDistributionAffected();
 	    

@@ -109,7 +109,7 @@ public class BoosterCardTests : EngineTest
 		cards.AddBoosterCard(BoosterCardFactory.Create("DISTRIBUTION_GASCRATE", 1));
 		cards.AddBoosterCard(BoosterCardFactory.Create("DISTRIBUTION_GASCRATE", 2));
 		GameEvents.NewBlockUnlockedEvent -= listen;
-		Assert.Equal(new[] { BlockType.gascrate }, unlocked.Distinct());
+		Assert.Equal(new[] { BlockType.gascrate }, unlocked);
 
 		UnityEngine.EngineHost.Reset(DataPath);
 		ScreenText.Boot();

@@ -16,11 +16,6 @@ public class CharacterTests : EngineTest
 		get { return AutoSingleton<CharacterManager>.Instance; }
 	}
 
-	private static int Rubies()
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("ruby")).Amount;
-	}
-
 	// As digging a frozen character in a run will: the game pauses and the unlock popup opens.
 	private static void FindFrozen(MinerId miner)
 	{
@@ -81,7 +76,7 @@ public class CharacterTests : EngineTest
 		ScreenText.Tap("Release her");
 		ScreenText.Tap("Buy");
 		Assert.Contains("\"Girl is free!\"", ScreenText.Show());
-		Assert.Equal(20, Rubies());
+		Assert.Equal(20, Stock("ruby"));
 		Assert.True(Characters.IsUnlocked(MinerId.girl));
 		Assert.Contains("CashRegister", EngineHost.PlayedSounds);
 
@@ -102,7 +97,7 @@ public class CharacterTests : EngineTest
 		ScreenText.Tap("Release him");
 		ScreenText.Tap("Buy");
 		Assert.Contains("== PopupIAP", ScreenText.Show());
-		Assert.Equal(20, Rubies());
+		Assert.Equal(20, Stock("ruby"));
 		Assert.False(Characters.IsUnlocked(MinerId.viking));
 	}
 

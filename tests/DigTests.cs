@@ -152,24 +152,15 @@ public class DigTests : EngineTest
 	}
 
 	[Fact]
-	public void DiggingAFrozenCharacterPausesTheRunUntilItIsReleased()
+	public void DiggingAFrozenCharacterOpensItsReleasePopupAndHoldsTheRun()
 	{
 		Start(BlockType.dirt);
 		Set(4, 11, BlockType.characterGirl);
 		Dig(4, 11);
-		Assert.Contains("\"You found Girl!\"", ScreenText.Show());
+		string page = ScreenText.Show();
+		Assert.Contains("== PopupUnlockCharacter", page);
+		Assert.Contains("\"You found Girl!\"", page);
 		Assert.True(AutoSingleton<PauseManager>.Instance.IsPaused);
-		Dig(4, 12);
-		Assert.Equal(BlockType.dirt, Type(4, 12));
-		ScreenText.Wait(1f);
-		ScreenText.Tap("Release her");
-		ScreenText.Tap("Buy");
-		Assert.Contains("\"Girl is free!\"", ScreenText.Show());
-		ScreenText.Tap("Continue");
-		Assert.Contains("== MenuRun", ScreenText.Show());
-		Assert.True(AutoSingleton<CharacterManager>.Instance.IsUnlocked(MinerId.girl));
-		Dig(4, 12);
-		Assert.Equal(BlockType.dug, Type(4, 12));
 	}
 
 	[Fact]

@@ -9,14 +9,9 @@ using Xunit;
 /// </summary>
 public class FactoryMuseumTests : EngineTest
 {
-	private static LootItem Item(string id)
-	{
-		return LootItemFactory.Create(id);
-	}
-
 	private static void Give(string id, int amount)
 	{
-		AutoSingleton<LootManager>.Instance.Add(new Inventory(Item(id), amount));
+		AutoSingleton<LootManager>.Instance.Add(new Inventory(LootItemFactory.Create(id), amount));
 	}
 
 	private static void GiveCard(string id, int level)
@@ -165,7 +160,7 @@ public class FactoryMuseumTests : EngineTest
 
 		Assert.Equal(70, Stock("ruby"));
 		Price missing = RecipesManager.PriceFromIngredients("{\"Loot\": [{\"LootItem\": \"key\", \"Amount\": 1}, {\"LootItem\": \"ruby\", \"Amount\": 80}]}");
-		Assert.Equal(Item("ruby"), missing.LootItem);
+		Assert.Equal(LootItemFactory.Create("ruby"), missing.LootItem);
 		Assert.Equal(10, missing.Amount);
 		Assert.Null(RecipesManager.PriceFromIngredients("{\"Loot\": [{\"LootItem\": \"ruby\", \"Amount\": 70}]}"));
 	}

@@ -50,8 +50,5 @@ public class FoundationTests : EngineTest
 		Assert.Equal(1, ApiBindingAndroid.InstallCount);
 		Assert.Equal(SceneManager.sceneCount, UnityDependency.sceneCount());
 		Assert.Equal(SceneManager.GetActiveScene().name, UnityDependency.GetActiveScene().name);
-		SceneManager.LoadScene("Mine");
-		Assert.Equal("Mine", UnityDependency.GetActiveScene().name);
-		Assert.Contains(UnityDependency.Events, e => e.Contains("Mine"));
 	}
 }

@@ -20,11 +20,6 @@ public class LoadoutsTests : EngineTest
 		}
 	}
 
-	private static int Rubies()
-	{
-		return AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("ruby")).Amount;
-	}
-
 	private static List<LoadoutsSlot> Slots()
 	{
 		return AutoSingleton<LoadoutsManager>.Instance.GetSlots();
@@ -74,7 +69,7 @@ public class LoadoutsTests : EngineTest
 
 		ScreenText.Tap("New deck");
 		ScreenText.Tap("Buy");
-		Assert.Equal(20, Rubies());
+		Assert.Equal(20, Stock("ruby"));
 		Assert.Equal(2, Slots().Count);
 		ScreenText.Tap("New deck");
 		ScreenText.Tap("Buy");
@@ -169,7 +164,7 @@ public class LoadoutsTests : EngineTest
 		Assert.DoesNotContain("Use this deck", page);
 		ScreenText.Tap("Restore now");
 		ScreenText.Tap("Buy");
-		Assert.Equal(40, Rubies());
+		Assert.Equal(40, Stock("ruby"));
 		ScreenText.Tap("Use this deck");
 		Assert.Contains("== MenuRun", ScreenText.Show());
 	}

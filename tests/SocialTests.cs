@@ -27,10 +27,10 @@ public class SocialTests : EngineTest
 		Assert.True(inbox.IndexOf("sent you 2 x Keys") < inbox.IndexOf("needs 1 x Lives") && inbox.IndexOf("needs 1 x Lives") < inbox.IndexOf("needs 1 x Gold chest"), inbox);
 		ScreenText.Tap("Claim");
 		Assert.IsType<PopupReward>(AutoSingleton<MetroMenuStack>.Instance.Peek());
-		Assert.Equal(3, AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("key")).Amount);
+		Assert.Equal(3, Stock("key"));
 		ScreenText.Tap("Continue");
 		ScreenText.Tap("Send");
-		Assert.Equal(4, AutoSingleton<LootManager>.Instance.Get(LootItemFactory.Create("life")).Amount);
+		Assert.Equal(4, Stock("life"));
 		Assert.Equal(new ArrayList { "fb-ben" }, LastSent()["to"]);
 		Assert.DoesNotContain("\"Send\"", ScreenText.Show());
 		ScreenText.Tap(2); // the cross of the request left; 1 closes the page
@@ -40,7 +40,7 @@ public class SocialTests : EngineTest
 	}
 
 	[Fact]
-	public void InvitedFriendsAreCountedSavedAndRemindedOnceADay()
+	public void InvitedFriendsAreCountedAndMarkedAcrossARestart()
 	{
 		ScreenText.Boot();
 		ScreenText.Tap("Invite friends");

@@ -9,11 +9,6 @@ using Xunit;
 /// </summary>
 public class StoreTests : EngineTest
 {
-	private static LootItem Item(string id)
-	{
-		return LootItemFactory.Create(id);
-	}
-
 	[Fact]
 	public void ShopProductIsPaidFromTheInventoryAndItsRewardsArrive()
 	{
@@ -137,7 +132,7 @@ public class StoreTests : EngineTest
 	{
 		ScreenText.Boot();
 		LootManager loot = AutoSingleton<LootManager>.Instance;
-		List<Price> prices = new List<Price> { new Price(Item("ruby"), 20), new Price(Item("key"), 3) };
+		List<Price> prices = new List<Price> { new Price(LootItemFactory.Create("ruby"), 20), new Price(LootItemFactory.Create("key"), 3) };
 		Price shortfall = null;
 		Action retry = null;
 		int paid = 0;
@@ -147,17 +142,17 @@ public class StoreTests : EngineTest
 			retry = onContinue;
 		});
 		Assert.Equal(0, paid);
-		Assert.Equal(Item("key"), shortfall.LootItem);
+		Assert.Equal(LootItemFactory.Create("key"), shortfall.LootItem);
 		Assert.Equal(2, shortfall.Amount);
 		Assert.Equal(50, Stock("ruby"));
-		loot.Add(new Inventory(Item("key"), 2));
+		loot.Add(new Inventory(LootItemFactory.Create("key"), 2));
 		retry();
 		Assert.Equal(1, paid);
 		Assert.Equal(30, Stock("ruby"));
 		Assert.Equal(0, Stock("key"));
 
 		Price price = Price.FromJsonData("{\"LootItem\": \"key\", \"Amount\": 4}".hashtableFromJson());
-		Assert.Equal(Item("key"), price.LootItem);
+		Assert.Equal(LootItemFactory.Create("key"), price.LootItem);
 		Assert.Equal(4, price.Amount);
 		Assert.Null(RewardFactory.Create("noSuchReward"));
 	}

@@ -31,16 +31,6 @@ namespace UnityEngine {
 			return c;
 		}
 
-		public void StopCoroutine(Coroutine routine) {
-			if (routine != null) routine.done = true;
-		}
-
-		public void StopCoroutine(IEnumerator routine) {
-			foreach (Coroutine c in EngineHost.coroutines) {
-				if (ReferenceEquals(c.owner, this) && c.root == routine) c.done = true;
-			}
-		}
-
 		public void StopAllCoroutines() {
 			foreach (Coroutine c in EngineHost.coroutines) {
 				if (ReferenceEquals(c.owner, this)) c.done = true;

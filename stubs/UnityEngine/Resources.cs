@@ -54,7 +54,6 @@ namespace UnityEngine {
 			_bytes = bytes;
 		}
 
-		public byte[] bytes { get { return _bytes; } }
 		public string text { get { return new UTF8Encoding(false).GetString(_bytes).TrimStart('\uFEFF'); } }
 	}
 

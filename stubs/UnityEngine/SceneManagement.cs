@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): UnityEngine.SceneManagement, a list of scenes by name, starting with "Boot"; loading only raises the events.
+// Stand-in for the Unity engine (UnityEngine): UnityEngine.SceneManagement, the "Boot" scene alone (the game loads no other) and the scene events.
 using System;
 using System.Collections.Generic;
 
@@ -42,28 +42,6 @@ namespace UnityEngine.SceneManagement {
 
 		public static Scene GetSceneAt(int index) {
 			return Loaded[index];
-		}
-
-		// A name not yet known is added to the build list.
-		public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single) {
-			if (!BuildScenes.Contains(sceneName)) BuildScenes.Add(sceneName);
-			LoadScene(BuildScenes.IndexOf(sceneName), mode);
-		}
-
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) {
-			Scene scene = new Scene { handle = ++_nextHandle, buildIndex = sceneBuildIndex, name = BuildScenes[sceneBuildIndex] };
-			Scene old = _active;
-			if (mode == LoadSceneMode.Single) {
-				Scene[] unloaded = Loaded.ToArray();
-				Loaded.Clear();
-				foreach (Scene s in unloaded) sceneUnloaded?.Invoke(s);
-			}
-			Loaded.Add(scene);
-			if (mode == LoadSceneMode.Single) {
-				_active = scene;
-				activeSceneChanged?.Invoke(old, scene);
-			}
-			sceneLoaded?.Invoke(scene, mode);
 		}
 
 		// Back to the boot scene alone; the subscribers stay.
