@@ -1,4 +1,6 @@
-// CHARACTER_ANCIENTONE: the Ancient One's power reaches Range.
+/// <summary>
+/// CHARACTER_ANCIENTONE: the Ancient One's power reaches Range.
+/// </summary>
 public class AncientOneBoosterCard : BoosterCard
 {
 	public readonly float Range;

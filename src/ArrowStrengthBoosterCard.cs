@@ -1,4 +1,6 @@
-// A reward card: arrows hit with Strength on the base Bonus.
+/// <summary>
+/// A reward card: arrows hit with Strength on the base Bonus.
+/// </summary>
 public class ArrowStrengthBoosterCard : BoosterCard
 {
 	public readonly int Strength;

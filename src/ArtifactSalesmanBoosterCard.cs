@@ -1,4 +1,6 @@
-// SALESMAN_ARTIFACT: artifacts sell for Bonus more.
+/// <summary>
+/// SALESMAN_ARTIFACT: artifacts sell for Bonus more.
+/// </summary>
 public class ArtifactSalesmanBoosterCard : BoosterCard
 {
 	public readonly float Bonus;

@@ -1,4 +1,6 @@
-// A reward card: banks pay Bonus more.
+/// <summary>
+/// A reward card: banks pay Bonus more.
+/// </summary>
 public class BanksBoosterCard : BoosterCard
 {
 	public readonly int Bonus;

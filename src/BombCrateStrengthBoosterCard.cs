@@ -1,4 +1,6 @@
-// Bomb crates explode with Strength on the base Bonus.
+/// <summary>
+/// Bomb crates explode with Strength on the base Bonus.
+/// </summary>
 public class BombCrateStrengthBoosterCard : BoosterCard
 {
 	public readonly float Strength;

@@ -1,4 +1,6 @@
-// DISTRIBUTION_BOMB: more bombs, exploding with Strength.
+/// <summary>
+/// DISTRIBUTION_BOMB: more bombs, exploding with Strength.
+/// </summary>
 public class BombDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly float Strength;

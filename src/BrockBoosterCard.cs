@@ -1,4 +1,6 @@
-// CHARACTER_BROCK: Brock heals HealBonus more.
+/// <summary>
+/// CHARACTER_BROCK: Brock heals HealBonus more.
+/// </summary>
 public class BrockBoosterCard : BoosterCard
 {
 	public readonly int HealBonus;

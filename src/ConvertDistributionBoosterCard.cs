@@ -1,4 +1,6 @@
-// DISTRIBUTION_CONVERT_*: more blocks converting loot into one ore, giving Bonus for Duration seconds.
+/// <summary>
+/// DISTRIBUTION_CONVERT_*: more blocks converting loot into one ore, giving Bonus for Duration seconds.
+/// </summary>
 public class ConvertDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly float Bonus;

@@ -1,4 +1,6 @@
-// CRATE_ARTIFACT: crates give Factor more artifacts.
+/// <summary>
+/// CRATE_ARTIFACT: crates give Factor more artifacts.
+/// </summary>
 public class CrateArtifactBoosterCard : BoosterCard
 {
 	public readonly float Factor;

@@ -1,4 +1,6 @@
-// CRATE_ORE: crates give Factor more ore.
+/// <summary>
+/// CRATE_ORE: crates give Factor more ore.
+/// </summary>
 public class CrateOreBoosterCard : BoosterCard
 {
 	public readonly float Factor;

@@ -1,4 +1,6 @@
-// CRATE_RADAR: the crate radar card, by Factor.
+/// <summary>
+/// CRATE_RADAR: the crate radar card, by Factor.
+/// </summary>
 public class CrateRadarBoosterCard : BoosterCard
 {
 	public readonly float Factor;

@@ -1,4 +1,6 @@
-// A level 3 card: the dark pact, by Modifier.
+/// <summary>
+/// A level 3 card: the dark pact, by Modifier.
+/// </summary>
 public class DarkPactBoosterCard : BoosterCard
 {
 	public readonly float Modifier;

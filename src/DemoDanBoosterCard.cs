@@ -1,4 +1,6 @@
-// CHARACTER_DEMODAN: Demo Dan's Bonus.
+/// <summary>
+/// CHARACTER_DEMODAN: Demo Dan's Bonus.
+/// </summary>
 public class DemoDanBoosterCard : BoosterCard
 {
 	public readonly int Bonus;

@@ -1,4 +1,6 @@
-// A card that raises the spawn rate of one block type by Modifier (DISTRIBUTION_* cards).
+/// <summary>
+/// A card that raises the spawn rate of one block type by Modifier (DISTRIBUTION_* cards).
+/// </summary>
 public class DistributionBoosterCard : BoosterCard
 {
 	public readonly BlockType Type;

@@ -1,4 +1,6 @@
-// DISTRIBUTION_DRILL: more drills, with their durability, maximum and exponent.
+/// <summary>
+/// DISTRIBUTION_DRILL: more drills, with their durability, maximum and exponent.
+/// </summary>
 public class DrillDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int Durability;

@@ -1,4 +1,6 @@
-// Drills last Durability more on the base Bonus, up to Max, with Exponent.
+/// <summary>
+/// Drills last Durability more on the base Bonus, up to Max, with Exponent.
+/// </summary>
 public class DrillStrengthBoosterCard : BoosterCard
 {
 	public readonly int Durability;

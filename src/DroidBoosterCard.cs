@@ -1,4 +1,6 @@
-// CHARACTER_DROID: the droid's power lasts Duration seconds.
+/// <summary>
+/// CHARACTER_DROID: the droid's power lasts Duration seconds.
+/// </summary>
 public class DroidBoosterCard : BoosterCard
 {
 	public readonly float Duration;

@@ -1,7 +1,9 @@
 using UnityEngine;
 using System;
 
-// A timer started at construction on scaled game time.
+/// <summary>
+/// A timer started at construction on scaled game time.
+/// </summary>
 public class Duration {
 	private float _start;
 	private float _length;

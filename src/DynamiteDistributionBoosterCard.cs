@@ -1,4 +1,6 @@
-// DISTRIBUTION_DYNAMITE: more dynamite, with its exponent.
+/// <summary>
+/// DISTRIBUTION_DYNAMITE: more dynamite, with its exponent.
+/// </summary>
 public class DynamiteDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int Exponent;

@@ -1,4 +1,6 @@
-// Dynamite explodes with Strength on the base Bonus.
+/// <summary>
+/// Dynamite explodes with Strength on the base Bonus.
+/// </summary>
 public class DynamiteStrengthBoosterCard : BoosterCard
 {
 	public readonly int Strength;

@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using Facebook;
 
-// The invitations sent to Facebook friends, kept in the profile as Invitation records (a friend is
-// reminded at most once a day), and the invite reward ladder they climb: a rung is ready once the
-// invitations reach its step, and rungs are redeemed in order.
+/// <summary>
+/// The invitations sent to Facebook friends, kept in the profile as Invitation records (a friend is
+/// reminded at most once a day), and the invite reward ladder they climb: a rung is ready once the
+/// invitations reach its step, and rungs are redeemed in order.
+/// </summary>
 public class FriendsInviteManager : AutoSingleton<FriendsInviteManager> {
 	public static readonly int[] LadderSteps = { 1, 2, 3, 5, 10, 20 };
 	private const string InvitesKey = "FriendsInvites";

@@ -2,8 +2,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Facebook;
 
-// The player's friends, from Facebook: who plays (with their best scores) and who could be
-// invited; challenges are sent to them through Facebook.
+/// <summary>
+/// The player's friends, from Facebook: who plays (with their best scores) and who could be
+/// invited; challenges are sent to them through Facebook.
+/// </summary>
 public class FriendsManager : AutoSingleton<FriendsManager> {
 	public List<User> GetFriends() {
 		List<User> friends = new List<User>();

@@ -1,4 +1,6 @@
-// DISTRIBUTION_GASCRATE: more gas crates, each releasing GasAmount gas.
+/// <summary>
+/// DISTRIBUTION_GASCRATE: more gas crates, each releasing GasAmount gas.
+/// </summary>
 public class GasCrateDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int GasAmount;

@@ -1,4 +1,6 @@
-// Gas moves by Modifier on the base Bonus.
+/// <summary>
+/// Gas moves by Modifier on the base Bonus.
+/// </summary>
 public class GasMovementBoosterCard : BoosterCard
 {
 	public readonly float Modifier;

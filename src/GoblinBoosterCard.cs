@@ -1,4 +1,6 @@
-// CHARACTER_GOBLIN: the goblin's Bonus on the loot items LootItemIDs.
+/// <summary>
+/// CHARACTER_GOBLIN: the goblin's Bonus on the loot items LootItemIDs.
+/// </summary>
 public class GoblinBoosterCard : BoosterCard
 {
 	public readonly string[] LootItemIDs;

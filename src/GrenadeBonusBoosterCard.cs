@@ -1,4 +1,6 @@
-// Grenades: Extra more on the base Bonus, up to Max, with Exponent.
+/// <summary>
+/// Grenades: Extra more on the base Bonus, up to Max, with Exponent.
+/// </summary>
 public class GrenadeBonusBoosterCard : BoosterCard
 {
 	public readonly int Extra;

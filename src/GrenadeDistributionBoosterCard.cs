@@ -1,4 +1,6 @@
-// DISTRIBUTION_GRENADE: more grenade blocks, with their grenade amount, maximum and exponent.
+/// <summary>
+/// DISTRIBUTION_GRENADE: more grenade blocks, with their grenade amount, maximum and exponent.
+/// </summary>
 public class GrenadeDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int Amount;

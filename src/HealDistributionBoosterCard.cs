@@ -1,4 +1,6 @@
-// DISTRIBUTION_HEAL: more heal blocks, each healing Heal.
+/// <summary>
+/// DISTRIBUTION_HEAL: more heal blocks, each healing Heal.
+/// </summary>
 public class HealDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int Heal;

@@ -1,4 +1,6 @@
-// CHARACTER_JANE: Jane's Power.
+/// <summary>
+/// CHARACTER_JANE: Jane's Power.
+/// </summary>
 public class JaneBoosterCard : BoosterCard
 {
 	public readonly float Power;

@@ -3,8 +3,10 @@ using System;
 using System.Collections;
 using System.Globalization;
 
-// Typed reads from MiniJSON Hashtables (numbers come as long or double). A missing key gives the
-// default, with a warning unless the key is optional.
+/// <summary>
+/// Typed reads from MiniJSON Hashtables (numbers come as long or double). A missing key gives the
+/// default, with a warning unless the key is optional.
+/// </summary>
 public static class JsonUtil {
 	public static string ExtractString(Hashtable ht, string key, string dflt = null, bool optional = false) {
 		object v = Get(ht, key, optional);

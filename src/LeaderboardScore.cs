@@ -1,4 +1,6 @@
-// One row of a leaderboard: the player's name and id, and the score.
+/// <summary>
+/// One row of a leaderboard: the player's name and id, and the score.
+/// </summary>
 public class LeaderboardScore {
 	public string _username;
 	public long _value;

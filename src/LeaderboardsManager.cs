@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-// The score providers: each one ready is registered and caches its scores; the player's scores go
-// to all of them, and a board lists their rows with the friends' scores.
+/// <summary>
+/// The score providers: each one ready is registered and caches its scores; the player's scores go
+/// to all of them, and a board lists their rows with the friends' scores.
+/// </summary>
 public class LeaderboardsManager : AutoSingleton<LeaderboardsManager> {
 	private readonly List<ScoreProvider> _providers = new List<ScoreProvider>();
 

@@ -1,4 +1,6 @@
-// A loot card: the blocks of Type drop Factor more loot. It changes no spawn rate.
+/// <summary>
+/// A loot card: the blocks of Type drop Factor more loot. It changes no spawn rate.
+/// </summary>
 public class LootBoosterCard : BoosterCard
 {
 	public readonly BlockType Type;

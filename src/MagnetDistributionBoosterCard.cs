@@ -1,4 +1,6 @@
-// DISTRIBUTION_MAGNET: more magnet blocks, giving Bonus for Duration seconds.
+/// <summary>
+/// DISTRIBUTION_MAGNET: more magnet blocks, giving Bonus for Duration seconds.
+/// </summary>
 public class MagnetDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly float Bonus;

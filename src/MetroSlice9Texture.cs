@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A texture cut in nine by a border (in pixels) and drawn at a scale; Material is null when the
-/// texture's material cannot be loaded.
+/// A texture cut in nine by a border (in pixels) and drawn at a scale; Material is the material
+/// loaded by the texture's name (missing art gives a blank placeholder).
 /// </summary>
 public class MetroSlice9Texture
 {

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// One atlas frame: the material it lives on, its normalized UV rectangle and two size factors.
+/// <summary>
+/// One atlas frame: the material it lives on, its normalized UV rectangle and two size factors.
+/// </summary>
 public class MetroSpriteData {
 	public readonly string MaterialName;
 	public readonly Rect UV;

@@ -1,4 +1,6 @@
-// A level 3 card: healing ore blocks of Type appear, by Factor.
+/// <summary>
+/// A level 3 card: healing ore blocks of Type appear, by Factor.
+/// </summary>
 public class OreHealBoosterCard : BoosterCard
 {
 	public readonly BlockType Type;

@@ -1,4 +1,6 @@
-// SALESMAN_<ore>: the loot items LootItemIDs sell for Bonus more.
+/// <summary>
+/// SALESMAN_<ore>: the loot items LootItemIDs sell for Bonus more.
+/// </summary>
 public class OreSalesmanBoosterCard : BoosterCard
 {
 	public readonly string[] LootItemIDs;

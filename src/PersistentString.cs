@@ -1,4 +1,6 @@
-// A string kept in the saved preferences under one key; empty until first set.
+/// <summary>
+/// A string kept in the saved preferences under one key; empty until first set.
+/// </summary>
 public class PersistentString {
 	private string _key;
 

@@ -1,4 +1,6 @@
-// PICK_DURABILITY: the pick lasts Factor more.
+/// <summary>
+/// PICK_DURABILITY: the pick lasts Factor more.
+/// </summary>
 public class PickDurabilityBoosterCard : BoosterCard
 {
 	public readonly float Factor;

@@ -1,4 +1,6 @@
-// PICK_HEAL: the pick heals Amount on the base Bonus.
+/// <summary>
+/// PICK_HEAL: the pick heals Amount on the base Bonus.
+/// </summary>
 public class PickHealBoosterCard : BoosterCard
 {
 	public readonly int Amount;

@@ -1,12 +1,10 @@
 /// <summary>
-/// Where the player stands: the experience gained and the level it gives.
+/// Where the player stands: the level its experience gives.
 /// </summary>
 public class PlayerLevel {
-	public readonly int Xp;
 	public readonly int Level;
 
-	public PlayerLevel(int xp, int level) {
-		Xp = xp;
+	public PlayerLevel(int level) {
 		Level = level;
 	}
 }

@@ -14,7 +14,7 @@ public class PlayerLevelManager : AutoSingleton<PlayerLevelManager> {
 			foreach (object step in Databases.KeyValueDB.Get<ArrayList>("PLAYER_LEVEL_XP", new ArrayList())) {
 				level += xp >= JsonUtil.ToInt(step) ? 1 : 0;
 			}
-			return new PlayerLevel(xp, level);
+			return new PlayerLevel(level);
 		}
 	}
 }

@@ -1,8 +1,10 @@
 using System.Collections;
 using UnityEngine;
 
-// The player's saved profile: key/value pairs kept together as one JSON text in PlayerPrefs,
-// written through on each Set, so the whole profile can also go to and come from the cloud.
+/// <summary>
+/// The player's saved profile: key/value pairs kept together as one JSON text in PlayerPrefs,
+/// written through on each Set, so the whole profile can also go to and come from the cloud.
+/// </summary>
 public static class Preference {
 	private const string ProfileKey = "profile";
 	private static Hashtable _data;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
-// A Duration on unscaled time, so it runs on while the game is paused.
+/// <summary>
+/// A Duration on unscaled time, so it runs on while the game is paused.
+/// </summary>
 public class RealtimeDuration : Duration {
 	public RealtimeDuration(float seconds) : base(seconds) {
 	}

@@ -1,4 +1,6 @@
-// A rigged card: rigged ore blocks of Type appear, by Factor.
+/// <summary>
+/// A rigged card: rigged ore blocks of Type appear, by Factor.
+/// </summary>
 public class RiggedBlockBoosterCard : BoosterCard
 {
 	public readonly BlockType Type;

@@ -1,4 +1,6 @@
-// CHARACTER_SASSY: whether Sassy's power hits filler blocks and crates.
+/// <summary>
+/// CHARACTER_SASSY: whether Sassy's power hits filler blocks and crates.
+/// </summary>
 public class SassyBoosterCard : BoosterCard
 {
 	public readonly bool CanHitFiller;

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// A source of leaderboard scores (the profile, Google Play): it caches the rows it knows by board,
-// best first, and takes the player's new scores. LeaderboardsManager registers it and has it cache.
+/// <summary>
+/// A source of leaderboard scores (the profile, Google Play): it caches the rows it knows by board,
+/// best first, and takes the player's new scores. LeaderboardsManager registers it and has it cache.
+/// </summary>
 public abstract class ScoreProvider : MonoBehaviour {
 	protected Dictionary<LeaderboardType, List<LeaderboardScore>> _scoresCache;
 

@@ -1,4 +1,6 @@
-// DISTRIBUTION_SHUFFLE_DYNAMITE: more shuffling dynamite blocks, with their exponent.
+/// <summary>
+/// DISTRIBUTION_SHUFFLE_DYNAMITE: more shuffling dynamite blocks, with their exponent.
+/// </summary>
 public class ShuffleDynamiteDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly int Exponent;

@@ -1,7 +1,9 @@
 using Facebook;
 
-// The player's identities: on Facebook, on Game Center (none on Android) and the game's own
-// account, made once and kept in the profile.
+/// <summary>
+/// The player's identities: on Facebook, on Game Center (none on Android) and the game's own
+/// account, made once and kept in the profile.
+/// </summary>
 public class SocialManager : AutoSingleton<SocialManager> {
 	public string GetFacebookID() {
 		return FB.UserId;

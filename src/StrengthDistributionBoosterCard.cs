@@ -1,4 +1,6 @@
-// DISTRIBUTION_STRENGTH: more strength blocks, giving Bonus for Duration seconds.
+/// <summary>
+/// DISTRIBUTION_STRENGTH: more strength blocks, giving Bonus for Duration seconds.
+/// </summary>
 public class StrengthDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly float Bonus;

@@ -1,4 +1,6 @@
-// A super card, working on the loot items UsedLootItemIds.
+/// <summary>
+/// A super card, working on the loot items UsedLootItemIds.
+/// </summary>
 public class SuperBoosterCard : BoosterCard
 {
 	public readonly string[] UsedLootItemIds;

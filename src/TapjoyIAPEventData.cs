@@ -1,3 +1,5 @@
-// Analytics payload; the interfaces only name the type.
+/// <summary>
+/// Analytics payload; the interfaces only name the type.
+/// </summary>
 public class TapjoyIAPEventData {
 }

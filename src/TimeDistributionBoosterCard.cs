@@ -1,4 +1,6 @@
-// DISTRIBUTION_TIME: more time blocks, giving Bonus for Duration seconds, time slowed by Slow.
+/// <summary>
+/// DISTRIBUTION_TIME: more time blocks, giving Bonus for Duration seconds, time slowed by Slow.
+/// </summary>
 public class TimeDistributionBoosterCard : DistributionBoosterCard
 {
 	public readonly float Bonus;

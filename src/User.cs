@@ -1,4 +1,6 @@
-// A friend on a social platform; _installed says whether the friend plays the game.
+/// <summary>
+/// A friend on a social platform; _installed says whether the friend plays the game.
+/// </summary>
 public class User {
 	public string _id;
 	public string _name;

@@ -1,4 +1,6 @@
-// CHARACTER_VIKING: the viking's power, by Modifier.
+/// <summary>
+/// CHARACTER_VIKING: the viking's power, by Modifier.
+/// </summary>
 public class VikingBoosterCard : BoosterCard
 {
 	public readonly float Modifier;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-// Items drawn at random in proportion to their weights.
+/// <summary>
+/// Items drawn at random in proportion to their weights.
+/// </summary>
 public class WeightedList<T> {
 	private List<KeyValuePair<T, float>> _items = new List<KeyValuePair<T, float>>();
 	private float _total;
