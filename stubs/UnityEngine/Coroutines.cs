@@ -17,7 +17,6 @@ namespace UnityEngine {
 	// A running enumerator; nested enumerators are run inside it, as Unity runs them.
 	public sealed class Coroutine : YieldInstruction {
 		internal readonly MonoBehaviour owner;
-		internal readonly IEnumerator root;
 		internal bool done;
 		private readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
 		private double _waitUntil;
@@ -25,7 +24,6 @@ namespace UnityEngine {
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine) {
 			this.owner = owner;
-			root = routine;
 			_stack.Push(routine);
 		}
 
