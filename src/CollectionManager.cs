@@ -82,7 +82,7 @@ public class CollectionManager : AutoSingleton<CollectionManager>
 		saved[collectionId] = GetRedeemCount(collectionId) + 1;
 		Preference.SetString(SaveKey, saved.toJson());
 		int stars = 0;
-		Databases.CollectionDB.GetConfigs().ForEach(c => stars += GetRedeemCount(c.CollectionID));
+		Databases.CollectionDB.GetConfigs().ForEach(c => stars += JsonUtil.ExtractInt(saved, c.CollectionID, 0, true));
 		AutoSingleton<LeaderboardsManager>.Instance.SubmitScores(new Dictionary<LeaderboardType, int> { { LeaderboardType.museumStars, stars } });
 		rewards.ForEach(r => r.Redeem());
 		return rewards;
