@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 
@@ -19,23 +20,27 @@ public class ConvertBCRecipe : Recipe
 	public override bool CanBeCrafted()
 	{
 		bool result = true;
-		List< BoosterCard > inventory = AutoSingleton< BoosterCardManager >.Instance.GetInventory();
+		List< BoosterCard > inventory = new List< BoosterCard >( AutoSingleton< BoosterCardManager >.Instance.GetInventory() );
 		foreach( BoosterCard bc in _boosterCards )
 		{
-			// A card matches only when both ID and Level are equal. Each entry is looked up on its
-			// own against the unchanged inventory.
-			if( inventory.Find( ( BoosterCard b ) => { return b.ID == bc.ID && b.Level == bc.Level; } ) == null )
+			// A card matches only when both ID and Level are equal. Each match is taken out of a
+			// copy of the inventory, so one owned card never stands for two entries.
+			BoosterCard match = inventory.Find( ( BoosterCard b ) => { return b.ID == bc.ID && b.Level == bc.Level; } );
+			if( match == null )
 			{
 				result = false;
 				break;
 			}
+			inventory.Remove( match );
 		}
 		
 		if( result )  //  Check inventories only if bcs are OK.
 		{
 			foreach( Inventory i in _inventories )
 			{
-				if( !AutoSingleton< LootManager >.Instance.CanAfford( new Price( i ) ) )
+				// Entries of the same item are checked together, as Consume pays them all.
+				int amount = _inventories.FindAll( ( Inventory j ) => { return j.LootItem.Equals( i.LootItem ); } ).Sum( ( Inventory j ) => { return j.Amount; } );
+				if( !AutoSingleton< LootManager >.Instance.CanAfford( new Price( i.LootItem, amount ) ) )
 				{
 					result = false;
 					break;
@@ -73,8 +78,8 @@ public class ConvertBCRecipe : Recipe
 		
 		foreach( Inventory i in _inventories )
 		{
-			// The success and failure callbacks are empty, so the outcome of each expense is not
-			// observed here.
+			// The success and failure callbacks are empty: CanBeCrafted has checked that all the
+			// expenses can be paid together.
 			AutoSingleton< LootManager >.Instance.Expense( new Price( i ), delegate(){}, delegate( Price p, Action s, Action f ){} );
 		}
 	}

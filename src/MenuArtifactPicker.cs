@@ -54,6 +54,7 @@ public class MenuArtifactPicker : MetroPopupPage
             }
 
             // Descending sort by sorting weight
+            completeCollectionsSorted.Sort((CollectionConfig a, CollectionConfig b) => { return b.Weight - a.Weight; });
             incompleteCollectionsSorted.Sort((CollectionConfig a, CollectionConfig b) => { return b.Weight - a.Weight; });
 
             if (completeCollectionsSorted.Count > 0)

@@ -54,9 +54,8 @@ public class MetroSliderCharacters : MetroSlider
 			if(onSelect != null)
 				onSelect(character);
 
-			// This assumes one button was added with isSelected true; otherwise _selectedButton is
-			// null on the first click.
-			if(_selectedButton != button)
+			// With no button added as selected, _selectedButton is null on the first click.
+			if(_selectedButton != null && _selectedButton != button)
 				_selectedButton.SetBackgroundVisible(false);
 
 			_selectedButton = button;

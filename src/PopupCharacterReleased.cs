@@ -53,7 +53,7 @@ public class PopupCharacterReleased : MetroPopupPage
 	IEnumerator AnimateCharacterUnlockCR(MinerId miner, Transform anchor)
 	{
 		// The frozen and real sprites are placed in a temporary parent at the anchor's world
-		// position, then reparented to the anchor.
+		// position, then reparented to the anchor, and the temporary parent is destroyed.
 		Transform target = new GameObject().transform;
 		target.position = anchor.position;
 
@@ -73,6 +73,7 @@ public class PopupCharacterReleased : MetroPopupPage
 		miner1.localPosition = Vector3.zero;
 		miner1.parent = anchor;
 		miner2.parent = anchor;
+		Destroy(target.gameObject);
 
 		yield return new WaitForSeconds(0.4f);
 

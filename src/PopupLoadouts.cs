@@ -116,7 +116,7 @@ public class PopupLoadouts : MetroPopupPage
             // Copies the picker's cards back into the manager's slot; the picker itself only edits
             // a copy.
             slot.SetCards(modifiedSlot.GetBoosterCards());
-            UpdateLoadoutsCards(cardLayout, modifiedSlot, selectCardsButton);
+            UpdateLoadoutsCards(cardLayout, slot, selectCardsButton);
             cardLayout.Reflow();
         }, slot, AutoSingleton<BoosterCardManager>.Instance.GetOrganizedInventory());
         AutoSingleton<MetroMenuStack>.Instance.Push(popup);

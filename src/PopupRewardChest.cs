@@ -90,9 +90,11 @@ public class PopupRewardChest : MetroPopupPage
 
 	IEnumerator AnimateCR(Action continuation)
 	{
-		// Reads _chestIcon without a null check, so this needs a chest type that produced an icon
-		// in Setup.
-		PrefabSingleton<SpecialFXManager>.Instance.PlayChestRevealFX(_chestIcon.transform.position);
+		// A chest type that produced no icon in Setup gets no reveal effect.
+		if(_chestIcon != null)
+		{
+			PrefabSingleton<SpecialFXManager>.Instance.PlayChestRevealFX(_chestIcon.transform.position);
+		}
 		MetroSpriteData sprite = null;
 		switch(_cc.BlockType)
 		{

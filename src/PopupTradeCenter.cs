@@ -130,6 +130,9 @@ public class PopupTradeCenter : MetroPopupPage
 					// slot.
 					if (!gift.IsRewardValid()) continue;
 					
+					// Once the cap is hit, later entries and groups add nothing.
+					if (styleIndex >= _maxGiftDisplayed) break;
+					
 					MetroWidget giftWidget = CreateGiftWidget(gift, styleIndex);
 					if (giftWidget != null)
 					{
@@ -138,10 +141,6 @@ public class PopupTradeCenter : MetroPopupPage
 						// continuous across the three groups.
 						styleIndex++;
 					}
-					
-					// Once the cap is hit, later calls still enter the loop but each stops after
-					// its first valid entry.
-					if (styleIndex >= _maxGiftDisplayed) break;
 				}
 			};
 			

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// The factory's recipes. A recipe's ingredients are a JSON object: "Cards" [{"CardID", "Level"}]
@@ -45,17 +46,19 @@ public class RecipesManager : AutoSingleton<RecipesManager>
 	}
 
 	/// <summary>
-	/// What the player is missing of the ingredients' loot: the shortfall of the first loot
-	/// ingredient not owned in full, or null when all the loot is there.
+	/// What the player is missing of the ingredients' loot: the shortfall of the first loot item
+	/// not owned in full (its entries counted together), or null when all the loot is there.
 	/// </summary>
 	public static Price PriceFromIngredients(string ingredientsData)
 	{
-		foreach (Price price in Loot(ingredientsData.hashtableFromJson()))
+		List<Price> loot = Loot(ingredientsData.hashtableFromJson());
+		foreach (Price price in loot)
 		{
 			int owned = AutoSingleton<LootManager>.Instance.Get(price.LootItem).Amount;
-			if (owned < price.Amount)
+			int needed = loot.FindAll(p => p.LootItem.Equals(price.LootItem)).Sum(p => p.Amount);
+			if (owned < needed)
 			{
-				return new Price(price.LootItem, price.Amount - owned);
+				return new Price(price.LootItem, needed - owned);
 			}
 		}
 		return null;

@@ -82,9 +82,9 @@ public class ScoreProviderLocal : ScoreProvider
                 var scores = kvp.Value;
                 if (scores.Count > 0)
                 {
-                    // The cached long is rounded to int, so values beyond the int range do not
+                    // The cached long is cast to int, so values beyond the int range do not
                     // survive.
-                    result[kvp.Key] = Mathf.RoundToInt(scores[0]._value);
+                    result[kvp.Key] = (int)scores[0]._value;
                 }
             }
         }

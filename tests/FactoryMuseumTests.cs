@@ -71,6 +71,13 @@ public class FactoryMuseumTests : EngineTest
 		ScreenText.Tap("OK");
 		Assert.Contains("== PopupFactory", ScreenText.Show());
 		Assert.Equal(90, Stock("ruby"));
+
+		// One owned card stands for one entry, and entries of one item are paid together.
+		BoosterCard gold = BoosterCardFactory.Create("DISTRIBUTION_GOLD", 1);
+		List<Inventory> rubies = new List<Inventory> { new Price(LootItemFactory.Create("ruby"), 50), new Price(LootItemFactory.Create("ruby"), 50) };
+		Assert.True(new ConvertBCRecipe(RecipeConfig.Invalid, new List<BoosterCard> { gold, gold }, rubies.GetRange(0, 1)).CanBeCrafted());
+		Assert.False(new ConvertBCRecipe(RecipeConfig.Invalid, new List<BoosterCard> { gold, gold, gold }, new List<Inventory>()).CanBeCrafted());
+		Assert.False(new ConvertBCRecipe(RecipeConfig.Invalid, new List<BoosterCard> { gold, gold }, rubies).CanBeCrafted());
 	}
 
 	[Fact]
@@ -166,7 +173,7 @@ public class FactoryMuseumTests : EngineTest
 		Assert.Contains("\"Completed collections\"", ScreenText.Show());
 
 		Assert.Equal(70, Stock("ruby"));
-		Price missing = RecipesManager.PriceFromIngredients("{\"Loot\": [{\"LootItem\": \"key\", \"Amount\": 1}, {\"LootItem\": \"ruby\", \"Amount\": 80}]}");
+		Price missing = RecipesManager.PriceFromIngredients("{\"Loot\": [{\"LootItem\": \"key\", \"Amount\": 1}, {\"LootItem\": \"ruby\", \"Amount\": 40}, {\"LootItem\": \"ruby\", \"Amount\": 40}]}");
 		Assert.Equal(LootItemFactory.Create("ruby"), missing.LootItem);
 		Assert.Equal(10, missing.Amount);
 		Assert.Null(RecipesManager.PriceFromIngredients("{\"Loot\": [{\"LootItem\": \"ruby\", \"Amount\": 70}]}"));
