@@ -7,7 +7,7 @@ public class BlockBank : Block {
 	public BlockBank(int x, int depth, BlockType type) : base(x, depth, type) {
 		_firstLootDrop = false;
 		_timerEnded = false;
-		rewardHalfCount = (int)(_breakInventory.Count/2);
+		rewardHalfCount = _breakInventory.Count/2;
 		_hitCount = 0;
 	}
 
@@ -17,15 +17,15 @@ public class BlockBank : Block {
 	private int _hitCount;
 
 	public Inventory GetNextInventory (int cashBonus) {
-		Inventory inven = GetInventory();
-		if (inven != null) {
+		Inventory inventory = GetInventory();
+		if (inventory != null) {
 			// Bonus coins start once the hit count reaches half the initial inventory size.
 			// Example: 6 items gives a half count of 3, so the first three hits pay the plain
 			// amount and later hits add cashBonus / 3 each, e.g. 10 / 3 = 3 with the remainder
 			// dropped.
 			if (_hitCount >= rewardHalfCount) {
-				int per = cashBonus / rewardHalfCount; // the bonus is distributed in rewardHalfCount steps
-				inven = new Inventory(inven.LootItem, inven.Amount + per);
+				int bonusPerHit = cashBonus / rewardHalfCount; // the bonus is distributed in rewardHalfCount steps
+				inventory = new Inventory(inventory.LootItem, inventory.Amount + bonusPerHit);
 			}
 			_hitCount++;
 			// Checked after the increment, so the hit that takes the last item or comes after the
@@ -37,7 +37,7 @@ public class BlockBank : Block {
 				}
 			}
 		}
-		return inven;
+		return inventory;
 	}
 
 	public override void Hit(int count, bool overrideUnbreakable, bool fromExplosion) {

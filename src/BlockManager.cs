@@ -17,11 +17,11 @@ public class BlockManager : AutoSingleton<BlockManager> {
 	    BlockType newBlockType = card.BlockTypeDistributionAffected();
 	    
 	    if (newBlockType != BlockType.none) {
-		    MineBlockDistributionConfig result = Databases.BlockDistributionDB.GetMineBlockDistributionConfig("origin");
-		    if (result.ContainsKey(newBlockType)) {
+		    MineBlockDistributionConfig originDistribution = Databases.BlockDistributionDB.GetMineBlockDistributionConfig("origin");
+		    if (originDistribution.ContainsKey(newBlockType)) {
 				// The event fires if any distribution entry for this type requires unlocking.
 				bool mustBeUnlocked = false;
-				result[newBlockType].ForEach(r => {
+				originDistribution[newBlockType].ForEach(r => {
 					mustBeUnlocked = mustBeUnlocked || r.MustBeUnlocked;
 				});
 				

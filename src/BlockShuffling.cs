@@ -10,9 +10,9 @@ public class BlockShuffling : Block {
 	private readonly List<BlockType> _types;
 	private readonly int _start;
 
-	public BlockShuffling(List<BlockType> configs, int x, int depth, BlockType type) : base(x, depth, type) {
-		_types = configs;
-		_start = Random.Range(0, configs.Count);
+	public BlockShuffling(List<BlockType> types, int x, int depth, BlockType type) : base(x, depth, type) {
+		_types = types;
+		_start = Random.Range(0, types.Count);
 	}
 
 	public override BlockType CurrentType {

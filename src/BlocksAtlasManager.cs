@@ -41,7 +41,7 @@ public class BlocksAtlasManager : AutoSingleton<BlocksAtlasManager> {
 			// Vertices are in a unit quad centred on the origin, so a full, untrimmed sprite spans
 			// -0.5 to 0.5. Y is flipped because sprite offsets count from the top. Example: source
 			// 64x64, trimmed 32x32 at x 16, y 0 gives x -0.25, y 0, w 0.5, h 0.5.
-			Rect verticesTemp = new Rect(
+			Rect vertices = new Rect(
 				-0.5f + (spriteSourceSize.x / sourceSize.width),
 				-0.5f + ((sourceSize.height - spriteSourceSize.height - spriteSourceSize.y) / sourceSize.height),
 				spriteSourceSize.width / sourceSize.width,
@@ -50,21 +50,21 @@ public class BlocksAtlasManager : AutoSingleton<BlocksAtlasManager> {
 			Hashtable frameRect = frameData["frame"] as Hashtable;
 			// UV origin is bottom-left while atlas frames are measured from the top, hence the
 			// flip. Example: 1024 atlas, frame y 0, h 256 gives v 0.75.
-			Rect frameTemp = new Rect(
+			Rect frameUV = new Rect(
 				JsonUtil.ToFloat(frameRect["x"], 0) / atlasWidth,
 				(atlasHeight - JsonUtil.ToFloat(frameRect["y"], 0) - JsonUtil.ToFloat(frameRect["h"], 1024.0f)) / atlasHeight,
 				JsonUtil.ToFloat(frameRect["w"], 1024.0f) / atlasWidth,
 				JsonUtil.ToFloat(frameRect["h"], 1024.0f) / atlasHeight);
 
-			BlockDescriptor bd = new BlockDescriptor(bt, br);
-			BlockMeshInfo bmi = new BlockMeshInfo(verticesTemp, frameTemp);
+			BlockDescriptor descriptor = new BlockDescriptor(bt, br);
+			BlockMeshInfo meshInfo = new BlockMeshInfo(vertices, frameUV);
 
 			// Several frames may share one descriptor; each is kept as a variant picked at random
 			// when a quad is built.
-			if (!_textureAtlas.ContainsKey(bd)) {
-				_textureAtlas[bd] = new List<BlockMeshInfo>();
+			if (!_textureAtlas.ContainsKey(descriptor)) {
+				_textureAtlas[descriptor] = new List<BlockMeshInfo>();
 			}
-			_textureAtlas[bd].Add(bmi);
+			_textureAtlas[descriptor].Add(meshInfo);
 		}
 	}
 
@@ -104,23 +104,22 @@ public class BlocksAtlasManager : AutoSingleton<BlocksAtlasManager> {
 	}
 
 	public Quad CreateBlockQuad(BlockType bt, BlockRefinement br, bool exposed) {
-		BlockDescriptor bd = new BlockDescriptor(bt, br);
-		if (_textureAtlas.ContainsKey(bd)) {
+		BlockDescriptor descriptor = new BlockDescriptor(bt, br);
+		if (_textureAtlas.ContainsKey(descriptor)) {
 			Material material = GetMaterial(exposed);
-			List<BlockMeshInfo> texList = _textureAtlas[bd];
+			List<BlockMeshInfo> texList = _textureAtlas[descriptor];
 			// The int overload of Random.Range excludes the upper bound, so every index stays in
 			// range.
-			BlockMeshInfo bmi = texList[Random.Range(0, texList.Count)];
-			Quad q = Quad.Create(material, bmi.Vertices, bmi.FrameUV, new Color());
-			return q;
+			BlockMeshInfo meshInfo = texList[Random.Range(0, texList.Count)];
+			return Quad.Create(material, meshInfo.Vertices, meshInfo.FrameUV, new Color());
 		}
 		// Null means the pair has no frame in the atlas.
 		return null;
 	}
 
 	public bool HasValidTexture(BlockType bt, BlockRefinement br) {
-		BlockDescriptor bd = new BlockDescriptor(bt, br);
-		return _textureAtlas.ContainsKey(bd);
+		BlockDescriptor descriptor = new BlockDescriptor(bt, br);
+		return _textureAtlas.ContainsKey(descriptor);
 	}
 
 	/// <summary>

@@ -100,7 +100,7 @@ public class DiggerAnimationData
     static MetroSpriteAnimated CreateMinerBoy()
     {
 	    // The name passed to Create differs from the method name for some characters, for example
-	    // "Santa" and "Jane". Each string is kept exactly as it is.
+	    // "Santa" and "Jane".
 	    MetroSpriteAnimated minerBoy=MetroSpriteAnimated.Create("MinerBoy",0.4f);
 	    minerBoy.AddSprite("idle01",minerBoyID.IDLE01);
 	    minerBoy.AddSprite("idle02",minerBoyID.IDLE02);

@@ -19,8 +19,7 @@ class Explosion {
 		_explosionBlocks = new Dictionary<Block, ExplosionBlock>();
 		_exploded = new List<Block>();
 		_convertToLootId = convertToLootId;
-		ExplosionBlock eb = new ExplosionBlock(b, amount);
-		_explosionBlocks[b] = eb;
+		_explosionBlocks[b] = new ExplosionBlock(b, amount);
 	}
 
 	public IEnumerator UpdateCR() {
@@ -31,57 +30,56 @@ class Explosion {
 			foreach (ExplosionBlock eb in _explosionBlocks.Values) {
 				Block b = eb.Block;
 				int count = 0;
-				MineManager.Instance.ForeachNeighbor(b, (bl) => {
-					if (!bl.IsUnbreakable() && !_exploded.Contains(bl)) {
+				MineManager.Instance.ForeachNeighbor(b, (neighbor) => {
+					if (!neighbor.IsUnbreakable() && !_exploded.Contains(neighbor)) {
 						count++;
 					}
 				});
 				if (count > 0) {
-					System.Action<Block, float> apply = (bl, given) => {
-						if (!bl.IsUnbreakable() && !_exploded.Contains(bl)) {
-							if (dirty.ContainsKey(bl)) {
-								dirty[bl] += given;
+					System.Action<Block, float> apply = (neighbor, given) => {
+						if (!neighbor.IsUnbreakable() && !_exploded.Contains(neighbor)) {
+							if (dirty.ContainsKey(neighbor)) {
+								dirty[neighbor] += given;
 							} else {
-								dirty[bl] = given;
+								dirty[neighbor] = given;
 							}
 						}
 					};
 					// Force is split evenly over neighbours not yet exploded and not unbreakable.
 					// Example: 3.0 over 4 neighbours gives 0.75 each.
 					float split = eb.Amount / (float)count;
-					MineManager.Instance.ForeachNeighbor(b, (bl) => apply(bl, split));
+					MineManager.Instance.ForeachNeighbor(b, (neighbor) => apply(neighbor, split));
 				}
 				// The source block joins dirty with no added force, so it is marked exploded and
 				// dropped this pass.
 				dirty[b] = 0.0f;
 			}
 			foreach (Block b in dirty.Keys) {
-				float am = dirty[b];
+				float amount = dirty[b];
 				int hp = b.hp;
 				// Damage is capped at remaining hp; the leftover force carries on from this block.
-				int force = Mathf.Min(Mathf.RoundToInt(am), hp);
+				int force = Mathf.Min(Mathf.RoundToInt(amount), hp);
 				if (force > 0) {
 					if (force >= hp) {
 						b.SetConvertLootId(_convertToLootId);
 					}
 					b.Hit(force, false, true);
-					am -= force;
+					amount -= force;
 				} else {
 					// Force too small to deal damage still decays by 0.5 per pass, so it cannot
 					// linger forever.
-					am = Mathf.Max(0.0f, am - 0.5f);
+					amount = Mathf.Max(0.0f, amount - 0.5f);
 				}
 				_exploded.Add(b);
 
-				if (am < _minAmount) {
+				if (amount < _minAmount) {
 					if (_explosionBlocks.ContainsKey(b)) {
 						_explosionBlocks.Remove(b);
 					}
 				} else if (!_explosionBlocks.ContainsKey(b)) {
-					ExplosionBlock eb = new ExplosionBlock(b, am);
-					_explosionBlocks[b] = eb;
+					_explosionBlocks[b] = new ExplosionBlock(b, amount);
 				} else {
-					Debug.LogWarning("Explosion: This block should be in the explosionBlocks list anymore. Force amount: " + am.ToString());
+					Debug.LogWarning("Explosion: This block should be in the explosionBlocks list anymore. Force amount: " + amount.ToString());
 					_explosionBlocks[b].Amount = 0;
 				}
 			}

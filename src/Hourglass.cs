@@ -8,15 +8,10 @@ public class Hourglass : UnityEngine.MonoBehaviour
   private float _value01;
   private float _maxSize;
 
-  public Hourglass()
-    : base()
-  {
-  }
-
   private void Awake()
   {
     // Without both transforms nothing is cached, and SetValue01 skips the missing sprites.
-    if (!(bool) (UnityEngine.Object) this._top || !(bool) (UnityEngine.Object) this._bottom)
+    if (!this._top || !this._bottom)
       return;
     // Unscaled bottom height: world bounds height divided by world Y scale. For example, 4 units
     // at scale 2 gives 2.
@@ -28,8 +23,8 @@ public class Hourglass : UnityEngine.MonoBehaviour
 
   public static Hourglass Create()
   {
-    UnityEngine.GameObject original = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Hourglass")) as UnityEngine.GameObject;
-    return original.GetComponent<Hourglass>();
+    UnityEngine.GameObject instance = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Hourglass")) as UnityEngine.GameObject;
+    return instance.GetComponent<Hourglass>();
   }
 
   public void Animate(float time = 1f)
@@ -43,15 +38,14 @@ public class Hourglass : UnityEngine.MonoBehaviour
   private void SetValue01(float value01)
   {
     this._value01 = value01;
-    if ((bool) (UnityEngine.Object) this._bottom && (bool) (UnityEngine.Object) this._slicedBottom)
+    if (this._bottom && this._slicedBottom)
     {
-      float y = value01;
-      this._slicedBottom.scale = new UnityEngine.Vector3(this._slicedBottom.scale.x, y, this._slicedBottom.scale.z);
+      this._slicedBottom.scale = new UnityEngine.Vector3(this._slicedBottom.scale.x, value01, this._slicedBottom.scale.z);
       // Moves the bottom down by half its lost height, so a centred sprite keeps its lower edge
       // fixed. Value 0.5 with size 2 moves it 0.5 down.
-      this._bottom.localPosition = new UnityEngine.Vector3(this._bottom.localPosition.x, this._initialBottomY + 0.5f * this._maxSize * (y - 1f), this._bottom.localPosition.z);
+      this._bottom.localPosition = new UnityEngine.Vector3(this._bottom.localPosition.x, this._initialBottomY + 0.5f * this._maxSize * (value01 - 1f), this._bottom.localPosition.z);
     }
-    if (!(bool) (UnityEngine.Object) this._top || !(bool) (UnityEngine.Object) this._clippedTop)
+    if (!this._top || !this._clippedTop)
       return;
     // Clipping from value01 upward empties the top as the bottom fills.
     this._clippedTop.ClipRect = new UnityEngine.Rect(0.0f, this._value01, 1f, 1f);
@@ -66,7 +60,7 @@ public class Hourglass : UnityEngine.MonoBehaviour
     while (!delay.IsDone())
     {
       this.SetValue01(Mathfx.Lerp(from, target, delay.Value01()));
-      yield return (object) null;
+      yield return null;
     }
     // Snaps to the exact target, because the last value set inside the loop was taken before the
     // duration finished.

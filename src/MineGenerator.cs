@@ -159,8 +159,7 @@ public abstract class MineGenerator {
 		float val = Perlin.UniformToPerlin ( uniformVal );
 		for (int x=0; x<Singleton<MineManager>.Instance.Width; x++) {
 			for (int y = minDepth; y < maxDepth; y++) {
-				float scale = _samplingScale;
-				float v = mineNoise.Noise( scale*x, scale*y )+0.5f;
+				float v = mineNoise.Noise( _samplingScale*x, _samplingScale*y )+0.5f;
 				if( v < val ) {
 					SetBlock( x, y, BlockFactory.Create( x,y,bt ) );
 				}
@@ -267,16 +266,16 @@ public class NormalMineGenerator : MineGenerator {
 		else
 		{
 			// Place invite a friend? block if the user is eligible
-			bool fptbShouldExist = AutoSingleton<FriendsManager>.Instance.CanShowFriendsInviteBlock();
-			if (fptbShouldExist)
+			bool showInviteBlock = AutoSingleton<FriendsManager>.Instance.CanShowFriendsInviteBlock();
+			if (showInviteBlock)
 			{
 				SetBlock(startPosX, y, BlockFactory.Create(startPosX, y, BlockType.invite));
 				startPosX++;
 			}
 
 			// Place friends invite reward block if the user can redeem
-			bool irtbShouldExist = AutoSingleton<FriendsInviteManager>.Instance.HasRewardToRedeem();
-			if (irtbShouldExist && startPosX <= Singleton<MineManager>.Instance.Width)
+			bool hasInviteReward = AutoSingleton<FriendsInviteManager>.Instance.HasRewardToRedeem();
+			if (hasInviteReward && startPosX <= Singleton<MineManager>.Instance.Width)
 			{
 				SetBlock(startPosX, y, BlockFactory.Create(startPosX, y, BlockType.rewardFromInvite));
 				startPosX++;

@@ -19,7 +19,7 @@ public class MissionManager : AutoSingleton<MissionManager>
 	/// Returns null when missions are locked, when no rule has a target block usable in this mine,
 	/// when the reward list is null or empty, or when the type is unknown.
 	/// </summary>
-	public Mission CreateMission(MineConfig mineConfig, Dictionary<string,MissionConfig> mc)		
+	public Mission CreateMission(MineConfig mineConfig, Dictionary<string,MissionConfig> missionConfigs)		
 	{
         if (!AreMissionsUnlocked())
         {
@@ -27,26 +27,23 @@ public class MissionManager : AutoSingleton<MissionManager>
         }
 
 
-		Dictionary<string, MissionConfig> MissionGroups = new Dictionary<string, MissionConfig>();
-        foreach (var c in mc)
+		Dictionary<string, MissionConfig> missionGroups = new Dictionary<string, MissionConfig>();
+        foreach (var c in missionConfigs)
         {
-            var x = c.Key;      // Mission Type
-            var m = c.Value;   // Missions per group
-
             // Each group is copied because unusable rules and empty groups are removed below; the
             // caller's dictionary keeps all its rules.
-            MissionGroups[x] = new MissionConfig(m);
+            missionGroups[c.Key] = new MissionConfig(c.Value);
         }
-        // Ok our Dictionary is basically a copy of mc 
+        // Ok our Dictionary is basically a copy of missionConfigs 
         // if the list of rules is empty or all items generated out of the list cannot be found in a particular mine
         // then remove the entry
 
         // pick a mission type randomly from the set
-        List<string> missionTypes = new List<string>(MissionGroups.Keys);
+        List<string> missionTypes = new List<string>(missionGroups.Keys);
         string	randomMissionType	= string.Empty;
 	    List<BlockType> usableTargetBlocks = new List<BlockType>();
 
-	    if (MissionGroups.Count > 0)
+	    if (missionGroups.Count > 0)
 	    {
             int randomIndex = -1;
 	        // Each pass either breaks with a usable rule or removes one rule or one empty group,
@@ -55,15 +52,15 @@ public class MissionManager : AutoSingleton<MissionManager>
 	        {
                 // Keys are re-read each pass because groups may have been removed on the previous
                 // one.
-                missionTypes = new List<string>(MissionGroups.Keys);
+                missionTypes = new List<string>(missionGroups.Keys);
                 randomIndex = UnityEngine.Random.Range(0, missionTypes.Count);
                 randomMissionType = missionTypes[randomIndex];
 
                 // pick the first rule, now check if the target blocks for the given rule is available to the player in the current mine
-                if (MissionGroups[randomMissionType].Count > 0)
+                if (missionGroups[randomMissionType].Count > 0)
                 {
-                    randomIndex = UnityEngine.Random.Range(0, MissionGroups[randomMissionType].Count);
-                    MissionRule rule = MissionGroups[randomMissionType][randomIndex];
+                    randomIndex = UnityEngine.Random.Range(0, missionGroups[randomMissionType].Count);
+                    MissionRule rule = missionGroups[randomMissionType][randomIndex];
 
                     usableTargetBlocks.Clear();
                     usableTargetBlocks.AddRange(rule.TargetBlocks);
@@ -77,30 +74,30 @@ public class MissionManager : AutoSingleton<MissionManager>
                     else
                     {
                         // remove this rule from the list because it cannot be achieved
-                        MissionGroups[randomMissionType].Remove(rule);
+                        missionGroups[randomMissionType].Remove(rule);
                         // A negative index keeps the loop going and marks that no rule was picked.
                         randomIndex = -1;
                     }
                 }
                 else
                 {
-                    MissionGroups.Remove(randomMissionType);
+                    missionGroups.Remove(randomMissionType);
                     randomIndex = -1;
                 }
 
-	        } while (randomIndex<0 && MissionGroups.Count>0);
+	        } while (randomIndex<0 && missionGroups.Count>0);
 
             // Only true after the break above, leaving randomIndex pointing at the usable rule.
-            if (randomIndex >=0 && MissionGroups.Count > 0 && MissionGroups.ContainsKey(randomMissionType))
+            if (randomIndex >=0 && missionGroups.Count > 0 && missionGroups.ContainsKey(randomMissionType))
             {
-                MissionRule pickedMissionRule = MissionGroups[randomMissionType][randomIndex];
+                MissionRule pickedMissionRule = missionGroups[randomMissionType][randomIndex];
 
-                float currPickDurablility         = AutoSingleton<PickManager>.Instance.GetCurrentPickDurability();
-                float pickDurablilityConfigMimimum = Databases.PickDB.GetDurabilityMin();   // Load from config
-                float pickDurablilityConfigMaximum = Databases.PickDB.GetDurabilityMax();   // Load from config
+                float currPickDurability         = AutoSingleton<PickManager>.Instance.GetCurrentPickDurability();
+                float pickDurabilityConfigMinimum = Databases.PickDB.GetDurabilityMin();   // Load from config
+                float pickDurabilityConfigMaximum = Databases.PickDB.GetDurabilityMax();   // Load from config
 
                 // We'll use this value to lerp our mission goal and bounty point
-                var missionDifficultyMultiplier = (currPickDurablility - pickDurablilityConfigMimimum) / (pickDurablilityConfigMaximum - pickDurablilityConfigMimimum);
+                var missionDifficultyMultiplier = (currPickDurability - pickDurabilityConfigMinimum) / (pickDurabilityConfigMaximum - pickDurabilityConfigMinimum);
                 var missionGoal = Mathf.RoundToInt(Mathf.Lerp(pickedMissionRule.ObjectiveMin, pickedMissionRule.ObjectiveMax, missionDifficultyMultiplier));
                 var missionBounty = Mathf.RoundToInt(Mathf.Lerp(pickedMissionRule.RewardMin, pickedMissionRule.RewardMax, missionDifficultyMultiplier));
 
@@ -120,8 +117,7 @@ public class MissionManager : AutoSingleton<MissionManager>
                     var oreReward = reward as OreReward;
                     if (oreReward != null)
                     {
-                        var inventory = oreReward.Inventory;
-                        inventory.Amount = missionBounty;
+                        oreReward.Inventory.Amount = missionBounty;
                     }
                 }
 
@@ -149,7 +145,7 @@ public class MissionManager : AutoSingleton<MissionManager>
 		
         Debug.LogWarning("Something went wrong while generating missions..."+mineConfig.DisplayName);
 		return null; 
-	} // Create
+	}
     /// <summary>
     /// Trims the list in place and returns that same list. Walks backwards so RemoveAt does not
     /// skip entries.
