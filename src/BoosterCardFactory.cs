@@ -20,10 +20,10 @@ public static class BoosterCardFactory
     {
         // Levels are 1-based and arrays are 0-based, so level 3 reads element 2. Level 0 or below
         // is mapped to element 0 rather than going negative.
-        int l = Mathf.Max(level - 1, 0);
+        int index = Mathf.Max(level - 1, 0);
         // Returns null when the array has fewer entries than the level, or when the entry is not a
         // JSON object.
-        return array.Count > l ? array[l] as Hashtable : null;
+        return array.Count > index ? array[index] as Hashtable : null;
     }
 
     /// <summary>
@@ -36,10 +36,10 @@ public static class BoosterCardFactory
         // An empty or missing array only logs a warning. The lookup below then returns 0, so a
         // card with no data still gets built with a zero value.
         if (array.Count == 0) Debug.LogWarning("The booster card array is empty..");
-        int l = Mathf.Max(level - 1, 0);
+        int index = Mathf.Max(level - 1, 0);
         // If the array is shorter than the level, the result is 0 rather than the last entry, so a
         // 3-entry array gives 0 for levels 4 and 5.
-        return array.Count > l ? JsonUtil.ToInt(array[l]) : 0;
+        return array.Count > index ? JsonUtil.ToInt(array[index]) : 0;
     }
 
     /// <summary>
@@ -50,9 +50,9 @@ public static class BoosterCardFactory
     {
         ArrayList array = JsonUtil.ExtractArrayList(data, key, new ArrayList(), true);
         if (array.Count == 0) Debug.LogWarning("The booster card array is empty..");
-        int l = Mathf.Max(level - 1, 0);
+        int index = Mathf.Max(level - 1, 0);
         // Arrays shorter than the level yield 0f, not the highest defined entry.
-        return array.Count > l ? JsonUtil.ToFloat(array[l]) : 0;
+        return array.Count > index ? JsonUtil.ToFloat(array[index]) : 0;
     }
 
     #endregion
@@ -119,8 +119,7 @@ public static class BoosterCardFactory
     /// </summary>
     private static BoosterCard CreateDistributionBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         BlockType type = EnumUtil.Parse(JsonUtil.ExtractString(dataHash, "BlockType"), BlockType.invalid);
         float modifier = GetFloatFromJsonArray(dataHash, "Modifier", level);
@@ -333,8 +332,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateLootBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         BlockType type = EnumUtil.Parse(JsonUtil.ExtractString(dataHash, "BlockType"), BlockType.invalid);
         // Loot cards use the per-level "Factor" array, not "Modifier".
@@ -348,8 +346,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateRiggedBlockBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         BlockType type = EnumUtil.Parse(JsonUtil.ExtractString(dataHash, "BlockType"), BlockType.invalid);
         float factor = GetFloatFromJsonArray(dataHash, "Modifier", level);
@@ -358,8 +355,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateOreBombsBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         BlockType type = EnumUtil.Parse(JsonUtil.ExtractString(dataHash, "BlockType"), BlockType.invalid);
         float factor = GetFloatFromJsonArray(dataHash, "Modifier", level);
@@ -368,8 +364,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateOreHealBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
         BlockType type = EnumUtil.Parse(JsonUtil.ExtractString(dataHash, "BlockType"), BlockType.invalid);
         float factor = GetFloatFromJsonArray(dataHash, "Modifier", level);
         return new OreHealBoosterCard(cardId, level, type, factor);
@@ -377,8 +372,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateBanksBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
         // "Bonus" is read per level as an int. A missing array warns and gives a bonus of 0.
         int bonus = GetIntFromJsonArray(dataHash, "Bonus", level);
         return new BanksBoosterCard(cardId, level, bonus);
@@ -393,8 +387,7 @@ public static class BoosterCardFactory
     /// </summary>
     private static BoosterCard CreateCharacterBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         switch (cardId)
         {
@@ -475,8 +468,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateSalesmanBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         // The per-level "Bonus" is read before dispatch, so every salesman card gets it, including
         // the artifact one.
@@ -517,7 +509,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateSuperBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        Hashtable ht = MiniJsonExtensions.hashtableFromJson(config.Data);
+        Hashtable ht = config.Data.hashtableFromJson();
 
         // Only the "IDs" list is read. Level affects nothing here beyond being stored on the card.
         string[] usedLootItemIds = (string[]) JsonUtil.ExtractArrayList(ht, "IDs").ToArray(typeof(string));
@@ -530,8 +522,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateGrenadeBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         // Per-level "Modifier" is the extra amount. "BaseValue", "Max" and "Pow" are flat across
         // levels.
@@ -544,8 +535,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateBombStrengthBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         // Here the per-level array is "Strength", not "Modifier".
         float strength = GetFloatFromJsonArray(dataHash, "Strength", level);
@@ -555,8 +545,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateGasBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         float modifier = GetFloatFromJsonArray(dataHash, "Modifier", level);
         float bonus = JsonUtil.ExtractFloat(dataHash, "BaseValue");
@@ -565,8 +554,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateDynamiteBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         int strength = GetIntFromJsonArray(dataHash, "Modifier", level);
         int bonus = JsonUtil.ExtractInt(dataHash, "BaseValue");
@@ -575,8 +563,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateArrowBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         int strength = GetIntFromJsonArray(dataHash, "Modifier", level);
         int bonus = JsonUtil.ExtractInt(dataHash, "BaseValue");
@@ -585,8 +572,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateDrillBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         int durability = GetIntFromJsonArray(dataHash, "Modifier", level);
         int bonus = JsonUtil.ExtractInt(dataHash, "BaseValue");
@@ -597,8 +583,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateDarkBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         float modifier = GetFloatFromJsonArray(dataHash, "Modifier", level);
         return new DarkPactBoosterCard(cardId, level, modifier);
@@ -624,16 +609,14 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreatePickDurabilityBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
         float factor = GetFloatFromJsonArray(dataHash, "Modifier", level);
         return new PickDurabilityBoosterCard(cardId, level, factor);
     }
 
     private static BoosterCard CreatePickHealBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         int amount = GetIntFromJsonArray(dataHash, "Modifier", level);
         int bonus = JsonUtil.ExtractInt(dataHash, "BaseValue");
@@ -646,8 +629,7 @@ public static class BoosterCardFactory
 
     private static BoosterCard CreateCrateBoosterCard(string cardId, int level, BoosterCardConfig config)
     {
-        string data = config.Data;
-        Hashtable dataHash = MiniJsonExtensions.hashtableFromJson(data);
+        Hashtable dataHash = config.Data.hashtableFromJson();
 
         // The factor is read before the id check, so an unknown crate id still parses its data
         // first.

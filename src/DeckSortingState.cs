@@ -62,15 +62,15 @@ public struct DeckSortingState
 	
 	public static DeckSortingState FromJson(string json)
 	{
-		System.Collections.Hashtable data = MiniJsonExtensions.hashtableFromJson( json );
+		System.Collections.Hashtable data = json.hashtableFromJson();
 		if( data != null )
 		{
 			// A missing or unrecognised ordering name falls back to Rarity, and missing flags fall
 			// back to true, matching Default.
-			var ord = EnumUtil.Parse<DeckOrdering>( JsonUtil.ExtractString(data, "DeckOrdering", null, true), DeckOrdering.Rarity );
-			var desc = JsonUtil.ExtractBool( data, "Descending", true, true );
+			var ordering = EnumUtil.Parse<DeckOrdering>( JsonUtil.ExtractString(data, "DeckOrdering", null, true), DeckOrdering.Rarity );
+			var descending = JsonUtil.ExtractBool( data, "Descending", true, true );
 			var fusableFirst = JsonUtil.ExtractBool( data, "FusableFirst", true, true );
-			return new DeckSortingState( ord, desc, fusableFirst );
+			return new DeckSortingState( ordering, descending, fusableFirst );
 		}
 		// If the text does not parse to a JSON object, the whole default state is returned rather
 		// than partial values.

@@ -35,12 +35,12 @@ public class Invitation
     {
         bool accepted = JsonUtil.ExtractBool(data, "Accepted", false, true);
         string userId = JsonUtil.ExtractString(data, "UserId", string.Empty, true);
-        string value = JsonUtil.ExtractString(data, "LastPokeDate", DateTime.Now.ToString(), true);
-        DateTime result = DateTime.MinValue;
-        // If parsing fails, result stays DateTime.MinValue, which makes CanPoke true at once; a
+        string lastPokeText = JsonUtil.ExtractString(data, "LastPokeDate", DateTime.Now.ToString(), true);
+        DateTime lastPokeDate = DateTime.MinValue;
+        // If parsing fails, lastPokeDate stays DateTime.MinValue, which makes CanPoke true at once; a
         // missing key falls back to now, which blocks poking for a day.
-        DateTime.TryParse(value, out result);
-        return new Invitation(userId, accepted, result);
+        DateTime.TryParse(lastPokeText, out lastPokeDate);
+        return new Invitation(userId, accepted, lastPokeDate);
     }
 
     public bool CanPoke()
@@ -67,6 +67,6 @@ public class Invitation
         }
         // Orders oldest reminder first, e.g. Monday before Tuesday; usable as a Comparison for
         // List.Sort.
-        return (!(d2.LastPokeDate > d1.LastPokeDate)) ? 1 : (-1);
+        return d2.LastPokeDate > d1.LastPokeDate ? -1 : 1;
     }
 }

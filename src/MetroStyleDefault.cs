@@ -5,10 +5,6 @@ public class MetroStyleDefault : MetroStyle
 {
 	private static readonly MetroSlice9Texture ButtonTexture = new MetroSlice9Texture("Slice9Button", 32, 0.04f);
 
-	public MetroStyleDefault()
-	{
-	}
-
 	public override void Apply(MetroWidget widget)
 	{
 		if (Padding.x >= 0f)

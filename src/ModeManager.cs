@@ -13,9 +13,9 @@ public class ModeManager : AutoSingleton<ModeManager> {
 		return Databases.ModeDB.GetConfigs().OrderBy(c => c.ModeID != "normal").Select(c => new ModeStatus(c)).ToList();
 	}
 
-	public void Play(ModeStatus ms) {
-		PopupLoadouts popup = MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot => AutoSingleton<LootManager>.Instance.Expense(ms.ModeConfig.Price, delegate {
-			MineRun.Start(ms.ModeConfig.GameConfigurator, slot);
+	public void Play(ModeStatus modeStatus) {
+		PopupLoadouts popup = MetroMenuPage.Create<PopupLoadouts>().SetupSelectDeck(slot => AutoSingleton<LootManager>.Instance.Expense(modeStatus.ModeConfig.Price, delegate {
+			MineRun.Start(modeStatus.ModeConfig.GameConfigurator, slot);
 		}, MetroSkin.HandleCantAfford));
 		AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
 	}

@@ -25,7 +25,7 @@ public class ProductsDB : ConfigDatabase<ProductConfig>
 		config.Price = new List<Price>();
 		foreach (Hashtable price in JsonUtil.ExtractArrayList(h, "Price", null, true))
 		{
-			config.Price.Add(global::Price.FromJsonData(price));
+			config.Price.Add(Price.FromJsonData(price));
 		}
 		Hashtable iap = h["IAP"] as Hashtable;
 		if (iap != null)

@@ -73,15 +73,15 @@ public class Recipe
 		if( OnNotEnoughIngredients != null )
 		{
 			Price price = PriceFromIngredients();
-			Action s = delegate()
+			Action onSuccess = delegate()
 			{
 				if( Craft() && OnCrafted != null )
 				{
 					OnCrafted();
 				}
 			};
-			Action f = delegate(){};
-			OnNotEnoughIngredients( price, s, f );
+			Action onFailure = delegate(){};
+			OnNotEnoughIngredients( price, onSuccess, onFailure );
 		}
 		return false;
 	}

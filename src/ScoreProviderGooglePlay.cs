@@ -11,15 +11,12 @@ public class ScoreProviderGooglePlay : ScoreProvider
     /// device and again after Unregister.
     /// </summary>
     private static Dictionary<LeaderboardType, string> _boardGPId;
-    public ScoreProviderGooglePlay()
-	{
-	}
 
     public override void Register()
     {
         if(GooglePlayManager.IsSupported())
         {
-            Dictionary<LeaderboardType, string> boardIds = new Dictionary<LeaderboardType, string>
+            _boardGPId = new Dictionary<LeaderboardType, string>
             {
                 { LeaderboardType.deepest,          GPGSIds.leaderboard_deepest_exploration },
                 { LeaderboardType.mostCash,         GPGSIds.leaderboard_most_cash_in_an_exploration },
@@ -32,7 +29,6 @@ public class ScoreProviderGooglePlay : ScoreProvider
                 { LeaderboardType.deepestAcidCave,  GPGSIds.leaderboard_deepest_acid_cave }
 
             };
-            _boardGPId = boardIds;
         }
         else
         {

@@ -21,9 +21,7 @@ public class ScoreProviderLocal : ScoreProvider
     {
         foreach (var keyValue in scores) {
             // Zero and negative scores are never cached.
-            if (keyValue.Value > 0 && UpdateCachedScore(keyValue.Key, keyValue.Value)) {
-
-            }
+            if (keyValue.Value > 0) UpdateCachedScore(keyValue.Key, keyValue.Value);
         }
 
         // Always saves, even when nothing changed.
@@ -45,7 +43,7 @@ public class ScoreProviderLocal : ScoreProvider
                 }
             }
             
-            Preference.SetString("LocalLeaderboards", MiniJsonExtensions.toJson(h));
+            Preference.SetString("LocalLeaderboards", h.toJson());
         }
     }
 
@@ -54,10 +52,10 @@ public class ScoreProviderLocal : ScoreProvider
         return new LeaderboardScore("txt_otherYou".Localize(), PlayerId(), score);
     }
 
-    public override void CacheScores(List<LeaderboardType> leaderboardIds)
+    public override void CacheScores(List<LeaderboardType> leaderboardTypes)
     {
         var jsonString = Preference.GetString("LocalLeaderboards", "{}");
-        var hTable = MiniJsonExtensions.hashtableFromJson(jsonString);
+        var hTable = jsonString.hashtableFromJson();
         // Boards missing from the saved JSON default to 0 and are skipped, so their cache entries
         // stay as they were.
         foreach (LeaderboardType type in System.Enum.GetValues(typeof(LeaderboardType)))
