@@ -18,11 +18,11 @@ public class MetroPopupCardPackOdds : MetroPopupPage
 		layout.Add(MetroLabel.Create(product.Title));
 		List<RandomBoosterCardReward> cards = RewardFactory.Create(product.RewardId).OfType<RandomBoosterCardReward>().ToList();
 		float total = cards.Sum(c => c.Weight);
-		foreach (IGrouping<Rarity, RandomBoosterCardReward> rarity in cards.GroupBy(c => c.GetRarity()).OrderBy(g => g.Key))
+		foreach (IGrouping<Rarity, RandomBoosterCardReward> rarityGroup in cards.GroupBy(c => c.GetRarity()).OrderBy(g => g.Key))
 		{
 			MetroLayout row = MetroLayout.Create(Direction.horizontal);
-			row.Add(MetroSkin.GetCardRarityIcon(rarity.Key, 0.5f));
-			string odds = string.Format("txt_cardPackOdds".Localize(), ("txt_rarity_" + rarity.Key).Localize(), Mathf.RoundToInt(100f * rarity.Sum(c => c.Weight) / total));
+			row.Add(MetroSkin.GetCardRarityIcon(rarityGroup.Key, 0.5f));
+			string odds = string.Format("txt_cardPackOdds".Localize(), ("txt_rarity_" + rarityGroup.Key).Localize(), Mathf.RoundToInt(100f * rarityGroup.Sum(c => c.Weight) / total));
 			row.Add(MetroLabel.Create(MetroSkin.ColorizeCardRarity(odds)));
 			layout.Add(row);
 		}

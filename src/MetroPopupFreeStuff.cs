@@ -1,10 +1,5 @@
 public class MetroPopupFreeStuff : MetroPopupPage
 {
-  public MetroPopupFreeStuff()
-    : base()
-  {
-  }
-
   /// <summary>
   /// Builds a framed column with the title above a row of mass 2. The row holds the free-crate
   /// video column and the gem offer-wall column. Returns this so calls can be chained.
@@ -12,53 +7,53 @@ public class MetroPopupFreeStuff : MetroPopupPage
   public MetroPopupFreeStuff Setup()
   {
     this.SetStyle(MetroStyle.DefaultWithBackground);
-    this.AddPopupCloseButton((System.Action) null);
-    MetroLayout metroLayout1 = MetroLayout.Create(MetroStyle.DefaultFramed, Direction.vertical);
-    this.Add((MetroElement) metroLayout1);
-    MetroLabel metroLabel = MetroLabel.Create("txt_freeStuffPopupTitle");
-    metroLayout1.Add((MetroElement) metroLabel);
-    MetroLayout metroLayout2 = MetroLayout.Create(Direction.horizontal);
-    metroLayout2.SetMass(2f);
-    metroLayout1.Add((MetroElement) metroLayout2);
-    MetroLayout metroLayout3 = MetroLayout.Create(Direction.vertical);
-    MetroIcon win1 = MetroIcon.Create(MenuSpriteID.VIDEOREWARD, 1f);
-    win1.SetMass(2f);
-    metroLayout3.Add((MetroElement) win1);
-    MetroButton metroButton1 = MetroButton.Create("txt_freeStuffPopupVideoLabel");
-    metroButton1.Label.SetScale(0.65f);
-    metroButton1.OnButtonClicked += (System.Action) (() =>
+    this.AddPopupCloseButton();
+    MetroLayout mainLayout = MetroLayout.Create(MetroStyle.DefaultFramed, Direction.vertical);
+    this.Add(mainLayout);
+    MetroLabel title = MetroLabel.Create("txt_freeStuffPopupTitle");
+    mainLayout.Add(title);
+    MetroLayout offersRow = MetroLayout.Create(Direction.horizontal);
+    offersRow.SetMass(2f);
+    mainLayout.Add(offersRow);
+    MetroLayout videoColumn = MetroLayout.Create(Direction.vertical);
+    MetroIcon videoIcon = MetroIcon.Create(MenuSpriteID.VIDEOREWARD, 1f);
+    videoIcon.SetMass(2f);
+    videoColumn.Add(videoIcon);
+    MetroButton videoButton = MetroButton.Create("txt_freeStuffPopupVideoLabel");
+    videoButton.Label.SetScale(0.65f);
+    videoButton.OnButtonClicked += () =>
     {
       // The popup is popped off the menu stack before the video placement is requested, so it is
       // not left open behind the ad.
       AutoSingleton<MetroMenuStack>.Instance.Pop();
       AutoSingleton<GameAdProvider>.Instance.ShowPlacement(PlacementId.FreeCratePlacement);
-    });
-    metroLayout3.Add((MetroElement) metroButton1);
-    metroLayout3.Add((MetroElement) MetroSpacer.Create(0.8f));
-    metroLayout2.Add((MetroElement) metroLayout3);
-    MetroLayout metroLayout4 = MetroLayout.Create(Direction.vertical);
-    MetroIcon win2 = MetroIcon.Create(MenuSpriteID.RUBYREWARDS, 1f);
-    win2.SetMass(2f);
-    metroLayout4.Add((MetroElement) win2);
-    MetroButton metroButton2 = MetroButton.Create("txt_freeStuffPopupOfferLabel");
-    metroButton2.Label.SetScale(0.65f);
-    metroButton2.OnButtonClicked += (System.Action) (() =>
+    };
+    videoColumn.Add(videoButton);
+    videoColumn.Add(MetroSpacer.Create(0.8f));
+    offersRow.Add(videoColumn);
+    MetroLayout offerWallColumn = MetroLayout.Create(Direction.vertical);
+    MetroIcon rubyIcon = MetroIcon.Create(MenuSpriteID.RUBYREWARDS, 1f);
+    rubyIcon.SetMass(2f);
+    offerWallColumn.Add(rubyIcon);
+    MetroButton offerWallButton = MetroButton.Create("txt_freeStuffPopupOfferLabel");
+    offerWallButton.Label.SetScale(0.65f);
+    offerWallButton.OnButtonClicked += () =>
     {
       // Same order as the video button: close the popup, then open the offer wall.
       AutoSingleton<MetroMenuStack>.Instance.Pop();
       AutoSingleton<GameAdProvider>.Instance.ShowOfferWall();
-    });
-    metroLayout4.Add((MetroElement) metroButton2);
-    metroLayout4.Add((MetroElement) MetroSpacer.Create(0.8f));
-    metroLayout2.Add((MetroElement) metroLayout4);
+    };
+    offerWallColumn.Add(offerWallButton);
+    offerWallColumn.Add(MetroSpacer.Create(0.8f));
+    offersRow.Add(offerWallColumn);
     return this;
   }
 
   /// <summary>
-  /// Screen aspect ratio, e.g. 1920 / 1080 ≈ 1.78. Both casts keep the division fractional.
+  /// Screen aspect ratio, e.g. 1920 / 1080 ≈ 1.78.
   /// </summary>
   protected override float VFill()
   {
-    return (float) Camera.ScreenWidth / (float) Camera.ScreenHeight;
+    return Camera.ScreenWidth / Camera.ScreenHeight;
   }
 }

@@ -27,17 +27,17 @@ public class PanelLeaderboardEntry : MetroButton
 
         // The picture goes inside the spacer, so a null picture leaves an empty gap and the
         // columns stay aligned.
-        MetroPng imagePicure = WidgetPlayerPicture.Create(score.UserId());
-        if (imagePicure != null)
+        MetroPng imagePicture = WidgetPlayerPicture.Create(score.UserId());
+        if (imagePicture != null)
         {
-            imagePicure.SetPadding(0.25f);
-            spacer.Add(imagePicure);
+            imagePicture.SetPadding(0.25f);
+            spacer.Add(imagePicture);
         }
 
         // Usernames are cut to 15 characters so the score column keeps its place in the row.
-        MetroLabel lableUsername = MetroLabel.Create(MetroStyle.LeaderboardEntry, StringUtil.Trunc(score._username, 15));
-        lableUsername.SetMass(5f);
-        layoutRow.Add(lableUsername);
+        MetroLabel labelUsername = MetroLabel.Create(MetroStyle.LeaderboardEntry, StringUtil.Trunc(score._username, 15));
+        labelUsername.SetMass(5f);
+        layoutRow.Add(labelUsername);
 
         MetroLabel labelDepth = MetroLabel.Create(MetroStyle.Number, score._value.ToString());
         labelDepth.SetPadding(1f, 0f);
@@ -49,16 +49,14 @@ public class PanelLeaderboardEntry : MetroButton
 
     private void OnClick(LeaderboardScore score)
     {
-        // Despite its name, isPlayerEntry is true only when the row is not the logged-in player's
-        // own, under either the Facebook or the Game Center ID.
-        bool isPlayerEntry = !score.UserId().Equals(AutoSingleton<SocialManager>.Instance.GetFacebookID()) &&
+        bool isOtherPlayersEntry = !score.UserId().Equals(AutoSingleton<SocialManager>.Instance.GetFacebookID()) &&
                             !score.UserId().Equals(AutoSingleton<SocialManager>.Instance.GetGameCenterID());
 
         User friend = AutoSingleton<FriendsManager>.Instance.GetFriend(score.UserId());
 
         // The challenge popup opens only for someone else's row that is also a known friend from a
         // platform other than Game Center; any other row does nothing when tapped.
-        if (isPlayerEntry && friend != null && friend._socialPlatform != SocialPlatform.gameCenter)
+        if (isOtherPlayersEntry && friend != null && friend._socialPlatform != SocialPlatform.gameCenter)
         {
             string message = string.Format("txt_challengeMessage".Localize(), score._username);
 

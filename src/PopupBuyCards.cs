@@ -12,10 +12,6 @@ public class PopupBuyCards : MetroPopupPage
 	/// </summary>
 	public class MetroStyleItemHeader : MetroStyleDefault
 	{
-		public MetroStyleItemHeader()
-		{
-		}
-
 		public override void Apply(MetroWidget widget)
 		{
 			base.Apply(widget);
@@ -33,10 +29,6 @@ public class PopupBuyCards : MetroPopupPage
 	/// </summary>
 	public class MetroStyleMoreInfo : MetroStyleDefault
 	{
-		public MetroStyleMoreInfo()
-		{
-		}
-
 		public override void Apply(MetroWidget widget)
 		{
 			base.Apply(widget);
@@ -48,112 +40,100 @@ public class PopupBuyCards : MetroPopupPage
 		}
 	}
 
-	public PopupBuyCards()
-	{
-	}
-
 	public PopupBuyCards Setup()
 	{
 		SetStyle(MetroStyle.DefaultWithBackground);
 		AddPopupCloseButton();
-		MetroLayout metroLayout = MetroLayout.Create(new MetroStyleFramed(4f), Direction.vertical);
-		Add(metroLayout);
-		MetroLabel child = MetroLabel.Create("txt_otherBuyCards");
-		metroLayout.Add(child);
-		MetroViewport metroViewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer2);
-		metroViewport.SetMass(9f);
-		metroLayout.Add(metroViewport);
+		MetroLayout layout = MetroLayout.Create(new MetroStyleFramed(4f), Direction.vertical);
+		Add(layout);
+		MetroLabel title = MetroLabel.Create("txt_otherBuyCards");
+		layout.Add(title);
+		MetroViewport viewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer2);
+		viewport.SetMass(9f);
+		layout.Add(viewport);
 		// The slider shows about 2.5 entries at a time within the viewport.
-		MetroSlider metroSlider = MetroSlider.Create(Direction.vertical, 2.5f);
-		metroViewport.Add(metroSlider);
+		MetroSlider slider = MetroSlider.Create(Direction.vertical, 2.5f);
+		viewport.Add(slider);
 		List<ProductConfig> shopItemConfigs = AutoSingleton<ShopManager>.Instance.GetShopItemConfigs(ShopType.cards.ToString());
-		using (List<ProductConfig>.Enumerator enumerator = shopItemConfigs.GetEnumerator())
+		foreach (ProductConfig current in shopItemConfigs)
 		{
-			while (enumerator.MoveNext())
+			MetroLayout entry = MetroLayout.Create(Direction.vertical);
+			slider.Add(entry);
+			entry.Add(MetroSpacer.Create().SetFixedSize(0.75f));
+			MetroSpacer header = MetroSpacer.Create();
+			entry.Add(header);
+			MetroLayout headerStrip = MetroLayout.Create(new MetroStyleItemHeader(), Direction.horizontal);
+			header.Add(headerStrip);
+			MetroLabel titleLabel = MetroLabel.Create(current.Title);
+			titleLabel.SetScale(0.8f);
+			header.Add(titleLabel);
+			headerStrip.Add(MetroSpacer.Create(6f));
+			// Lowered slightly so the "?" sits level with the title.
+			MetroPivot pivot = MetroPivot.Create(new Vector3(0f, -0.05f, 0f));
+			headerStrip.Add(pivot);
+			MetroButton oddsButton = MetroButton.Create(new MetroStyleMoreInfo(), "?");
+			pivot.Add(oddsButton);
+			oddsButton.SetAlignment(MetroAlign.Right);
+			oddsButton.Label.SetScale(0.75f);
+			oddsButton.SetConstraint(MetroConstraint.Square);
+			oddsButton.OnButtonClicked += delegate
 			{
-				ProductConfig current = enumerator.Current;
-				MetroLayout metroLayout2 = MetroLayout.Create(Direction.vertical);
-				metroSlider.Add(metroLayout2);
-				metroLayout2.Add(MetroSpacer.Create().SetFixedSize(0.75f));
-				MetroSpacer metroSpacer = MetroSpacer.Create();
-				metroLayout2.Add(metroSpacer);
-				MetroLayout metroLayout3 = MetroLayout.Create(new MetroStyleItemHeader(), Direction.horizontal);
-				metroSpacer.Add(metroLayout3);
-				// Each iteration captures its own product, so every click handler opens the
-				// product it was built for.
-				ProductConfig shopItemConfigCopy = current;
-				MetroLabel child2 = MetroLabel.Create(shopItemConfigCopy.Title);
-				child2.SetScale(0.8f);
-				metroSpacer.Add(child2);
-				metroLayout3.Add(MetroSpacer.Create(6f));
-				// Lowered slightly so the "?" sits level with the title.
-				MetroPivot metroPivot = MetroPivot.Create(new Vector3(0f, -0.05f, 0f));
-				metroLayout3.Add(metroPivot);
-				MetroButton metroButton = MetroButton.Create(new MetroStyleMoreInfo(), "?");
-				metroPivot.Add(metroButton);
-				metroButton.SetAlignment(MetroAlign.Right);
-				metroButton.Label.SetScale(0.75f);
-				metroButton.SetConstraint(MetroConstraint.Square);
-				metroButton.OnButtonClicked += delegate
-				{
-					MetroPopupCardPackOdds page = MetroMenuPage.Create<MetroPopupCardPackOdds>().Setup(shopItemConfigCopy.ProductID);
-					AutoSingleton<MetroMenuStack>.Instance.Push(page);
-				};
-				MetroButton metroButton2 = MetroButton.Create();
-				metroLayout2.Add(metroButton2);
-				metroButton2.SetMass(3f);
-				MetroLayout metroLayout4 = MetroLayout.Create(Direction.horizontal);
-				metroButton2.Add(metroLayout4);
-				MetroIcon metroIcon = MetroIcon.Create("CardPacksSpriteTemplate", shopItemConfigCopy.Icon, 0.3f);
-				metroIcon.SetMass(0.5f);
-				metroLayout4.Add(metroIcon);
-				MetroLayout metroLayout5 = MetroLayout.Create(Direction.vertical);
-				metroLayout4.Add(metroLayout5);
-				metroLayout5.Add(MetroSpacer.Create().SetFixedSize(0.5f));
-				string message = shopItemConfigCopy.Description.Localize();
-				// Descriptions hold a literal backslash-n; it becomes a real line break before
-				// wrapping at 20 characters.
-				message = message.Replace("\\n", "\n");
-				string text = message.Wrap(20);
-				// Rarity coloring runs after wrapping so the inserted markup is not counted in the
-				// line width.
-				text = MetroSkin.ColorizeCardRarity(text);
-				MetroLabel child3 = MetroLabel.Create(MetroStyle.CardPackDescription, text);
-				metroLayout5.Add(child3);
-				MetroLayout metroLayout6 = MetroLayout.Create(Direction.horizontal);
-				metroLayout5.Add(metroLayout6);
-				List<Price> prices = shopItemConfigCopy.Price;
-				// A product can cost several currencies; one price widget per entry, side by side.
-				foreach (Price priceCopy in prices)
-				{
-					WidgetPrice child4 = WidgetPrice.Create(priceCopy, 1.25f);
-					metroLayout6.Add(child4);
-				}
-				metroButton2.OnButtonClicked += delegate
-				{
-					string message2 = string.Format("txt_purchaseCardPackConfirmMsg".Localize(), shopItemConfigCopy.Title.Localize());
-					PopupPurchaseConfirmation popup = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_purchaseCardPackConfirmTitle", message2, prices);
-					popup.OnActionButtonClicked += delegate
-					{
-						// Pops the confirmation popup before spending, so a cant-afford handler
-						// shows over the store rather than over the confirmation.
-						AutoSingleton<MetroMenuStack>.Instance.Pop();
-						AutoSingleton<LootManager>.Instance.Expense(prices, delegate
-						{
-							// Rewards are fetched only after the expense succeeds; if it cannot be
-							// paid for, nothing is granted.
-							List<Reward> rewards = AutoSingleton<ShopManager>.Instance.GetRewards(shopItemConfigCopy);
-							GameEvents.OnShopPurchase(shopItemConfigCopy.ShopType, shopItemConfigCopy.ProductID, prices, rewards);
-							PrefabSingleton<GameSoundManager>.Instance.PlayCashRegister();
-							// When the reward chain ends, one more pop closes this store.
-							System.Action onDone3 = AutoSingleton<MetroMenuStack>.Instance.Pop;
-							PopupReward.DoRewardsPopupChain(rewards, onDone3);
-						}, MetroSkin.HandleCantAfford);
-					};
-					AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
-				};
+				MetroPopupCardPackOdds page = MetroMenuPage.Create<MetroPopupCardPackOdds>().Setup(current.ProductID);
+				AutoSingleton<MetroMenuStack>.Instance.Push(page);
+			};
+			MetroButton buyButton = MetroButton.Create();
+			entry.Add(buyButton);
+			buyButton.SetMass(3f);
+			MetroLayout buyRow = MetroLayout.Create(Direction.horizontal);
+			buyButton.Add(buyRow);
+			MetroIcon metroIcon = MetroIcon.Create("CardPacksSpriteTemplate", current.Icon, 0.3f);
+			metroIcon.SetMass(0.5f);
+			buyRow.Add(metroIcon);
+			MetroLayout details = MetroLayout.Create(Direction.vertical);
+			buyRow.Add(details);
+			details.Add(MetroSpacer.Create().SetFixedSize(0.5f));
+			string message = current.Description.Localize();
+			// Descriptions hold a literal backslash-n; it becomes a real line break before
+			// wrapping at 20 characters.
+			message = message.Replace("\\n", "\n");
+			string text = message.Wrap(20);
+			// Rarity coloring runs after wrapping so the inserted markup is not counted in the
+			// line width.
+			text = MetroSkin.ColorizeCardRarity(text);
+			MetroLabel description = MetroLabel.Create(MetroStyle.CardPackDescription, text);
+			details.Add(description);
+			MetroLayout priceRow = MetroLayout.Create(Direction.horizontal);
+			details.Add(priceRow);
+			List<Price> prices = current.Price;
+			// A product can cost several currencies; one price widget per entry, side by side.
+			foreach (Price price in prices)
+			{
+				WidgetPrice priceWidget = WidgetPrice.Create(price, 1.25f);
+				priceRow.Add(priceWidget);
 			}
-			return this;
+			buyButton.OnButtonClicked += delegate
+			{
+				string confirmMessage = string.Format("txt_purchaseCardPackConfirmMsg".Localize(), current.Title.Localize());
+				PopupPurchaseConfirmation popup = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_purchaseCardPackConfirmTitle", confirmMessage, prices);
+				popup.OnActionButtonClicked += delegate
+				{
+					// Pops the confirmation popup before spending, so a cant-afford handler
+					// shows over the store rather than over the confirmation.
+					AutoSingleton<MetroMenuStack>.Instance.Pop();
+					AutoSingleton<LootManager>.Instance.Expense(prices, delegate
+					{
+						// Rewards are fetched only after the expense succeeds; if it cannot be
+						// paid for, nothing is granted.
+						List<Reward> rewards = AutoSingleton<ShopManager>.Instance.GetRewards(current);
+						GameEvents.OnShopPurchase(current.ShopType, current.ProductID, prices, rewards);
+						PrefabSingleton<GameSoundManager>.Instance.PlayCashRegister();
+						// When the reward chain ends, one more pop closes this store.
+						PopupReward.DoRewardsPopupChain(rewards, AutoSingleton<MetroMenuStack>.Instance.Pop);
+					}, MetroSkin.HandleCantAfford);
+				};
+				AutoSingleton<MetroMenuStack>.Instance.Push(popup, MetroAnimation.popup);
+			};
 		}
+		return this;
 	}
 }

@@ -54,60 +54,60 @@ public class PopupCharacterReleased : MetroPopupPage
 	{
 		// The frozen and real sprites are placed in a temporary parent at the anchor's world
 		// position, then reparented to the anchor, and the temporary parent is destroyed.
-		Transform target = new GameObject().transform;
-		target.position = anchor.position;
+		Transform tempParent = new GameObject().transform;
+		tempParent.position = anchor.position;
 
-		MetroSprite miner1Sprite = MetroSprite.Create(CharacterManager.GetFrozenSprite(miner));
-		MetroSprite miner2Sprite = MetroSprite.Create(CharacterManager.GetMinerSprite(miner));
-		Transform miner1 = miner1Sprite.transform;
-		Transform miner2 = miner2Sprite.transform;
-		miner1.localScale = Vector3.one;
-		miner2.localScale = Vector3.one;
-		miner1.parent = target;
-		miner2.parent = target;
+		MetroSprite frozenSprite = MetroSprite.Create(CharacterManager.GetFrozenSprite(miner));
+		MetroSprite releasedSprite = MetroSprite.Create(CharacterManager.GetMinerSprite(miner));
+		Transform frozen = frozenSprite.transform;
+		Transform released = releasedSprite.transform;
+		frozen.localScale = Vector3.one;
+		released.localScale = Vector3.one;
+		frozen.parent = tempParent;
+		released.parent = tempParent;
 
 		var cameraHeight = PrefabSingleton<CameraGUI>.Instance.ScreenHeight;
 		// The real sprite starts one screen height below, out of view, until the burst moves it to
 		// zero.
-		miner2.localPosition += new Vector3(0, -cameraHeight, 0);
-		miner1.localPosition = Vector3.zero;
-		miner1.parent = anchor;
-		miner2.parent = anchor;
-		Destroy(target.gameObject);
+		released.localPosition += new Vector3(0, -cameraHeight, 0);
+		frozen.localPosition = Vector3.zero;
+		frozen.parent = anchor;
+		released.parent = anchor;
+		Destroy(tempParent.gameObject);
 
 		yield return new WaitForSeconds(0.4f);
 
 		PrefabSingleton<GameSoundManager>.Instance.PlayReleaseCharacterCrackingSound();
 		// The cracking shake lasts 2 s but the burst comes after 1 s, so the shake is still
 		// running at the burst.
-		Shake(miner1, 2.0f);
+		Shake(frozen, 2.0f);
 
 		yield return new WaitForSeconds(1.0f);
 
 		PrefabSingleton<GameSoundManager>.Instance.PlayReleaseCharacterExplosionSound();
-		PrefabSingleton<SpecialFXManager>.Instance.PlayCharacterReleaseFX(miner1.position);
+		PrefabSingleton<SpecialFXManager>.Instance.PlayCharacterReleaseFX(frozen.position);
 		PrefabSingleton<GameSoundManager>.Instance.StopReleaseCharacterCrackingSound();
 
-		var delay = new Duration(0.1f);
-		var from1 = miner1Sprite.GetColor();
+		var fade = new Duration(0.1f);
+		var from1 = frozenSprite.GetColor();
 		var to1 = from1;
 		to1.a = 0.0f;
-		var from2 = miner2Sprite.GetColor();
+		var from2 = releasedSprite.GetColor();
 		var to2 = from2;
 		// The real sprite fades from alpha 0 to its own alpha while the frozen one fades to 0,
 		// over 0.1 s.
 		from2.a = 0.0f;
 
-		miner2.localPosition = Vector3.zero;
-		while(!delay.IsDone())
+		released.localPosition = Vector3.zero;
+		while(!fade.IsDone())
 		{
-			miner1Sprite.SetColor(Color.Lerp(from1, to1, delay.Value01()));
-			miner2Sprite.SetColor(Color.Lerp(from2, to2, delay.Value01()));
+			frozenSprite.SetColor(Color.Lerp(from1, to1, fade.Value01()));
+			releasedSprite.SetColor(Color.Lerp(from2, to2, fade.Value01()));
 			yield return null;
 		}
 
-		miner1Sprite.SetColor(to1);
-		miner2Sprite.SetColor(to2);
+		frozenSprite.SetColor(to1);
+		releasedSprite.SetColor(to2);
 	}
 
 	public void Shake(Transform t, float duration)

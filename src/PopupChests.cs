@@ -11,9 +11,9 @@ public class PopupChests : MetroPopupPage
 	public PopupChests Setup()
 	{
 		SetStyle(MetroStyle.DefaultWithBackground);
-		AddPopupCloseButton(null);
+		AddPopupCloseButton();
 		
-		MetroLayout mainLayout = MetroLayout.Create((MetroStyle)new MetroStyleFramed(4.0f), Direction.vertical);
+		MetroLayout mainLayout = MetroLayout.Create(new MetroStyleFramed(4.0f), Direction.vertical);
 		Add(mainLayout);
 		
 		// Keys
@@ -27,14 +27,14 @@ public class PopupChests : MetroPopupPage
 			WidgetInventory widget = WidgetInventory.Create(AutoSingleton<LootManager>.Instance.Get(loot), 1.25f, Direction.horizontal);
 			widget.RefreshOnInventoryChange();
 			
-			MetroIcon plusSpr = MetroIcon.Create(MenuSpriteID.ICONADD, 1);
-			widget.Add(plusSpr);
+			MetroIcon plusIcon = MetroIcon.Create(MenuSpriteID.ICONADD, 1);
+			widget.Add(plusIcon);
 			
 			buyKeysButton.Add(widget);
 		}
 		
 		// Chests
-		Dictionary<BlockType, ChestConfig> chestDB = Databases.ChestDB.GetConfigs();
+		Dictionary<BlockType, ChestConfig> chestConfigs = Databases.ChestDB.GetConfigs();
 		MetroViewport viewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer1);
 		{
 			viewport.SetMass(9);
@@ -44,14 +44,14 @@ public class PopupChests : MetroPopupPage
 			viewport.Add(slider);
 			
 			int index = 0;
-			foreach (KeyValuePair<BlockType, ChestConfig> pair in chestDB)
+			foreach (KeyValuePair<BlockType, ChestConfig> pair in chestConfigs)
 			{
-				BlockType bt = pair.Key;
-				ChestConfig cc = pair.Value;
+				BlockType chestType = pair.Key;
+				ChestConfig chestConfig = pair.Value;
 				// Chest loot items are named after their block type.
-				LootItem chestItem = LootItemFactory.Create(bt.ToString());
+				LootItem chestItem = LootItemFactory.Create(chestType.ToString());
 				
-				MetroLayout itemLayout = MetroLayout.Create((MetroStyle)new MetroStyleRow(index), Direction.horizontal);
+				MetroLayout itemLayout = MetroLayout.Create(new MetroStyleRow(index), Direction.horizontal);
 				slider.Add(itemLayout);
 				
 				MetroLayout row = MetroLayout.Create(Direction.horizontal);
@@ -76,7 +76,7 @@ public class PopupChests : MetroPopupPage
 				title.SetScale(0.8f);
 				rightSide.Add(title);
 				
-				string labelText = StringLocalizationExtension.Localize(cc.Description).Wrap(26);
+				string labelText = chestConfig.Description.Localize().Wrap(26);
 				labelText = MetroSkin.ColorizeCardRarity(labelText);
 				MetroLabel desc = MetroLabel.Create(MetroStyle.ChestDescription, labelText);
 				desc.SetMass(2);
@@ -95,17 +95,17 @@ public class PopupChests : MetroPopupPage
 				MetroLayout buttonLayout = MetroLayout.Create(Direction.horizontal);
 				unlockButton.Add(buttonLayout);
 				
-				MetroWidget text = MetroGlue.Create(Direction.horizontal).SetMass(2);
-				buttonLayout.Add(text);
+				MetroWidget unlockGlue = MetroGlue.Create(Direction.horizontal).SetMass(2);
+				buttonLayout.Add(unlockGlue);
 				
-				MetroLabel unlock = MetroLabel.Create("txt_otherUnlock");
-				unlock.SetScale(0.7f);
-				text.Add(unlock);
+				MetroLabel unlockLabel = MetroLabel.Create("txt_otherUnlock");
+				unlockLabel.SetScale(0.7f);
+				unlockGlue.Add(unlockLabel);
 
 				// The key cost comes from the chest config as JSON.
-				Price price = Price.FromJsonData(MiniJsonExtensions.hashtableFromJson(cc.Cost));
+				Price price = Price.FromJsonData(chestConfig.Cost.hashtableFromJson());
 				WidgetPrice keyPrice = WidgetPrice.Create(price, 1.0f, 1.0f, Direction.horizontal);
-				text.Add(keyPrice);
+				unlockGlue.Add(keyPrice);
 				
 				unlockButton.OnButtonClicked += () =>
 				{
@@ -119,9 +119,9 @@ public class PopupChests : MetroPopupPage
 						{
 							// No-op callbacks: the chest count was just checked, so removal is not
 							// expected to need handling.
-							System.Action<Price, System.Action, System.Action> onAfford = (p, con, fail) => {};
+							System.Action<Price, System.Action, System.Action> onCantAfford = (p, onContinue, onCancel) => {};
 							// remove chest
-							AutoSingleton<LootManager>.Instance.Expense(new Price(chestItem, 1), () => {}, onAfford);
+							AutoSingleton<LootManager>.Instance.Expense(new Price(chestItem, 1), () => {}, onCantAfford);
 							
 							// update chest count
 							chestWidget.Refresh();
@@ -130,7 +130,7 @@ public class PopupChests : MetroPopupPage
 						
 							// create reward
 							WeightedList<Reward> weightedRewards = new WeightedList<Reward>();
-							List<Reward> rewards = RewardFactory.Create(cc.RewardId);
+							List<Reward> rewards = RewardFactory.Create(chestConfig.RewardId);
 							rewards.ForEach((r) => weightedRewards.Add(r, r.Weight));
 							// Picks one reward in proportion to each reward's Weight.
 							Reward reward = weightedRewards.Pick();
@@ -143,7 +143,7 @@ public class PopupChests : MetroPopupPage
 							}
 							
 							// Sent before the null check, so a null pick still reports the open.
-							GameEvents.OnChestOpen(price, bt.ToString(), reward);
+							GameEvents.OnChestOpen(price, chestType.ToString(), reward);
 						
 							// redeem
 							if (reward != null)
@@ -151,7 +151,7 @@ public class PopupChests : MetroPopupPage
 								reward.Redeem();
 							
 								// show chest rewards popup
-								PopupRewardChest chestsPage = MetroMenuPage.Create<PopupRewardChest>().Setup(cc, 1.5f, delegate()
+								PopupRewardChest chestsPage = MetroMenuPage.Create<PopupRewardChest>().Setup(chestConfig, 1.5f, delegate()
 								{
 									// show reward popup
 									PopupReward rewardPopup = MetroMenuPage.Create<PopupReward>().Setup(reward.GetTitle(), reward, delegate()

@@ -14,7 +14,7 @@ public class PopupFriendsSelectorInvite : MetroPopupPage
 	private int _newSelected;
 	private Action<List<string>> _onClose;
 
-	public PopupFriendsSelectorInvite Setup(string titleKey, string msg, WidgetInvitationProgress progress, SocialPlatform platform, Action<List<string>> onClose)
+	public PopupFriendsSelectorInvite Setup(string titleKey, string messageKey, WidgetInvitationProgress progress, SocialPlatform platform, Action<List<string>> onClose)
 	{
 		_onClose = onClose;
 		SetStyle(MetroStyle.DefaultWithBackground);
@@ -32,9 +32,9 @@ public class PopupFriendsSelectorInvite : MetroPopupPage
 		MetroLayout layout = MetroLayout.Create(new MetroStyleFramed(4f), Direction.vertical);
 		Add(layout);
 		layout.Add(MetroLabel.Create(titleKey));
-		if (msg != string.Empty)
+		if (messageKey != string.Empty)
 		{
-			layout.Add(MetroLabel.Create(MetroStyle.Paragraph, msg.Localize().Wrap(30)));
+			layout.Add(MetroLabel.Create(MetroStyle.Paragraph, messageKey.Localize().Wrap(30)));
 		}
 		layout.Add(progress);
 		MetroSlider friends = MetroSlider.Create(Direction.vertical, 4f);

@@ -13,10 +13,6 @@ public class PopupIAP : MetroPopupPage
 
 	private IAP _currentPurchase;
 
-	public PopupIAP()
-	{
-	}
-
 	public PopupIAP Setup(System.Action onSuccess, System.Action onFailure, Price purchasePrice = null)
 	{
 		_onSuccess = onSuccess;
@@ -25,85 +21,80 @@ public class PopupIAP : MetroPopupPage
 		SystemEvents.OnPurchaseSuccessfulEvent += OnPurchaseSuccessful;
 		SetStyle(MetroStyle.DefaultWithBackground);
 		// Closing without buying counts as failure.
-		System.Action onClick = delegate
+		System.Action onClose = delegate
 		{
 			if (_onFailure != null)
 			{
 				_onFailure();
 			}
 		};
-		AddPopupCloseButton(onClick);
-		MetroLayout metroLayout = MetroLayout.Create(MetroStyle.DefaultFramed, Direction.vertical);
-		Add(metroLayout);
-		MetroLayout metroLayout2 = MetroLayout.Create(Direction.horizontal);
-		metroLayout2.SetMass(0.2f);
-		metroLayout.Add(metroLayout2);
-		metroLayout2.Add(MetroSpacer.Create(0.2f));
+		AddPopupCloseButton(onClose);
+		MetroLayout layout = MetroLayout.Create(MetroStyle.DefaultFramed, Direction.vertical);
+		Add(layout);
+		MetroLayout stockRow = MetroLayout.Create(Direction.horizontal);
+		stockRow.SetMass(0.2f);
+		layout.Add(stockRow);
+		stockRow.Add(MetroSpacer.Create(0.2f));
 		LootItem lootItem = LootItemFactory.Create("ruby");
 		Inventory stock = AutoSingleton<LootManager>.Instance.Get(lootItem);
-		metroLayout2.Add(MetroLabel.Create(MetroStyle.IAPData, "txt_otherInStock"));
+		stockRow.Add(MetroLabel.Create(MetroStyle.IAPData, "txt_otherInStock"));
 		WidgetInventory widgetInventory = WidgetInventory.Create(stock, 1.25f);
 		widgetInventory.RefreshOnInventoryChange();
-		metroLayout2.Add(widgetInventory);
+		stockRow.Add(widgetInventory);
 		// With a needed price the header shows stock against cost; without one, a spacer keeps the
 		// row width.
 		if (purchasePrice != null)
 		{
-			metroLayout2.Add(MetroLabel.Create(MetroStyle.IAPData, "txt_otherNeeded"));
-			metroLayout2.Add(WidgetPrice.Create(purchasePrice, 1.25f));
+			stockRow.Add(MetroLabel.Create(MetroStyle.IAPData, "txt_otherNeeded"));
+			stockRow.Add(WidgetPrice.Create(purchasePrice, 1.25f));
 		}
 		else
 		{
-			metroLayout2.Add(MetroSpacer.Create(2f));
+			stockRow.Add(MetroSpacer.Create(2f));
 		}
-		metroLayout2.Add(MetroSpacer.Create(0.2f));
-		MetroGrid metroGrid = MetroGrid.Create(2, 3);
-		metroLayout.Add(metroGrid);
+		stockRow.Add(MetroSpacer.Create(0.2f));
+		MetroGrid grid = MetroGrid.Create(2, 3);
+		layout.Add(grid);
 		List<ProductConfig> configsWithIAP = Databases.ProductsDB.GetConfigsWithIAP();
-		using (List<ProductConfig>.Enumerator enumerator = configsWithIAP.GetEnumerator())
+		foreach (ProductConfig current in configsWithIAP)
 		{
-			while (enumerator.MoveNext())
+			// Only products of the default IAP type are listed here.
+			if (current.IAP.IAPType != default(IAPType))
 			{
-				ProductConfig current = enumerator.Current;
-				// Only products of the default IAP type are listed here.
-				if (current.IAP.IAPType != default(IAPType))
+				continue;
+			}
+			List<Reward> rewards = current.IAP.GetRewards();
+			// Products with no rewards are skipped, and only the first reward is pictured.
+			if (rewards != null && rewards.Count > 0)
+			{
+				MetroButton button = MetroButton.Create();
+				MetroLayout content = MetroLayout.Create(Direction.vertical);
+				button.Add(content);
+				content.Add(WidgetReward.Create(rewards[0], false));
+				if (current.IAP.Bonus > 0)
 				{
-					continue;
+					MetroLabel bonusLabel = MetroLabel.Create(MetroStyle.IAPBonus, current.IAP.Bonus + "txt_otherIAPBonus".Localize());
+					content.Add(bonusLabel);
 				}
-				List<Reward> rewards = current.IAP.GetRewards();
-				// Products with no rewards are skipped, and only the first reward is pictured.
-				if (rewards != null && rewards.Count > 0)
+				MetroIcon icon = MetroIcon.Create("StoreSpriteTemplate", current.Icon, 0.4f);
+				content.Add(icon);
+				string purchasePriceString = AutoSingleton<IAPManager>.Instance.GetPurchasePriceString(current.IAP);
+				content.Add(MetroLabel.Create(MetroStyle.IAPPrice, purchasePriceString));
+				button.OnButtonClicked += delegate
 				{
-					ProductConfig pCopy = current;
-					MetroButton metroButton = MetroButton.Create();
-					MetroLayout metroLayout3 = MetroLayout.Create(Direction.vertical);
-					metroButton.Add(metroLayout3);
-					metroLayout3.Add(WidgetReward.Create(rewards[0], false));
-					if (pCopy.IAP.Bonus > 0)
-					{
-						MetroLabel child = MetroLabel.Create(MetroStyle.IAPBonus, pCopy.IAP.Bonus + "txt_otherIAPBonus".Localize());
-						metroLayout3.Add(child);
-					}
-					MetroIcon child2 = MetroIcon.Create("StoreSpriteTemplate", pCopy.Icon, 0.4f);
-					metroLayout3.Add(child2);
-					string purchasePriceString = AutoSingleton<IAPManager>.Instance.GetPurchasePriceString(pCopy.IAP);
-					metroLayout3.Add(MetroLabel.Create(MetroStyle.IAPPrice, purchasePriceString));
-					metroButton.OnButtonClicked += delegate
-					{
-						// Remembered so the success event reacts only to the purchase started
-						// here.
-						_currentPurchase = pCopy.IAP;
-						AutoSingleton<IAPManager>.Instance.Buy(pCopy.IAP);
-					};
-					metroGrid.Add(metroButton);
-				}
+					// Remembered so the success event reacts only to the purchase started
+					// here.
+					_currentPurchase = current.IAP;
+					AutoSingleton<IAPManager>.Instance.Buy(current.IAP);
+				};
+				grid.Add(button);
 			}
 		}
 		MetroButton freeStuffStoreButton = FreeStuffUIHandler.GetFreeStuffStoreButton();
 		if (freeStuffStoreButton != null)
 		{
 			freeStuffStoreButton.SetMass(0.2f);
-			metroLayout.Add(freeStuffStoreButton);
+			layout.Add(freeStuffStoreButton);
 		}
 		return this;
 	}

@@ -144,11 +144,10 @@ public class PopupLoadouts : MetroPopupPage
             cardVisual.SetFacing(true);
             cardVisual.transform.parent = zoomButton.transform;
 
-            BoosterCard copyCard = card;    // need to copy it so there's no capture by reference
             // view card closeup
             zoomButton.OnButtonClicked += () =>
             {
-                PopupZoomedCard popup = MetroMenuPage.Create<PopupZoomedCard>().Setup(copyCard);
+                PopupZoomedCard popup = MetroMenuPage.Create<PopupZoomedCard>().Setup(card);
                 AutoSingleton<MetroMenuStack>.Instance.Push(popup);
             };
 

@@ -8,12 +8,7 @@ public class PopupMode : MetroPopupPage
 	MetroWidget _slider;
 	WidgetSpecialOffer _offer;
 
-	public PopupMode() : base()
-	{
-
-	}
-
-	public PopupMode Setup(List<ModeStatus> msList)
+	public PopupMode Setup(List<ModeStatus> modeStatuses)
 	{
 		SpecialOfferHelper.TryActivateSpecialOffer(this.name);
 
@@ -24,25 +19,25 @@ public class PopupMode : MetroPopupPage
 			AutoSingleton<TimerManager>.Instance.TryValidate();
 		}
 
-		_modeStatusList = msList;
+		_modeStatusList = modeStatuses;
 
 		// Style
 		SetStyle(MetroStyle.DefaultWithBackground);
 		AddPopupCloseButton();
 
 		// Layout
-		MetroLayout vl = MetroLayout.Create(new MetroStyleFramed(4), Direction.vertical);
-		Add(vl);
+		MetroLayout layout = MetroLayout.Create(new MetroStyleFramed(4), Direction.vertical);
+		Add(layout);
 		{
-			MetroLabel hl = MetroLabel.Create("txt_modeTitle");
-			vl.Add(hl);
+			MetroLabel title = MetroLabel.Create("txt_modeTitle");
+			layout.Add(title);
 
-			MetroViewport vp = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer2);
-			vp.SetMass(9);
-			vl.Add(vp);
+			MetroViewport viewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer2);
+			viewport.SetMass(9);
+			layout.Add(viewport);
 			
 			_slider = CreateSlider();
-			vp.Add(_slider);
+			viewport.Add(_slider);
 		}
 
 		return this;
@@ -63,38 +58,33 @@ public class PopupMode : MetroPopupPage
 		_offer = SpecialOfferHelper.CreateSpecialOfferWidget(this.name, 1, OnSpecialOfferPurchased);
 		if(_offer != null) slider.Add(_offer);
 
-		foreach(ModeStatus msIN in _modeStatusList)
+		foreach(ModeStatus ms in _modeStatusList)
 		{
-			// Copy of the loop variable so each timer lambda and click handler captures its own
-			// mode; under the .NET 3.5 compiler every closure would otherwise share the last
-			// element.
-			ModeStatus ms = msIN;
-			
 			bool playable = ms.IsPlayable(timerValidated, currentTime);
 
 			// Each Mode
-			MetroButton bt = MetroButton.Create(MetroStyle.ModeButton);
-			slider.Add(bt);
+			MetroButton button = MetroButton.Create(MetroStyle.ModeButton);
+			slider.Add(button);
 			// A playable mode with a Slice9 whose material fails to load gets no background at
 			// all; the gray locked background is used only when unplayable or Slice9 is empty.
 			if(playable && !string.IsNullOrEmpty(ms.ModeConfig.Slice9))
 			{
-				MetroSlice9Texture mt = new MetroSlice9Texture(ms.ModeConfig.Slice9, 32, 0.04f);
+				MetroSlice9Texture texture = new MetroSlice9Texture(ms.ModeConfig.Slice9, 32, 0.04f);
 
-				if(mt.Material != null)
+				if(texture.Material != null)
 				{
 					// Dynamic texture available
-					bt.AddBackground(new MetroBackgroundSlice9(mt));
+					button.AddBackground(new MetroBackgroundSlice9(texture));
 				}
 			}
 			else
 			{
 				// Mode Locked
-				bt.AddBackground(new MetroBackgroundSlice9(MetroSkin.Slice9ModeButtonGray));	
+				button.AddBackground(new MetroBackgroundSlice9(MetroSkin.Slice9ModeButtonGray));	
 			}
 
 			MetroLayout hl = MetroLayout.Create(Direction.horizontal);
-			bt.Add(hl);
+			button.Add(hl);
 			{
 				MetroPng pngIcon = ms.GetIcon();
 
@@ -106,20 +96,20 @@ public class PopupMode : MetroPopupPage
 					hl.Add(pngIcon);
 				}
 
-				MetroLayout butLayout = MetroLayout.Create(Direction.vertical);
-				butLayout.SetMass(2);
-				hl.Add(butLayout);
+				MetroLayout buttonLayout = MetroLayout.Create(Direction.vertical);
+				buttonLayout.SetMass(2);
+				hl.Add(buttonLayout);
 
 				if(ms.ModeConfig.ModeID == "normal")
 				{
 					bool isEnglish = (AutoSingleton<PersistenceManager>.Instance.Language == Language.english);
-					MetroIcon levelIcon2 = MetroIcon.Create(isEnglish ? MenuLabelSpriteID.CLASSICMODE : MenuLabelSpriteID.CLASSICMODEFR, 1.25f);
-					levelIcon2.SetMass(4);
-					butLayout.Add(levelIcon2);
+					MetroIcon classicModeIcon = MetroIcon.Create(isEnglish ? MenuLabelSpriteID.CLASSICMODE : MenuLabelSpriteID.CLASSICMODEFR, 1.25f);
+					classicModeIcon.SetMass(4);
+					buttonLayout.Add(classicModeIcon);
 
-					WidgetPrice widPrice2 = WidgetPrice.Create(ms.ModeConfig.Price, 1.25f, 1, Direction.horizontal);
-					widPrice2.SetMass(3);
-					butLayout.Add(widPrice2);
+					WidgetPrice classicPrice = WidgetPrice.Create(ms.ModeConfig.Price, 1.25f, 1, Direction.horizontal);
+					classicPrice.SetMass(3);
+					buttonLayout.Add(classicPrice);
 				}
 				else
 				{
@@ -127,18 +117,18 @@ public class PopupMode : MetroPopupPage
 					{
 						MetroLabel labName = MetroLabel.Create(MetroStyle.ModeButtonTitle, ms.ModeConfig.Title);
 						labName.SetMass(3);
-						butLayout.Add(labName);
+						buttonLayout.Add(labName);
 					}
 
 					if(!string.IsNullOrEmpty(ms.ModeConfig.Description))
 					{
 						MetroLabel labDesc = MetroLabel.Create(MetroStyle.ModeButtonDescription, ms.ModeConfig.Description.Localize().Wrap(30));
 						labDesc.SetMass(3);
-						butLayout.Add(labDesc);
+						buttonLayout.Add(labDesc);
 					}
 
 					MetroPivot pivot = MetroPivot.Create(new Vector3(0, 0.2f, 0));
-					butLayout.Add(pivot);
+					buttonLayout.Add(pivot);
 					pivot.SetMass(3);
 					{
 						MetroLayout hlTimer = MetroLayout.Create(Direction.horizontal);
@@ -221,7 +211,7 @@ public class PopupMode : MetroPopupPage
 
 
 			// Action
-			bt.OnButtonClicked += () =>
+			button.OnButtonClicked += () =>
 			{
 				// Locked buttons stay clickable but do nothing.
 				if(playable) AutoSingleton<ModeManager>.Instance.Play(ms);
@@ -235,7 +225,7 @@ public class PopupMode : MetroPopupPage
 	{		
 		// Subscriptions are paired with OnDisable so a hidden popup never rebuilds its slider.
 		GameEvents.TimerManagerValidatedEvent += OnTimerManagerValidated;
-		GameEvents.TimerManagerInvalidatedEvent += OnTimerManagerInvalided;
+		GameEvents.TimerManagerInvalidatedEvent += OnTimerManagerInvalidated;
 
 		base.OnEnable();
 	}
@@ -243,7 +233,7 @@ public class PopupMode : MetroPopupPage
 	public override void OnDisable()
 	{
 		GameEvents.TimerManagerValidatedEvent -= OnTimerManagerValidated;
-		GameEvents.TimerManagerInvalidatedEvent -= OnTimerManagerInvalided;
+		GameEvents.TimerManagerInvalidatedEvent -= OnTimerManagerInvalidated;
 
 		base.OnDisable();
 	}
@@ -253,7 +243,7 @@ public class PopupMode : MetroPopupPage
 		RecreateSlider();
 	}
 
-	void OnTimerManagerInvalided()
+	void OnTimerManagerInvalidated()
 	{
 		RecreateSlider();
 	}

@@ -4,24 +4,19 @@ using System.Collections;
 
 public class PopupRewardChest : MetroPopupPage
 {		
-	ChestConfig _cc;
+	ChestConfig _chestConfig;
 	MetroIcon _chestIcon;
 	float _scale;
 	Action _onEscapeKey;
 
-	public PopupRewardChest() : base()
-	{
-
-	}
-
 	public PopupRewardChest Setup(ChestConfig chestConfig, float scale, Action continuation)
 	{
-		_cc = chestConfig;
+		_chestConfig = chestConfig;
 		_scale = scale;
 
 		// Layout
-		MetroLayout vl = MetroLayout.Create(Direction.vertical);
-		Add(vl);
+		MetroLayout layout = MetroLayout.Create(Direction.vertical);
+		Add(layout);
 		{
 			MetroButton button = MetroButton.Create(MetroStyle.Transparent);
 			button.SetMass(5);
@@ -35,7 +30,7 @@ public class PopupRewardChest : MetroPopupPage
                 StartCoroutine (AnimateCR (continuation));
             };
             button.OnButtonClicked += onTap;
-			vl.Add(button);
+			layout.Add(button);
 
 			if(onTap != null)
 			{
@@ -51,7 +46,7 @@ public class PopupRewardChest : MetroPopupPage
 			}
 
 			MetroSpriteData chestIconData = null;
-			switch(_cc.BlockType)
+			switch(_chestConfig.BlockType)
 			{
 			case BlockType.woodChest:
 				chestIconData = MenuSpriteID.WOODCHEST;
@@ -78,8 +73,8 @@ public class PopupRewardChest : MetroPopupPage
 				button.Add(_chestIcon);
 			}
 	
-			MetroWidget labTap = MetroLabel.Create("txt_openChest").SetFont(MetroSkin.FontVerySmall);
-			vl.Add(labTap);
+			MetroWidget tapLabel = MetroLabel.Create("txt_openChest").SetFont(MetroSkin.FontVerySmall);
+			layout.Add(tapLabel);
 
 
 			ActivateEscapeKeyHandling();
@@ -96,7 +91,7 @@ public class PopupRewardChest : MetroPopupPage
 			PrefabSingleton<SpecialFXManager>.Instance.PlayChestRevealFX(_chestIcon.transform.position);
 		}
 		MetroSpriteData sprite = null;
-		switch(_cc.BlockType)
+		switch(_chestConfig.BlockType)
 		{
 		case BlockType.woodChest:
 			sprite = MenuSpriteID.WOODCHESTOPEN;

@@ -89,8 +89,8 @@ public class PopupSelectCharacter : MetroPopupPage
 	{
 		var layout = MetroLayout.Create(Direction.vertical);
 
-		var name = MetroLabel.Create(config.Name);
-		layout.Add(name);
+		var nameLabel = MetroLabel.Create(config.Name);
+		layout.Add(nameLabel);
 
 		var glue = MetroGlue.Create(Direction.horizontal);
 		layout.Add(glue);
@@ -117,9 +117,9 @@ public class PopupSelectCharacter : MetroPopupPage
 			description = string.Format(localizeKey.Localize(), config.Name.Localize());
 		}
 
-		var desc = MetroLabel.Create(description.Wrap(30));
-		desc.SetScale(0.75f);
-		glue.Add(desc);
+		var descriptionLabel = MetroLabel.Create(description.Wrap(30));
+		descriptionLabel.SetScale(0.75f);
+		glue.Add(descriptionLabel);
 
 		var icon = MetroIconCharacter.Create(config.MinerId, isUnlocked, 0.8f);
 		layout.Add(icon);

@@ -7,10 +7,6 @@ using UnityEngine;
 /// </summary>
 public class PopupShop : MetroPopupPage
 {
-	public PopupShop()
-	{
-	}
-
 	public PopupShop Setup(string shopType)
 	{
 		return Setup(Databases.ShopDB.GetConfig(shopType));
@@ -25,7 +21,7 @@ public class PopupShop : MetroPopupPage
 		MetroViewport metroViewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer1);
 		metroLayout.Add(metroViewport);
 		// One extra slot is reserved for the title label added first.
-		MetroSlider metroSlider = MetroSlider.Create(Direction.vertical, (float)shop.NumVisibleItems + 1f);
+		MetroSlider metroSlider = MetroSlider.Create(Direction.vertical, shop.NumVisibleItems + 1f);
 		metroViewport.Add(metroSlider);
 		// Removed in Cleanup; every real-money success while subscribed opens a reward chain.
 		SystemEvents.OnPurchaseSuccessfulEvent += OnPurchaseSuccessful;
@@ -34,22 +30,18 @@ public class PopupShop : MetroPopupPage
 		// Sorted by SortIndex so the listing order comes from configuration rather than from the
 		// returned list.
 		shopItemConfigs.Sort((ProductConfig x, ProductConfig y) => x.SortIndex.CompareTo(y.SortIndex));
-		using (List<ProductConfig>.Enumerator enumerator = shopItemConfigs.GetEnumerator())
+		foreach (ProductConfig current in shopItemConfigs)
 		{
-			while (enumerator.MoveNext())
+			if (current.IAP == null)
 			{
-				ProductConfig current = enumerator.Current;
-				if (current.IAP == null)
-				{
-					metroSlider.Add(CreateShopButton(shop, current));
-				}
-				else if (current.IAP.IAPType != IAPType.energyUpgrade || AutoSingleton<IAPManager>.Instance.IsEnergyUpgradeAvailable())
-				{
-					metroSlider.Add(CreateIAPButton(shop, current));
-				}
+				metroSlider.Add(CreateShopButton(shop, current));
 			}
-			return this;
+			else if (current.IAP.IAPType != IAPType.energyUpgrade || AutoSingleton<IAPManager>.Instance.IsEnergyUpgradeAvailable())
+			{
+				metroSlider.Add(CreateIAPButton(shop, current));
+			}
 		}
+		return this;
 	}
 
 	private MetroButton CreateShopButton(ShopConfig shop, ProductConfig pc)
@@ -57,21 +49,21 @@ public class PopupShop : MetroPopupPage
 		MetroButton metroButton = MetroButton.Create();
 		MetroLayout metroLayout = MetroLayout.Create(new MetroStyleFramed(1f, 2f), Direction.horizontal);
 		metroButton.Add(metroLayout);
-		MetroIcon child = MetroIcon.Create("StoreSpriteTemplate", pc.Icon, 0.5f);
-		metroLayout.Add(child);
-		MetroWidget metroWidget = MetroLayout.Create(Direction.vertical).SetMass(2f);
-		metroLayout.Add(metroWidget);
+		MetroIcon icon = MetroIcon.Create("StoreSpriteTemplate", pc.Icon, 0.5f);
+		metroLayout.Add(icon);
+		MetroWidget textLayout = MetroLayout.Create(Direction.vertical).SetMass(2f);
+		metroLayout.Add(textLayout);
 		MetroLabel metroLabel = MetroLabel.Create(MetroStyle.ShopProduct, pc.Description.Localize().Wrap(20));
 		metroLabel.SetMass(3f);
 		metroLabel.SetScale(0.9f);
-		metroWidget.Add(metroLabel);
-		MetroLayout metroLayout2 = MetroLayout.Create(Direction.horizontal);
-		metroWidget.Add(metroLayout2);
+		textLayout.Add(metroLabel);
+		MetroLayout pricesLayout = MetroLayout.Create(Direction.horizontal);
+		textLayout.Add(pricesLayout);
 		List<Price> prices = pc.Price;
-		foreach (Price priceCopy in prices)
+		foreach (Price price in prices)
 		{
-			WidgetPrice child2 = WidgetPrice.Create(priceCopy, 1.25f);
-			metroLayout2.Add(child2);
+			WidgetPrice priceWidget = WidgetPrice.Create(price, 1.25f);
+			pricesLayout.Add(priceWidget);
 		}
 		metroButton.OnButtonClicked += delegate
 		{
@@ -79,18 +71,18 @@ public class PopupShop : MetroPopupPage
 			// confirmation.
 			if (shop.ShopType.Equals(ShopType.lives.ToString()) && AutoSingleton<EnergyManager>.Instance.IsFull())
 			{
-				MetroPopupAlert popup2 = MetroMenuPage.Create<MetroPopupAlert>().Setup("txt_popupEnergyOverflowTitle", "txt_popupEnergyOverflowMessage", "txt_popupEnergyOverflowButton", false, false);
-				popup2.OnActionButton1Clicked += delegate
+				MetroPopupAlert energyFullAlert = MetroMenuPage.Create<MetroPopupAlert>().Setup("txt_popupEnergyOverflowTitle", "txt_popupEnergyOverflowMessage", "txt_popupEnergyOverflowButton", false, false);
+				energyFullAlert.OnActionButton1Clicked += delegate
 				{
 					AutoSingleton<MetroMenuStack>.Instance.Pop();
 				};
-				AutoSingleton<MetroMenuStack>.Instance.Push(popup2, MetroAnimation.popup);
+				AutoSingleton<MetroMenuStack>.Instance.Push(energyFullAlert, MetroAnimation.popup);
 			}
 			else
 			{
 				string message = string.Format("txt_purchaseShopItemConfirmMsg".Localize(), pc.Description.Localize());
-				PopupPurchaseConfirmation popup3 = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_purchaseShopItemConfirmTitle", message, prices);
-				popup3.OnActionButtonClicked += delegate
+				PopupPurchaseConfirmation confirmation = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_purchaseShopItemConfirmTitle", message, prices);
+				confirmation.OnActionButtonClicked += delegate
 				{
 					// The confirmation is popped before the expense, as in the card store.
 					AutoSingleton<MetroMenuStack>.Instance.Pop();
@@ -99,15 +91,15 @@ public class PopupShop : MetroPopupPage
 						List<Reward> rewards = AutoSingleton<ShopManager>.Instance.GetRewards(pc);
 						GameEvents.OnShopPurchase(shop.ShopType, pc.ProductID, prices, rewards);
 						PrefabSingleton<GameSoundManager>.Instance.PlayCashRegister();
-						System.Action onDone2 = delegate
+						System.Action onRewardsShown = delegate
 						{
 							// Closes the store once every reward popup has been shown.
 							AutoSingleton<MetroMenuStack>.Instance.Pop();
 						};
-						PopupReward.DoRewardsPopupChain(rewards, onDone2);
+						PopupReward.DoRewardsPopupChain(rewards, onRewardsShown);
 					}, MetroSkin.HandleCantAfford);
 				};
-				AutoSingleton<MetroMenuStack>.Instance.Push(popup3, MetroAnimation.popup);
+				AutoSingleton<MetroMenuStack>.Instance.Push(confirmation, MetroAnimation.popup);
 			}
 		};
 		return metroButton;
@@ -120,19 +112,19 @@ public class PopupShop : MetroPopupPage
 		metroButton.Add(metroLayout);
 		// The energy-upgrade visual is used for every IAP product listed here, whatever its icon.
 		LootItemVisual lootItemVisual = LootItemVisual.Create(LootItemFactory.Create("energyUpgrade"), 4f);
-		MetroIcon child = MetroIcon.Create(lootItemVisual.gameObject);
-		metroLayout.Add(child);
-		MetroWidget metroWidget = MetroLayout.Create(new MetroStyleFramed(1f, 0f), Direction.vertical).SetMass(2f);
-		metroLayout.Add(metroWidget);
+		MetroIcon icon = MetroIcon.Create(lootItemVisual.gameObject);
+		metroLayout.Add(icon);
+		MetroWidget textLayout = MetroLayout.Create(new MetroStyleFramed(1f, 0f), Direction.vertical).SetMass(2f);
+		metroLayout.Add(textLayout);
 		MetroLabel metroLabel = MetroLabel.Create(pc.Description.Localize().Wrap(20));
 		metroLabel.SetScale(0.6f);
 		metroLabel.SetMass(3f);
-		metroWidget.Add(metroLabel);
+		textLayout.Add(metroLabel);
 		string purchasePriceString = AutoSingleton<IAPManager>.Instance.GetPurchasePriceString(pc.IAP);
-		MetroWidget child2 = MetroLabel.Create(purchasePriceString).SetPadding(0f);
+		MetroWidget priceLabel = MetroLabel.Create(purchasePriceString).SetPadding(0f);
 		// Scaled through the transform rather than SetScale.
-		child2.transform.localScale *= 0.7f;
-		metroWidget.Add(child2);
+		priceLabel.transform.localScale *= 0.7f;
+		textLayout.Add(priceLabel);
 		metroButton.OnButtonClicked += delegate
 		{
 			// No purchase is recorded here; OnPurchaseSuccessful handles any non-null product.

@@ -34,7 +34,7 @@ public class PopupTradeCenter : MetroPopupPage
 			Dictionary<string, Gift> gifts = AutoSingleton<FacebookGiftsManager>.Instance.FriendGiftsReceived;
 			// A null dictionary means the gift fetch failed, so an error label stands in for the
 			// list.
-			MetroWidget newLayout = (gifts == null) ? (MetroWidget)MetroLayout.Create(Direction.horizontal).Add(MetroLabel.Create(StringLocalizationExtension.Localize("txt_otherErrorOccurred").Wrap(20))) : (MetroWidget)CreateGiftsLayout();
+			MetroWidget newLayout = (gifts == null) ? MetroLayout.Create(Direction.horizontal).Add(MetroLabel.Create("txt_otherErrorOccurred".Localize().Wrap(20))) : CreateGiftsLayout();
 			
 			if (gifts == null) SocialManager.ShowAlertOnNoInternet();
 			
@@ -54,7 +54,7 @@ public class PopupTradeCenter : MetroPopupPage
 		AddPopupCloseButton(onClose);
 		
 		// Built once here; only the inner gifts layout is swapped later by OnInboxChanged.
-		MetroLayout layout = MetroLayout.Create((MetroStyle)new MetroStyleFramed(4.0f), Direction.vertical);
+		MetroLayout layout = MetroLayout.Create(new MetroStyleFramed(4.0f), Direction.vertical);
 		Add(layout);
 		
 		// Inbox
@@ -106,7 +106,7 @@ public class PopupTradeCenter : MetroPopupPage
 	/// </summary>
 	MetroWidget CreateGiftsLayout()
 	{
-		MetroLayout layout = MetroLayout.Create((MetroStyle)new MetroStyleFramed(0.0f, 1.0f), Direction.horizontal);
+		MetroLayout layout = MetroLayout.Create(new MetroStyleFramed(0.0f, 1.0f), Direction.horizontal);
 		
 		Dictionary<string, Gift> gifts = AutoSingleton<FacebookGiftsManager>.Instance.FriendGiftsReceived;
 		if (gifts != null && gifts.Count > 0)
@@ -162,7 +162,7 @@ public class PopupTradeCenter : MetroPopupPage
 			{
 				loc = "txt_otherEmptyGift";
 			}
-			layout.Add(MetroLabel.Create(StringLocalizationExtension.Localize(loc).Wrap(20)));
+			layout.Add(MetroLabel.Create(loc.Localize().Wrap(20)));
 		}
 		
 		// Called on every rebuild, including the empty and waiting cases.
@@ -173,9 +173,9 @@ public class PopupTradeCenter : MetroPopupPage
 	
 	MetroWidget CreateGiftWidget(Gift gift, int index)
 	{
-		MetroLayout layout = MetroLayout.Create((MetroStyle)new MetroStyleRow(index), Direction.horizontal);
+		MetroLayout layout = MetroLayout.Create(new MetroStyleRow(index), Direction.horizontal);
 		
-		MetroLayout row = MetroLayout.Create((MetroStyle)new MetroStyleFramed(0.0f, 1.0f), Direction.horizontal);
+		MetroLayout row = MetroLayout.Create(new MetroStyleFramed(0.0f, 1.0f), Direction.horizontal);
 		layout.Add(row);
 		
 		// Picture & item
@@ -230,8 +230,8 @@ public class PopupTradeCenter : MetroPopupPage
 	{
 		if (gift.HasRewards())
 		{
-			MetroWidget spriteFolder = gift.GetWidget(0.5f);
-			if (spriteFolder != null) return spriteFolder;
+			MetroWidget rewardWidget = gift.GetWidget(0.5f);
+			if (rewardWidget != null) return rewardWidget;
 		}
 		
 		return MetroSpacer.Create();
@@ -239,8 +239,7 @@ public class PopupTradeCenter : MetroPopupPage
 	
 	MetroWidget CreateGiftTitle(Gift gift)
 	{
-		MetroLabel label = MetroLabel.Create(MetroStyle.GiftInboxRowTitle, StringUtil.Trunc(gift.SenderName, 15));
-		return label;
+		return MetroLabel.Create(MetroStyle.GiftInboxRowTitle, StringUtil.Trunc(gift.SenderName, 15));
 	}
 	
 	MetroWidget CreateGiftDescription(Gift gift)
@@ -248,7 +247,7 @@ public class PopupTradeCenter : MetroPopupPage
 		MetroLayout layout = MetroLayout.Create(Direction.vertical);
 		
 		string msgLoc = (gift.GiftType == GiftType.request)? "txt_inboxNeedsMsg" : "txt_inboxSentMsg";
-		MetroLabel description = MetroLabel.Create(MetroStyle.GiftInboxRowMessage, string.Format(StringLocalizationExtension.Localize(msgLoc), gift.GetName()).Wrap(18));
+		MetroLabel description = MetroLabel.Create(MetroStyle.GiftInboxRowMessage, string.Format(msgLoc.Localize(), gift.GetName()).Wrap(18));
 		layout.Add(description);
 		description.SetMass(4);
 		
@@ -264,7 +263,7 @@ public class PopupTradeCenter : MetroPopupPage
 				// Stock line is hidden at zero so unaffordable requests don't show "0 in stock".
 				if (amount > 0)
 				{
-					MetroLabel inStock = MetroLabel.Create(MetroStyle.GiftInboxRowMessage, string.Format(StringLocalizationExtension.Localize("txt_inboxInStock"), amount.ToString()));
+					MetroLabel inStock = MetroLabel.Create(MetroStyle.GiftInboxRowMessage, string.Format("txt_inboxInStock".Localize(), amount.ToString()));
 					inStock.SetMass(2);
 					layout.Add(inStock);
 				}
@@ -282,7 +281,7 @@ public class PopupTradeCenter : MetroPopupPage
 	
 	MetroWidget CreateSendGiftButton(Gift gift)
 	{
-		MetroButton button = MetroButton.Create((MetroStyle)new MetroStyleFramed(0.0f), "txt_inboxSend");
+		MetroButton button = MetroButton.Create(new MetroStyleFramed(0.0f), "txt_inboxSend");
 		button.OnButtonClicked += delegate()
 		{
 			// The request is deleted before the reply is sent; the two false/true flags are passed
@@ -298,7 +297,7 @@ public class PopupTradeCenter : MetroPopupPage
 	{
 		// Without a send button beside it the decline button gets a wider frame (2.0 instead of
 		// 0.0).
-		MetroButton button = MetroButton.Create((MetroStyle)new MetroStyleFramed(0.0f, hasLoot ? 0.0f : 2.0f));
+		MetroButton button = MetroButton.Create(new MetroStyleFramed(0.0f, hasLoot ? 0.0f : 2.0f));
 		button.Add(MetroIcon.Create(MenuSpriteID.ICONCLOSE, 1.5f));
 		button.OnButtonClicked += delegate()
 		{
@@ -309,7 +308,7 @@ public class PopupTradeCenter : MetroPopupPage
 	
 	MetroWidget CreateClaimGiftButton(Gift gift)
 	{
-		MetroButton button = MetroButton.Create((MetroStyle)new MetroStyleFramed(0.0f, 2.0f), "txt_inboxClaim");
+		MetroButton button = MetroButton.Create(new MetroStyleFramed(0.0f, 2.0f), "txt_inboxClaim");
 		button.OnButtonClicked += delegate()
 		{
 			AutoSingleton<FacebookGiftsManager>.Instance.ClaimGift(gift);

@@ -104,8 +104,8 @@ public class PopupUnlockCharacter : MetroPopupPage
 			var hasPrice = price.Amount > 0;
 			if(hasPrice)
 			{
-				var wprice = WidgetPrice.Create(price, 1.25f, 1.25f, Direction.horizontal);
-				glue.Add(wprice);
+				var priceWidget = WidgetPrice.Create(price, 1.25f, 1.25f, Direction.horizontal);
+				glue.Add(priceWidget);
 			}
 
 			button.OnButtonClicked += () =>
@@ -137,15 +137,15 @@ public class PopupUnlockCharacter : MetroPopupPage
 
 				if(hasPrice)
 				{
-					var layout = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_unlockCharacterConfirmTitle", "txt_unlockCharacterConfirmMsg", price);
-					layout.OnActionButtonClicked += () =>
+					var confirmation = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup("txt_unlockCharacterConfirmTitle", "txt_unlockCharacterConfirmMsg", price);
+					confirmation.OnActionButtonClicked += () =>
 					{
 						// The confirmation is popped first, so on success the following Pop
 						// removes this unlock popup.
 						AutoSingleton<MetroMenuStack>.Instance.Pop();
 						tryExpense();
 					};
-					AutoSingleton<MetroMenuStack>.Instance.Push(layout, MetroAnimation.popup);
+					AutoSingleton<MetroMenuStack>.Instance.Push(confirmation, MetroAnimation.popup);
 				}
 				else
 				{
@@ -207,10 +207,10 @@ public class PopupUnlockCharacter : MetroPopupPage
 
 				var social = SocialPlatform.facebook;
 				var progress = WidgetInvitationProgress.Create(social, false, missingInvites);
-				var layout = MetroMenuPage.Create<PopupFriendsSelectorInvite>();
-				layout.FriendSelectedEvent += progress.OnFriendSelected;
+				var friendsSelector = MetroMenuPage.Create<PopupFriendsSelectorInvite>();
+				friendsSelector.FriendSelectedEvent += progress.OnFriendSelected;
 
-				var menu = layout.Setup(
+				var menu = friendsSelector.Setup(
 					"txt_socialInviteFacebook", String.Empty, 
 					progress,
 					social,
