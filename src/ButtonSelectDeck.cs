@@ -112,10 +112,10 @@ public class ButtonSelectDeck : MetroButton
         Add(MetroIcon.Create(MenuSpriteID.ICONTIMERERROR, 0.5f));
         // The click only opens the retry popup when no validation is pending, so repeated taps
         // during validation do nothing.
-        OnButtonClicked += CanClickTimerError;
+        OnButtonClicked += OnTimerErrorClicked;
     }
 
-    private void CanClickTimerError()
+    private void OnTimerErrorClicked()
     {
         if(!AutoSingleton<TimerManager>.Instance.IsValidated() && !AutoSingleton<TimerManager>.Instance.IsValidating())
         {
@@ -138,8 +138,8 @@ public class ButtonSelectDeck : MetroButton
         MetroGlue glue = MetroGlue.Create(Direction.vertical);
         Add(glue);
 
-        MetroLabel timerCD = MetroLabelTimer.Create(() => { return _slot.GetRemainingTimeString(AutoSingleton<TimerManager>.Instance.GetCurrentValidatedTime()); }).SetScale(0.8f);
-        glue.Add(timerCD);
+        MetroLabel timerLabel = MetroLabelTimer.Create(() => { return _slot.GetRemainingTimeString(AutoSingleton<TimerManager>.Instance.GetCurrentValidatedTime()); }).SetScale(0.8f);
+        glue.Add(timerLabel);
         glue.Add(MetroLabel.Create("txt_loadoutsRestore").SetScale(0.8f));
 
         // The price is read once at layout time; the confirmation popup and the expense both use

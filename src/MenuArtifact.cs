@@ -12,9 +12,9 @@ public class MenuArtifact : MetroPopupPage
 		Add(layout);
 		layout.Add(MetroLabel.Create(artifact.Title));
 		Inventory stock = AutoSingleton<LootManager>.Instance.Get(artifact);
-		WidgetInventory item = WidgetInventory.Create(stock, 4f, Direction.vertical);
-		item.SetHideItemVisual(stock.Amount == 0);
-		layout.Add(item.SetMass(3f));
+		WidgetInventory stockWidget = WidgetInventory.Create(stock, 4f, Direction.vertical);
+		stockWidget.SetHideItemVisual(stock.Amount == 0);
+		layout.Add(stockWidget.SetMass(3f));
 		layout.Add(MetroLabel.Create(MetroStyle.Paragraph, Databases.CollectionDB.GetConfig(artifact.Config.CollectionID).DisplayName));
 		if (stock.Amount > 0)
 		{

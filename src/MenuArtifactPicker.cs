@@ -3,33 +3,33 @@ using System.Collections.Generic;
 
 public class MenuArtifactPicker : MetroPopupPage
 {
-    public MenuArtifactPicker Setup(Action<Inventory> OnArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
+    public MenuArtifactPicker Setup(Action<Inventory> onArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
     {
-        CreateLayout(OnArtifactSelected, inventory);
+        CreateLayout(onArtifactSelected, inventory);
         return this;
     }
 
-    private void CreateLayout(Action<Inventory> OnArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
+    private void CreateLayout(Action<Inventory> onArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
     {
         // init popup menu
         SetStyle(MetroStyle.DefaultWithBackground);
         AddPopupCloseButton();
 
-        MetroLayout menus = MetroLayout.Create(new MetroStyleFramed(4.0f), Direction.vertical);
-        Add(menus);
+        MetroLayout mainLayout = MetroLayout.Create(new MetroStyleFramed(4.0f), Direction.vertical);
+        Add(mainLayout);
 
         MetroLabel titleMenu = MetroLabel.Create("txt_factorySelectArtifact");
-        menus.Add(titleMenu);
+        mainLayout.Add(titleMenu);
 
         MetroViewport viewport = MetroViewport.Create(MetroStyle.ViewportMaskBeige, MetroSkin.ClippedGUILayer1);
         viewport.SetMass(9.0f);
-        menus.Add(viewport);
+        mainLayout.Add(viewport);
 
-        MetroWidget sliderContent = CreateArtifactSlider(OnArtifactSelected, inventory);
+        MetroWidget sliderContent = CreateArtifactSlider(onArtifactSelected, inventory);
         viewport.Add(sliderContent);
     }
 
-    private MetroWidget CreateArtifactSlider(Action<Inventory> OnArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
+    private MetroWidget CreateArtifactSlider(Action<Inventory> onArtifactSelected, Dictionary<CollectionConfig, List<Inventory>> inventory)
     {
         MetroSlider slider = MetroSlider.Create(Direction.vertical, 3.5f);
 
@@ -59,20 +59,20 @@ public class MenuArtifactPicker : MetroPopupPage
 
             if (completeCollectionsSorted.Count > 0)
             {
-                MetroLabel CompleteHeader = MetroLabel.Create("txt_factoryCompletedCollections");
-                CompleteHeader.SetAlignment(MetroAlign.Left);
-                CompleteHeader.SetOffset(new UnityEngine.Vector3(0.5f, 0, 0));
-                CompleteHeader.SetMass(0.5f);
-                slider.Add(CompleteHeader);
-                AddArtifactsToSlider(slider, inventory, completeCollectionsSorted, OnArtifactSelected);
+                MetroLabel completeHeader = MetroLabel.Create("txt_factoryCompletedCollections");
+                completeHeader.SetAlignment(MetroAlign.Left);
+                completeHeader.SetOffset(new UnityEngine.Vector3(0.5f, 0, 0));
+                completeHeader.SetMass(0.5f);
+                slider.Add(completeHeader);
+                AddArtifactsToSlider(slider, inventory, completeCollectionsSorted, onArtifactSelected);
             }
 
-            MetroLabel IncompleteHeader = MetroLabel.Create("txt_factoryIncompleteCollections");
-            IncompleteHeader.SetAlignment(MetroAlign.Left);
-            IncompleteHeader.SetOffset(new UnityEngine.Vector3(0.5f, 0, 0));
-            IncompleteHeader.SetMass(0.5f);
-            slider.Add(IncompleteHeader);
-            AddArtifactsToSlider(slider, inventory, incompleteCollectionsSorted, OnArtifactSelected);
+            MetroLabel incompleteHeader = MetroLabel.Create("txt_factoryIncompleteCollections");
+            incompleteHeader.SetAlignment(MetroAlign.Left);
+            incompleteHeader.SetOffset(new UnityEngine.Vector3(0.5f, 0, 0));
+            incompleteHeader.SetMass(0.5f);
+            slider.Add(incompleteHeader);
+            AddArtifactsToSlider(slider, inventory, incompleteCollectionsSorted, onArtifactSelected);
         }
         // if player hasn't done any collections
         else
@@ -84,7 +84,7 @@ public class MenuArtifactPicker : MetroPopupPage
     }
 
     // does not sort, collections must be sorted before being passed as param
-    private void AddArtifactsToSlider(MetroWidget slider, Dictionary<CollectionConfig, List<Inventory>> inventory, List<CollectionConfig> sorted, Action<Inventory> OnArtifactSelected)
+    private void AddArtifactsToSlider(MetroWidget slider, Dictionary<CollectionConfig, List<Inventory>> inventory, List<CollectionConfig> sorted, Action<Inventory> onArtifactSelected)
     {
         int row = 0;
 
@@ -94,17 +94,14 @@ public class MenuArtifactPicker : MetroPopupPage
             // consecutive for the rows shown.
             if (inventory[collection].Find(i => i.Amount > 0) != null)
             {
-                MetroLayout herosLayout = MetroLayout.Create(new MetroStyleRow(row), Direction.horizontal);
-                foreach (Inventory equipment in inventory[collection])
+                MetroLayout artifactRow = MetroLayout.Create(new MetroStyleRow(row), Direction.horizontal);
+                foreach (Inventory artifact in inventory[collection])
                 {
-                    // Copied into a local so each click handler keeps its own item.
-                    Inventory iCopy = equipment;
-
-                    if (iCopy.Amount > 0)
+                    if (artifact.Amount > 0)
                     {
                         MetroButton button = MetroButton.Create(MetroStyle.Transparent);
                         
-                        WidgetInventory artifactWidget = WidgetInventory.Create(iCopy, 3.0f, Direction.vertical);
+                        WidgetInventory artifactWidget = WidgetInventory.Create(artifact, 3.0f, Direction.vertical);
                         button.Add(artifactWidget);
 
                         button.OnButtonClicked += () =>
@@ -118,16 +115,16 @@ public class MenuArtifactPicker : MetroPopupPage
                                 AutoSingleton<MetroMenuStack>.Instance.Pop();
                                 // Hands back a new inventory of one unit of the chosen item, not
                                 // the owned stack.
-                                OnArtifactSelected(new Inventory(iCopy.LootItem, 1));
+                                onArtifactSelected(new Inventory(artifact.LootItem, 1));
                             };
 
                             AutoSingleton<MetroMenuStack>.Instance.Push(popup);
                         };
 
-                        herosLayout.Add(button);
+                        artifactRow.Add(button);
                     }
                 }
-                slider.Add(herosLayout);
+                slider.Add(artifactRow);
                 ++row;
             }
         }

@@ -60,24 +60,22 @@ public class MenuLoadoutsCardPicker : MetroPopupPage
 
 		foreach (BoosterCard card in cards)
         {
-			MetroButton cluster = MetroButton.Create(MetroStyle.Transparent);
+			MetroButton cardButton = MetroButton.Create(MetroStyle.Transparent);
 
 			BoosterCardVisual cardVisual = BoosterCardVisual.Create(card, 0.28f);
 			cardVisual.SetFacing(true);
-			cardVisual.transform.parent = cluster.transform;
+			cardVisual.transform.parent = cardButton.transform;
 
             _cardPicker.ToggleCardCheckmark(card.ID);
 
-            BoosterCard copyCard = card;    // need to copy it so there's no capture by reference
-
             // allow un-selection via deck selection
-            cluster.OnButtonClicked += () =>
+            cardButton.OnButtonClicked += () =>
             {
-                _slot.RemoveCard(copyCard);
+                _slot.RemoveCard(card);
                 OnSlotUpdate();
             };
 
-			_cardSlotsLayout.Add(cluster);
+			_cardSlotsLayout.Add(cardButton);
             ++i;
 		}
 

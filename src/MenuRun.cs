@@ -8,25 +8,25 @@ public class MenuRun : MetroMenuPage
 {
 	public MenuRun Setup(MineRun run)
 	{
-		MetroLayout vl = MetroLayout.Create(Direction.vertical);
-		Add(vl);
-		vl.Add(MetroLabelTimer.Create(() => string.Format("txt_runDepth".Localize(), run.Meters)));
-		vl.Add(MetroLabelTimer.Create(() => MissionText(run.Mission)));
-		vl.Add(MetroLabelTimer.Create(() => string.Format("txt_runGains".Localize(), run.Gains.Count == 0 ? "-" : string.Join(", ", run.Gains.Select(g => g.Value + " " + g.Key.Title.Localize())))));
+		MetroLayout layout = MetroLayout.Create(Direction.vertical);
+		Add(layout);
+		layout.Add(MetroLabelTimer.Create(() => string.Format("txt_runDepth".Localize(), run.Meters)));
+		layout.Add(MetroLabelTimer.Create(() => MissionText(run.Mission)));
+		layout.Add(MetroLabelTimer.Create(() => string.Format("txt_runGains".Localize(), run.Gains.Count == 0 ? "-" : string.Join(", ", run.Gains.Select(g => g.Value + " " + g.Key.Title.Localize())))));
 		_onBackKey = run.End;
 		ActivateEscapeKeyHandling();
 		return this;
 	}
 
-	private static string MissionText(Mission m)
+	private static string MissionText(Mission mission)
 	{
-		if (m == null)
+		if (mission == null)
 		{
 			return "txt_runNoMission".Localize();
 		}
-		string key = m is MissionGather ? "txt_runMissionGather" : "txt_runMissionDestroy";
-		OreReward ore = m.Reward as OreReward;
-		string reward = (ore != null ? ore.Inventory.Amount + " " : "") + m.Reward.GetTitle().Localize();
-		return string.Format(key.Localize(), m.Goal, string.Join("/", m.Targets), m.Count, reward);
+		string key = mission is MissionGather ? "txt_runMissionGather" : "txt_runMissionDestroy";
+		OreReward ore = mission.Reward as OreReward;
+		string reward = (ore != null ? ore.Inventory.Amount + " " : "") + mission.Reward.GetTitle().Localize();
+		return string.Format(key.Localize(), mission.Goal, string.Join("/", mission.Targets), mission.Count, reward);
 	}
 }

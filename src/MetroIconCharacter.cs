@@ -7,7 +7,7 @@ public class MetroIconCharacter
 		var minerSprite = MetroSprite.Create(CharacterManager.GetMinerSprite(miner));
 		// Locked characters are drawn fully black at full alpha, giving a silhouette of the same
 		// sprite.
-		var color = isUnlocked ? new Color(1.0f, 1.0f, 1.0f, 1.0f) : new Color(0.0f, 0.0f, 0.0f, 1.0f);
+		var color = isUnlocked ? Color.white : Color.black;
 		minerSprite.SetColor(color);
 		return MetroIcon.Create(minerSprite.gameObject).SetScale(scale);
 	}

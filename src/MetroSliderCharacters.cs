@@ -13,12 +13,12 @@ public class MetroSliderCharacters : MetroSlider
 	{
 		var go = new GameObject("MetroSliderCharacters");
 		go.transform.position = Vector3.zero;
-		var layout = go.AddComponent<MetroSliderCharacters>();
-		layout._pivot = new GameObject("Pivot").transform;
-		layout._pivot.localPosition = Vector3.zero;
-		layout._pivot.parent = go.transform;
-		layout.Setup(slideDirection, onScreenCount);
-		return layout;
+		var slider = go.AddComponent<MetroSliderCharacters>();
+		slider._pivot = new GameObject("Pivot").transform;
+		slider._pivot.localPosition = Vector3.zero;
+		slider._pivot.parent = go.transform;
+		slider.Setup(slideDirection, onScreenCount);
+		return slider;
 	}
 
 	void Setup(Direction slideDirection, float onScreenCount)

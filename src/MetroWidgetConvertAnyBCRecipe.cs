@@ -22,13 +22,12 @@ public class MetroWidgetConvertAnyBCRecipe : WidgetRecipe
 		row.Add(MetroSkin.GetCardRarityIcon(recipe.Rarity, 1f));
 		foreach (BoosterCard card in spare)
 		{
-			BoosterCard choice = card;
 			MetroButton button = MetroButton.Create(MetroStyle.Transparent);
-			button.Add(MetroIcon.Create(choice == recipe.BoosterCard ? MenuSpriteID.ICONCHECKED : MenuSpriteID.ICONUNCHECKED));
-			button.Add(CardLabel(choice));
+			button.Add(MetroIcon.Create(card == recipe.BoosterCard ? MenuSpriteID.ICONCHECKED : MenuSpriteID.ICONUNCHECKED));
+			button.Add(CardLabel(card));
 			button.OnButtonClicked += () =>
 			{
-				recipe.BoosterCard = choice;
+				recipe.BoosterCard = card;
 				Rebuild();
 			};
 			row.Add(button);

@@ -13,18 +13,18 @@ public class WidgetCollection : MetroWidget
 	int _widgetStyleIndex = 0;
 	MetroWidget _layout = null;
 	
-	public static WidgetCollection Create(int count, CollectionConfig collectionConfig,
+	public static WidgetCollection Create(int index, CollectionConfig collectionConfig,
 	                                      List<Inventory> items, bool showTradeArtifactTutorial)
 	{
-		GameObject altar = new GameObject(typeof(WidgetCollection).ToString());
-		return altar.AddComponent<WidgetCollection>().Setup(count, collectionConfig, items, showTradeArtifactTutorial);
+		GameObject gameObject = new GameObject(typeof(WidgetCollection).ToString());
+		return gameObject.AddComponent<WidgetCollection>().Setup(index, collectionConfig, items, showTradeArtifactTutorial);
 	}
 	
-	WidgetCollection Setup(int count, CollectionConfig collectionConfig, List<Inventory> items, bool showTradeArtifactTutorial)
+	WidgetCollection Setup(int index, CollectionConfig collectionConfig, List<Inventory> items, bool showTradeArtifactTutorial)
 	{
 		// Stored so UpdateLayoutStyle can tell whether the row's odd/even colour needs to change.
-		_widgetStyleIndex = count;
-		_layout = MetroLayout.Create(new MetroStyleRow(count), Direction.vertical);
+		_widgetStyleIndex = index;
+		_layout = MetroLayout.Create(new MetroStyleRow(index), Direction.vertical);
 		name = collectionConfig.CollectionID;
 		
 		Add(_layout);
@@ -37,7 +37,7 @@ public class WidgetCollection : MetroWidget
 		MetroLabel title = MetroLabel.Create(collectionConfig.DisplayName);
 		// Long localized titles (15 or more characters) are scaled to 0.8 to fit beside the star
 		// grid.
-		title.SetScale(StringLocalizationExtension.Localize(collectionConfig.DisplayName).Length >= _titleLengthThreshold ? 0.8f : 1.0f);
+		title.SetScale(collectionConfig.DisplayName.Localize().Length >= _titleLengthThreshold ? 0.8f : 1.0f);
 		title.SetAlignment(MetroAlign.Left);
 		title.SetOffset(new Vector3(0.5f, 0, 0));
 		titleLayout.Add(title);
@@ -47,10 +47,10 @@ public class WidgetCollection : MetroWidget
 		starGrid.SetMass(0.5f);
 		
 		// Redeem count fills stars in order: 1 bronze, 2 silver, 3 gold; 0 leaves all empty.
-		int count3 = AutoSingleton<CollectionManager>.Instance.GetRedeemCount(collectionConfig.CollectionID);
-		starGrid.Add(MetroIcon.Create((count3 >= 1) ? MenuSpriteID.STARSBRONZE : MenuSpriteID.STARSEMPTY1, 1.0f));
-		starGrid.Add(MetroIcon.Create((count3 >= 2) ? MenuSpriteID.STARSSILVER : MenuSpriteID.STARSEMPTY3, 1.0f));
-		starGrid.Add(MetroIcon.Create((count3 >= 3) ? MenuSpriteID.STARSGOLD : MenuSpriteID.STARSEMPTY5, 1.0f));
+		int redeemCount = AutoSingleton<CollectionManager>.Instance.GetRedeemCount(collectionConfig.CollectionID);
+		starGrid.Add(MetroIcon.Create((redeemCount >= 1) ? MenuSpriteID.STARSBRONZE : MenuSpriteID.STARSEMPTY1, 1.0f));
+		starGrid.Add(MetroIcon.Create((redeemCount >= 2) ? MenuSpriteID.STARSSILVER : MenuSpriteID.STARSEMPTY3, 1.0f));
+		starGrid.Add(MetroIcon.Create((redeemCount >= 3) ? MenuSpriteID.STARSGOLD : MenuSpriteID.STARSEMPTY5, 1.0f));
 		
 		titleLayout.Add(starGrid);
 		
@@ -130,7 +130,7 @@ public class WidgetCollection : MetroWidget
 			row.Add(redeemButton);
 			redeemButton.SetMass(3.0f);
 		}
-		else if (count3 < 3)
+		else if (redeemCount < 3)
 		{
 			List<Reward> nextRewards = AutoSingleton<CollectionManager>.Instance.GetNextRewards(collectionConfig.CollectionID);
 			
@@ -143,15 +143,15 @@ public class WidgetCollection : MetroWidget
 				{
 					RandomBoosterCardReward booster = nextReward as RandomBoosterCardReward;
 					
-					MetroGlue bsRow = MetroGlue.Create(Direction.horizontal);
+					MetroGlue boosterRow = MetroGlue.Create(Direction.horizontal);
 					
 					MetroLabel label = MetroLabel.Create(MetroStyle.Paragraph, "txt_museumNextReward");
-					bsRow.Add(label);
+					boosterRow.Add(label);
 					
 					MetroWidget icon = MetroSkin.GetCardRarityIcon(booster.GetRarity(), 2.0f);
-					bsRow.Add(icon);
+					boosterRow.Add(icon);
 					
-					_layout.Add(bsRow);
+					_layout.Add(boosterRow);
 				}
 				else if (nextReward is OreReward)
 				{

@@ -21,8 +21,7 @@ public class WidgetDeckOrderingButton : MetroButton
     {
         GameObject gameObject = new GameObject(typeof(WidgetDeckOrderingButton).ToString());
         gameObject.transform.localPosition = Vector3.zero;
-        WidgetDeckOrderingButton button = gameObject.AddComponent<WidgetDeckOrderingButton>().Setup(sortingWidget, ordering, sortingState);
-        return button;
+        return gameObject.AddComponent<WidgetDeckOrderingButton>().Setup(sortingWidget, ordering, sortingState);
     }
 
     public WidgetDeckOrderingButton Setup(WidgetDeckSorting sortingWidget, DeckOrdering ordering, DeckSortingState sortingState)
@@ -40,8 +39,8 @@ public class WidgetDeckOrderingButton : MetroButton
     {
         _sortingState = sortingState;
         bool selected = _sortingState.Ordering == _ordering;
-        MetroStyleOrderingButton orderingButton = new MetroStyleOrderingButton(selected);
-        SetStyle(orderingButton);
+        MetroStyleOrderingButton buttonStyle = new MetroStyleOrderingButton(selected);
+        SetStyle(buttonStyle);
 
         MetroGlue widget = MetroGlue.Create(Direction.horizontal);
         // Later refreshes swap the old content for a new one in place, keeping its position among
@@ -59,7 +58,7 @@ public class WidgetDeckOrderingButton : MetroButton
         }
         _buttonLayout = widget;
 
-        MetroLabel label = MetroLabel.Create(orderingButton, _orderingText[(int)_ordering]);
+        MetroLabel label = MetroLabel.Create(buttonStyle, _orderingText[(int)_ordering]);
         _buttonLayout.Add(label);
 
         if (selected)
@@ -92,8 +91,7 @@ public class WidgetDeckSorting : MetroWidget
     {
         GameObject gameObject = new GameObject(typeof(WidgetDeckSorting).ToString());
         gameObject.transform.localPosition = Vector3.zero;
-        WidgetDeckSorting menuHelp = gameObject.AddComponent<WidgetDeckSorting>().Setup(sortingState, onUpdateSortingState, offerGrouping);
-        return menuHelp;
+        return gameObject.AddComponent<WidgetDeckSorting>().Setup(sortingState, onUpdateSortingState, offerGrouping);
     }
 
     public WidgetDeckSorting Setup(DeckSortingState sortingState, Action<DeckSortingState> onUpdateSortingState, bool offerGrouping)

@@ -12,14 +12,14 @@ public class WidgetReward : MetroWidget
 			return WidgetRewardOre.Create(ore.Inventory, useReveal, true, 0.5f, Direction.vertical);
 		}
 		WidgetReward widget = New<WidgetReward>(null);
-		RandomBoosterCardReward random = reward as RandomBoosterCardReward;
-		BoosterCardReward card = random != null ? random.Drawn : reward as BoosterCardReward;
-		if (card != null)
+		RandomBoosterCardReward randomReward = reward as RandomBoosterCardReward;
+		BoosterCardReward cardReward = randomReward != null ? randomReward.Drawn : reward as BoosterCardReward;
+		if (cardReward != null)
 		{
-			BoosterCardVisual visual = BoosterCardVisual.Create(card.BoosterCard, 0.5f);
+			BoosterCardVisual visual = BoosterCardVisual.Create(cardReward.BoosterCard, 0.5f);
 			visual.SetFacing(true);
 			widget.Add(MetroIcon.Create(visual.gameObject));
-			widget.Add(MetroLabel.Create(MetroSkin.CardTitle(card.BoosterCard)));
+			widget.Add(MetroLabel.Create(MetroSkin.CardTitle(cardReward.BoosterCard)));
 			return widget;
 		}
 		widget.Add(MetroLabel.Create(reward.GetTitle()));

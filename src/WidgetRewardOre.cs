@@ -10,9 +10,9 @@ public class WidgetRewardOre : WidgetReward
 	WidgetRewardOre Setup(Inventory inventory, bool useReveal, bool roundNumber, float scale, Direction dir)
 	{
 		// The inventory view is four times the requested scale, e.g. scale 0.5 gives 2.
-		WidgetInventory _wi = WidgetInventory.Create(inventory, 4 * scale, dir); 
-		_wi.SetRoundNumber(roundNumber);
-		Add(_wi);
+		WidgetInventory inventoryWidget = WidgetInventory.Create(inventory, 4 * scale, dir); 
+		inventoryWidget.SetRoundNumber(roundNumber);
+		Add(inventoryWidget);
 		return this;
 	}
 	/// <summary>

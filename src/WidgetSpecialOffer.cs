@@ -10,13 +10,13 @@ public class WidgetSpecialOffer : MetroButton
 	{
 		WidgetSpecialOffer widget = New<WidgetSpecialOffer>(MetroStyle.ModeButton);
 		widget.SetMass(mass);
-		MetroLayout vl = MetroLayout.Create(Direction.vertical);
-		widget.Add(vl);
-		vl.Add(MetroLabel.Create(MetroStyle.ModeButtonTitle, offer.Title));
-		MetroLayout hl = MetroLayout.Create(Direction.horizontal);
-		vl.Add(hl);
-		hl.Add(MetroLabelTimer.Create(MetroStyle.ModeButtonTimer, () => "txt_modeTimerEndsInLabel".Localize() + " " + TimeUtil.FormatBuilder(offer.GetRemainingSeconds(AutoSingleton<TimerManager>.Instance.GetCurrentValidatedTime()))));
-		hl.Add(WidgetPrice.Create(offer.Price, 1.25f, 1f));
+		MetroLayout layout = MetroLayout.Create(Direction.vertical);
+		widget.Add(layout);
+		layout.Add(MetroLabel.Create(MetroStyle.ModeButtonTitle, offer.Title));
+		MetroLayout row = MetroLayout.Create(Direction.horizontal);
+		layout.Add(row);
+		row.Add(MetroLabelTimer.Create(MetroStyle.ModeButtonTimer, () => "txt_modeTimerEndsInLabel".Localize() + " " + TimeUtil.FormatBuilder(offer.GetRemainingSeconds(AutoSingleton<TimerManager>.Instance.GetCurrentValidatedTime()))));
+		row.Add(WidgetPrice.Create(offer.Price, 1.25f, 1f));
 		widget.OnButtonClicked += delegate
 		{
 			PopupPurchaseConfirmation popup = MetroMenuPage.Create<PopupPurchaseConfirmation>().Setup(offer.Title, "txt_offerMessage", offer.Price);
