@@ -83,8 +83,8 @@ public class PopupMode : MetroPopupPage
 				button.AddBackground(new MetroBackgroundSlice9(MetroSkin.Slice9ModeButtonGray));	
 			}
 
-			MetroLayout hl = MetroLayout.Create(Direction.horizontal);
-			button.Add(hl);
+			MetroLayout row = MetroLayout.Create(Direction.horizontal);
+			button.Add(row);
 			{
 				MetroPng pngIcon = ms.GetIcon();
 
@@ -93,12 +93,12 @@ public class PopupMode : MetroPopupPage
 					pngIcon.SetPadding(0.75f);
 					pngIcon.SetStretched(MetroStretch.fullRatio);
 					pngIcon.SetColor(playable ? Color.white : Color.gray);
-					hl.Add(pngIcon);
+					row.Add(pngIcon);
 				}
 
 				MetroLayout buttonLayout = MetroLayout.Create(Direction.vertical);
 				buttonLayout.SetMass(2);
-				hl.Add(buttonLayout);
+				row.Add(buttonLayout);
 
 				if(ms.ModeConfig.ModeID == "normal")
 				{
@@ -131,8 +131,8 @@ public class PopupMode : MetroPopupPage
 					buttonLayout.Add(pivot);
 					pivot.SetMass(3);
 					{
-						MetroLayout hlTimer = MetroLayout.Create(Direction.horizontal);
-						pivot.Add(hlTimer);
+						MetroLayout timerRow = MetroLayout.Create(Direction.horizontal);
+						pivot.Add(timerRow);
 
 						if(ms.ModeConfig.Scheduling != null)
 						{
@@ -153,11 +153,11 @@ public class PopupMode : MetroPopupPage
 										});
 										labTimer.SetScale(0.65f);
 										labTimer.SetMass(1.6f);
-										hlTimer.Add(labTimer);
+										timerRow.Add(labTimer);
 									}
 									else
 									{
-										hlTimer.Add(MetroSpacer.Create());
+										timerRow.Add(MetroSpacer.Create());
 									}
 								}
 								else
@@ -177,7 +177,7 @@ public class PopupMode : MetroPopupPage
 											return "txt_modeTimerNextInLabel".Localize() + " " + TimeUtil.FormatBuilder(secondsToStart);
 										}
 									});
-									hlTimer.Add(labTimer);
+									timerRow.Add(labTimer);
 								}
 							}
 							else
@@ -186,12 +186,12 @@ public class PopupMode : MetroPopupPage
 								// icon replaces it.
 								MetroIcon timerValidationError = MetroIcon.Create(MenuSpriteID.ICONTIMERERROR, 0.5f);
 								timerValidationError.SetOffset(new Vector3(0, 0.5f, 0));
-								hlTimer.Add(timerValidationError);
+								timerRow.Add(timerValidationError);
 							}
 						}
 						else
 						{
-							hlTimer.Add(MetroSpacer.Create());
+							timerRow.Add(MetroSpacer.Create());
 						}
 
 						// The price sits in the same row as the timer; a spacer keeps the row
@@ -199,11 +199,11 @@ public class PopupMode : MetroPopupPage
 						if(playable)
 						{
 							MetroWidget priceWidget = WidgetPrice.Create(ms.ModeConfig.Price, 1.25f, 1, Direction.horizontal);
-							hlTimer.Add(priceWidget);
+							timerRow.Add(priceWidget);
 						}
 						else
 						{
-							hlTimer.Add(MetroSpacer.Create());
+							timerRow.Add(MetroSpacer.Create());
 						}
 					}
 				}
